@@ -1,0 +1,18 @@
+namespace ZendaRio.Welladex
+{
+    /// <summary>
+    /// Inside ZendaRio.Welladex this name hides System.EventHandler, and it takes no arguments.
+    /// </summary>
+    public delegate void EventHandler();
+
+    /// <summary>
+    /// This is a struct, so an item taken from a list is a copy and edits to it are lost.
+    /// </summary>
+    public struct PrinterList
+    {
+        public string printerName;
+        public bool defaultPrinter;
+    }
+
+    public delegate bool VerifyCallback(string msg);
+}

@@ -1,0 +1,95 @@
+using System;
+using Microsoft.Win32;
+using System.Windows.Forms;
+using System.Text;
+
+namespace SoldaNor.Launcher
+{
+    public class fwUtil
+    {
+        /// <summary>
+        /// 패턴 문자열 처리
+        /// </summary>
+        /// <param name="obj"></param>
+        /// <param name="pattern"></param>
+        /// <returns></returns>
+        public static string GetPatternString(object obj, string pattern)
+        {
+            try
+            {
+                char[] patternData = pattern.ToCharArray();
+                char[] data = obj.ToString().ToCharArray();
+
+                int dCnt = 0;
+
+                for (int i = 0; i < pattern.Length; i++)
+                {
+                    if (patternData[i].ToString().Equals("#"))
+                    {
+                        patternData[i] = data[dCnt];
+                        dCnt++;
+                    }
+                }
+
+                return new string(patternData); ;
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// 현재 날짜 조회
+        /// </summary>
+        public static string NowDate
+        {
+            get
+            {
+                StringBuilder sb = new StringBuilder();
+                sb.Append(DateTime.Now.ToString("yyyy"));
+                sb.Append(DateTime.Now.ToString("MM"));
+                sb.Append(DateTime.Now.ToString("dd"));
+
+                return sb.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 현재 날짜 및 시간 with millsecond 조회
+        /// </summary>
+        public static string NowDateTimeMillisecond
+        {
+            get
+            {
+                StringBuilder sb = new StringBuilder();
+                sb.Append(DateTime.Now.ToString("yyyy"));
+                sb.Append(DateTime.Now.ToString("MM"));
+                sb.Append(DateTime.Now.ToString("dd"));
+                sb.Append(DateTime.Now.ToString("HH"));
+                sb.Append(DateTime.Now.ToString("mm"));
+                sb.Append(DateTime.Now.ToString("ss"));
+                sb.Append(DateTime.Now.ToString("fff"));
+                return sb.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 레지스트리 값을 읽는다.
+        /// </summary>
+        /// <param name="SubKey"></param>
+        /// <param name="Name"></param>
+        /// <returns></returns>
+        public static string GetRegistryKeyValue(string SubKey, string Name)
+        {
+            try
+            {
+                return Convert.ToString(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(SubKey).GetValue(Name));
+            }
+            catch (System.Exception)
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using SoldaNor.Launcher.Models;
+using ZendaRio.Welladex;
 using Newtonsoft.Json;
 using System;
 using System.Diagnostics;
@@ -252,7 +253,9 @@ namespace SoldaNor.Launcher
             }
 
             // 프로그램 실행
-            System.Diagnostics.Process.Start(_InstallPath + "\\ZendaRio.Updater.exe", pInfo);
+            // Path.Combine gives the same path on Windows; under Mono a program started by a path with backslashes finds
+            // neither its .config nor the assemblies beside it.
+            System.Diagnostics.Process.Start(Path.Combine(_InstallPath, "ZendaRio.Updater.exe"), pInfo);
         }
 
         public void SetPadding(TextBox textBox, Padding padding)

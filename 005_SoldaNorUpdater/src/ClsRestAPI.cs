@@ -1,3 +1,5 @@
+using SoldaNor.Launcher;
+using SoldaNor.Launcher.Models;
 using SoldaNor.Updater.Models;
 using Newtonsoft.Json;
 using System;

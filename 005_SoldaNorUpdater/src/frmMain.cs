@@ -9,6 +9,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
+using SoldaNor.Launcher;
+using SoldaNor.Launcher.Models;
 using SoldaNor.Updater.Models;
 
 namespace SoldaNor.Updater

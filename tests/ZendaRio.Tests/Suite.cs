@@ -1,0 +1,143 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Microsoft.Win32;
+
+namespace ZendaRio.Tests
+{
+    /// <summary>
+    /// One install folder (a copy of out/ with its own ZendaRio.ini), the server stand-in on a free loopback port,
+    /// and Mono's registry in a folder of its own, as the client's first run would leave it. The client (ExecPath)
+    /// is a script that writes the arguments it was started with to started.txt.
+    /// </summary>
+    public class Suite : IDisposable
+    {
+        public static readonly string Out = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out"));
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "zendario-tests-" + Guid.NewGuid().ToString("N"));
+        public string Install { get { return Path.Combine(Root, "install"); } }
+        public string ServerData { get { return Path.Combine(Root, "server"); } }
+        public string Started { get { return Path.Combine(Root, "started.txt"); } }
+        public readonly int Port = FreePort();
+        private readonly Process _Server;
+
+        public Suite()
+        {
+            Directory.CreateDirectory(Install);
+            foreach (string file in Directory.GetFiles(Out))
+                File.Copy(file, Path.Combine(Install, Path.GetFileName(file)));
+            WriteIni(Port);
+            Directory.CreateDirectory(Path.Combine(ServerData, "update"));
+            File.Copy(Path.Combine(Out, "server", "data", "server.json"), Path.Combine(ServerData, "server.json"));
+
+            string client = Path.Combine(Root, "client.sh");
+            File.WriteAllText(client, "#!/bin/sh\necho \"$@\" > " + Started + "\n");
+            Process.Start("chmod", "+x " + client).WaitForExit();
+
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
+            Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor"))
+            {
+                key.SetValue("InstallPath", Install);
+                key.SetValue("ExecPath", client);
+            }
+
+            _Server = Mono(Path.Combine(Out, "server", "FaxServer.exe"), Port.ToString(), ServerData);
+            WaitFor(() => { try { new TcpClient("127.0.0.1", Port).Close(); return true; } catch (SocketException) { return false; } });
+        }
+
+        public void WriteIni(int port)
+        {
+            File.WriteAllText(Path.Combine(Install, "ZendaRio.ini"), "[WEBFAX]\r\nWEB_IP=http://127.0.0.1:" + port + "\r\nVER=1.0.0.0\r\n");
+        }
+
+        /// <summary>Clears what one test leaves: the client's mark, files added to the install folder, the server's update folder and maintenance mark.</summary>
+        public void Reset()
+        {
+            File.Delete(Started);
+            foreach (string file in Directory.GetFiles(Install).Where(f => !File.Exists(Path.Combine(Out, Path.GetFileName(f)))))
+                File.Delete(file);
+            File.Delete(Path.Combine(ServerData, "MAINTENANCE"));
+            foreach (string file in Directory.GetFiles(Path.Combine(ServerData, "update")))
+                File.Delete(file);
+        }
+
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static Process Mono(string exe, params string[] args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            Process process = Process.Start(info);
+            process.BeginOutputReadLine();
+            return process;
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds = 30)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                    throw new TimeoutException();
+                Thread.Sleep(200);
+            }
+        }
+
+        /// <summary>Waits for the client to be started and returns its arguments.</summary>
+        public string ClientArguments()
+        {
+            WaitFor(() => File.Exists(Started) && File.ReadAllText(Started).EndsWith("\n"));
+            return File.ReadAllText(Started).Trim();
+        }
+
+        /// <summary>
+        /// Clicks the updater's OK button (designed at 488,420 size 100x32 in a 600x464 client area; Mono scales the
+        /// form) until the client starts, and returns the client's arguments.
+        /// </summary>
+        public string ClientArgumentsAfterUpdaterOK()
+        {
+            WaitFor(() =>
+            {
+                string window = XDoTool("search --name ^Form1$").Trim();
+                if (window.Length > 0)
+                {
+                    string[] geometry = XDoTool("getwindowgeometry --shell " + window).Split('\n');
+                    int width = int.Parse(geometry.First(l => l.StartsWith("WIDTH=")).Substring(6));
+                    int height = int.Parse(geometry.First(l => l.StartsWith("HEIGHT=")).Substring(7));
+                    XDoTool("mousemove --window " + window + " " + (538 * width / 600) + " " + (436 * height / 464) + " click 1");
+                }
+                Thread.Sleep(500);
+                return File.Exists(Started);
+            });
+            return ClientArguments();
+        }
+
+        private static string XDoTool(string args)
+        {
+            Process process = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return output;
+        }
+
+        public void Dispose()
+        {
+            _Server.Kill();
+            Directory.Delete(Root, true);
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System.IO;
+using Xunit;
+
+namespace ZendaRio.Tests
+{
+    /// <summary>
+    /// The launcher (004) and the updater (005) as a user starts them, against the server stand-in.
+    /// </summary>
+    public class UpdateTests : IClassFixture<Suite>
+    {
+        private readonly Suite _Suite;
+
+        public UpdateTests(Suite suite)
+        {
+            _Suite = suite;
+            _Suite.Reset();
+            _Suite.WriteIni(_Suite.Port);
+        }
+
+        private string Launcher { get { return Path.Combine(_Suite.Install, "SoldaNor.Launcher.exe"); } }
+        private string Update(string name) { return Path.Combine(_Suite.ServerData, "update", name); }
+
+        [Fact]
+        public void Launcher_NothingToUpdate_StartsClientWithItsArguments()
+        {
+            File.Copy(Path.Combine(Suite.Out, "Newtonsoft.Json.dll"), Update("Newtonsoft.Json.dll"));
+
+            var launcher = Suite.Mono(Launcher, "ZENDARIO_PRINTERSTART", "title", "/tmp/doc.grp");
+
+            Assert.Equal("ZENDARIO_PRINTERSTART title /tmp/doc.grp", _Suite.ClientArguments());
+            Assert.True(launcher.WaitForExit(10000));
+        }
+
+        [Fact]
+        public void Launcher_FileMissing_StartsUpdaterWhichHandsArgumentsOn()
+        {
+            File.WriteAllText(Update("notice.txt"), "new");
+
+            var launcher = Suite.Mono(Launcher, "zendariouri://SENDFAX");
+
+            Suite.WaitFor(() => File.Exists(Path.Combine(_Suite.Install, "notice.txt")));
+            Assert.True(launcher.WaitForExit(10000));
+            Assert.False(File.Exists(_Suite.Started));
+            Assert.Equal("zendariouri://SENDFAX", _Suite.ClientArgumentsAfterUpdaterOK());
+        }
+
+        [Fact]
+        public void Launcher_ServerInMaintenance_StartsClientWithoutUpdate()
+        {
+            File.WriteAllText(Update("notice.txt"), "new");
+            File.WriteAllText(Path.Combine(_Suite.ServerData, "MAINTENANCE"), "");
+
+            Suite.Mono(Launcher, "m");
+
+            Assert.Equal("m", _Suite.ClientArguments());
+            Assert.False(File.Exists(Path.Combine(_Suite.Install, "notice.txt")));
+        }
+
+        [Fact]
+        public void Launcher_ServerUnreachable_StartsNothing()
+        {
+            _Suite.WriteIni(Suite.FreePort());
+
+            var launcher = Suite.Mono(Launcher, "n");
+
+            Assert.True(launcher.WaitForExit(15000));
+            Assert.False(File.Exists(_Suite.Started));
+        }
+
+        [Fact]
+        public void Updater_ReplacesOutdatedFile_ThenOKStartsClient()
+        {
+            string installed = Path.Combine(_Suite.Install, "lib.dll");
+            File.Copy(Path.Combine(Suite.Out, "RestSharp.dll"), installed, true);
+            File.Copy(Path.Combine(Suite.Out, "Newtonsoft.Json.dll"), Update("lib.dll"));
+
+            var updater = Suite.Mono(Path.Combine(_Suite.Install, "ZendaRio.Updater.exe"), "u", "v");
+
+            Suite.WaitFor(() => new FileInfo(installed).Length == new FileInfo(Update("lib.dll")).Length);
+            Assert.Equal(File.ReadAllBytes(Update("lib.dll")), File.ReadAllBytes(installed));
+            Assert.Equal("u v", _Suite.ClientArgumentsAfterUpdaterOK());
+            Assert.True(updater.WaitForExit(10000));
+        }
+    }
+}

@@ -33,6 +33,14 @@ namespace elveVio
             return Module1.PDFSDK_loadDocumentWithStream(data, len, password, hDoc);
         }
 
+        /// <summary>
+        /// Opens the file at filePath (system code page); returns the document handle, 0 on failure.
+        /// </summary>
+        unsafe public int loadDocument(sbyte* filePath, sbyte* password)
+        {
+            return Module1.PDFSDK_loadDocument(filePath, password);
+        }
+
         public int unloadDocument(int hDoc)
         {
             return Module1.PDFSDK_unloadDocument(hDoc);
@@ -70,6 +78,19 @@ namespace elveVio
         unsafe public void unloadPageText(pdfsdk_pagetext* pageText)
         {
             Module1.PDFSDK_unloadPageText(pageText);
+        }
+
+        /// <summary>
+        /// The page's text, lines separated by '\r'; it stays valid until the document is unloaded.
+        /// </summary>
+        unsafe public char* loadPageText(Int32 hDoc, Int32 pageIndex, double pageWidth, double pageHeight)
+        {
+            return Module1.PDFSDK_loadPageText(hDoc, pageIndex, pageWidth, pageHeight);
+        }
+
+        unsafe public int blackmarkText(Int32 hDoc, Int32 type, char* regex, Int32 beginOffset, Int32 endOffset, Int32 maskingType)
+        {
+            return Module1.PDFSDK_blackmarkText(hDoc, type, regex, beginOffset, endOffset, maskingType);
         }
 
         unsafe public void saveDocToFile(Int32 hDoc, char* filePath)

@@ -642,7 +642,7 @@ namespace ZendaRio.DocControl
                         // The finding takes its type from the last command in the group. The span
                         // runs from the first command's begin to the last command's end.
                         command = vCommands[i];
-                        iaData.pageNumber = command.PageNo;
+                        iaData.pageNumber = pageNo;   // the page of the group's first command
 
                         DetectedDetailData detailData = new DetectedDetailData();
                         detailData.type = command.type; //가장 마지막 명령어의 type

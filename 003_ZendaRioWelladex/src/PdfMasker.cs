@@ -37,7 +37,7 @@ namespace ZendaRio.Welladex
                 {
                     // The source path goes in as system code page bytes, while the regex and
                     // result path below go in as UTF-16 chars.
-                    byte[] bytes = Encoding.Default.GetBytes(sourcePath);
+                    byte[] bytes = Encoding.Default.GetBytes(sourcePath + "\0");   // the SDK reads a NUL-terminated string
                     fixed (byte* p = bytes)
                     {
                         docNumber = pdfhandle.loadDocument((SByte*)p, null);
@@ -119,7 +119,7 @@ namespace ZendaRio.Welladex
                 pdfhandle.init();
 
                 unsafe {
-                    byte[] bytes = Encoding.Default.GetBytes(sourcePath);
+                    byte[] bytes = Encoding.Default.GetBytes(sourcePath + "\0");   // the SDK reads a NUL-terminated string
                     fixed (byte* p = bytes) {
                         docNumber = pdfhandle.loadDocument((SByte*)p, null);
                     }

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
-using RestSharp;
 
-namespace ZendaRio.Welladex
+namespace ZendaRio.DocControl
 {
     /// <summary>
     /// Holds the fixed regex policies and a per-type on/off flag. Both collections are static, so
@@ -28,6 +26,11 @@ namespace ZendaRio.Welladex
             eET_KEYWORD,
             eET_END
         }
+        /// <summary>
+        /// Type tag of each ElementType (index = the type's value), as the server's policy lists and the detection
+        /// results name them.
+        /// </summary>
+        public static readonly string[] ElementTags = { "rrn", "dln", "frn", "cn", "pn", "an", "em", "ppn", "crn" };
         private static Dictionary<ElementType, bool> _DicUsingElement = new Dictionary<ElementType, bool>();
         private static List<PredefinedMaskingPolicy> _listPolicies = new List<PredefinedMaskingPolicy>();
         /// <summary>
@@ -59,17 +62,18 @@ namespace ZendaRio.Welladex
         /// Builds fresh MaskingPolicy objects for enabled types only, in registration order,
         /// masking with '*'. Returns null if anything throws, so callers must check for it.
         /// </summary>
-        public List<MaskingPolicy> GetMaskingPolicies()
+        public List<DetectingPolicy> GetMaskingPolicies()
         {
             try
             {
-                var listPolicies = new List<MaskingPolicy>();
+                var listPolicies = new List<DetectingPolicy>();
                 for (int i = 0; i != _listPolicies.Count; i++)
                 {
                     if (_DicUsingElement[_listPolicies[i].eMET] == true)
                     {
-                        var maskingPolicy = new MaskingPolicy();
+                        var maskingPolicy = new DetectingPolicy();
                         maskingPolicy.regex = _listPolicies[i].regex;
+                        maskingPolicy.type = ElementTags[(int)_listPolicies[i].eMET];
                         maskingPolicy.callback = _listPolicies[i].callback;
                         maskingPolicy.pMaskingPattern = new AllMaskingPattern(_listPolicies[i].nBeginOffset, _listPolicies[i].nEndOffset, '*');
                         listPolicies.Add(maskingPolicy);
@@ -81,6 +85,28 @@ namespace ZendaRio.Welladex
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The same enabled policies for PDF documents, each with its type's number and its masking range.
+        /// </summary>
+        public List<DetectingPDFPolicy> GetPDFMaskingPolicies()
+        {
+            var listPolicies = new List<DetectingPDFPolicy>();
+            for (int i = 0; i != _listPolicies.Count; i++)
+            {
+                if (_DicUsingElement[_listPolicies[i].eMET] == true)
+                {
+                    var pdfPolicy = new DetectingPDFPolicy();
+                    pdfPolicy.type = (int)_listPolicies[i].eMET;
+                    pdfPolicy.regex = _listPolicies[i].regex;
+                    pdfPolicy.beginOffset = _listPolicies[i].nBeginOffset;
+                    pdfPolicy.endOffset = _listPolicies[i].nEndOffset;
+                    pdfPolicy.callback = _listPolicies[i].callback;
+                    listPolicies.Add(pdfPolicy);
+                }
+            }
+            return listPolicies;
         }
 
         public PredefinedMaskingPolicyProvider()

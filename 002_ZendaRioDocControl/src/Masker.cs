@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
 
-namespace ZendaRio.Welladex
+namespace ZendaRio.DocControl
 {
     /// <summary>
     /// Policies live in a static list shared by every caller in the process; Dispose releases
@@ -15,7 +15,7 @@ namespace ZendaRio.Welladex
     /// </summary>
     public class Masker : IDisposable
     {
-        private static List<MaskingPolicy> _arrPolicy = new List<MaskingPolicy>();
+        private static List<DetectingPolicy> _arrPolicy = new List<DetectingPolicy>();
 
         public void Dispose()
         {
@@ -33,7 +33,7 @@ namespace ZendaRio.Welladex
             try
             {
                 string[] lines = File.ReadAllLines(biTextFilePath, Encoding.Default);
-                List<DrawingTextCommand> vCommands = new List<DrawingTextCommand>();
+                List<DetectedTextCommand> vCommands = new List<DetectedTextCommand>();
                 // Pages are counted by header lines: the count starts at 0 and each "Page N:" line
                 // adds one, so the first page is 1 and runs before any header get 0. The number
                 // after "Page" is never read.
@@ -82,7 +82,7 @@ namespace ZendaRio.Welladex
         /// <param name="vCommands">R Image Draw Commands</param>
         /// <param name="orgText">Existing document content</param>
         /// <returns>Plain text constructed from targets</returns>
-        private static string ParsePrintData(string target, int pageNo, List<DrawingTextCommand> vCommands, string orgText)
+        private static string ParsePrintData(string target, int pageNo, List<DetectedTextCommand> vCommands, string orgText)
         {
             try
             {
@@ -106,7 +106,7 @@ namespace ZendaRio.Welladex
                     {
                         string strDrawingInfo = matchResult.Value.Replace(strText, "");
 
-                        DrawingTextCommand drawCMD = new DrawingTextCommand();
+                        DetectedTextCommand drawCMD = new DetectedTextCommand();
 
                         pattern = @"\[(\d+),(\d+),(\d+),(\d+)\]";
                         R = new Regex(pattern);
@@ -156,7 +156,7 @@ namespace ZendaRio.Welladex
 
                         if (vCommands != null && vCommands.Count > 0)
                         {
-                            DrawingTextCommand drawingCMD = vCommands[vCommands.Count - 1];
+                            DetectedTextCommand drawingCMD = vCommands[vCommands.Count - 1];
 
                             // A space is inserted when the previous run sits on the same top line
                             // but does not touch this one. Only top is compared, so the previous
@@ -204,7 +204,7 @@ namespace ZendaRio.Welladex
                     return;
                 }
 
-                MaskingPolicy mp = new MaskingPolicy();
+                DetectingPolicy mp = new DetectingPolicy();
                 mp.regex = regex;
                 mp.pMaskingPattern = pMaskingPattern;
 
@@ -216,7 +216,15 @@ namespace ZendaRio.Welladex
             }
         }
 
-        public static void AddPolicies(List<MaskingPolicy> vPolicies)
+        /// <summary>
+        /// Empties the policy list, so that a new selection replaces the old one.
+        /// </summary>
+        public static void ClearPolicies()
+        {
+            _arrPolicy.Clear();
+        }
+
+        public static void AddPolicies(List<DetectingPolicy> vPolicies)
         {
             try
             {
@@ -243,7 +251,7 @@ namespace ZendaRio.Welladex
         /// Masks every match of the policy and flags the commands whose ranges it touches. A bad
         /// regex or a null mask array ends in the catch, which returns the text as masked so far.
         /// </summary>
-        public static string ApplyPolicy(MaskingPolicy policy, string docText, List<DrawingTextCommand> vCommands)
+        public static string ApplyPolicy(DetectingPolicy policy, string docText, List<DetectedTextCommand> vCommands)
         {
             try
             {
@@ -332,7 +340,7 @@ namespace ZendaRio.Welladex
             }
         }
 
-        public static bool ReDraw(string tifFilePath, string docText, List<DrawingTextCommand> vCommands)
+        public static bool ReDraw(string tifFilePath, string docText, List<DetectedTextCommand> vCommands)
         {
             try
             {
@@ -342,7 +350,7 @@ namespace ZendaRio.Welladex
 
                 for (int i =0; i < vCommands.Count; i++)
                 {
-                    DrawingTextCommand drawCMD = vCommands[i];
+                    DetectedTextCommand drawCMD = vCommands[i];
 
                     if (drawCMD.IsRedraw)
                     {
@@ -350,8 +358,9 @@ namespace ZendaRio.Welladex
                         // characters where a policy hit and original text elsewhere.
                         String strPastText = docText.Substring(drawCMD.posBegin, drawCMD.posEnd - drawCMD.posBegin);
 
-                        if (DrawText(img, strPastText, drawCMD.left, drawCMD.top, drawCMD.right, drawCMD.bottom,
-                            drawCMD.fontSize, drawCMD.fontName, drawCMD.IsBold, drawCMD.IsItalic, drawCMD.IsUnderLine) == null)
+                        img = DrawText(img, strPastText, drawCMD.left, drawCMD.top, drawCMD.right, drawCMD.bottom,
+                            drawCMD.fontSize, drawCMD.fontName, drawCMD.IsBold, drawCMD.IsItalic, drawCMD.IsUnderLine);
+                        if (img == null)
                         {
                             // Stops at the first command that fails to draw.
                             return false;
@@ -359,7 +368,11 @@ namespace ZendaRio.Welladex
                     }
                 }
 
+                // The masked page replaces the TIF in place; the file is released before it is written.
+                Bitmap masked = new Bitmap(img);
                 img.Dispose();
+                masked.Save(tifFilePath, ImageFormat.Tiff);
+                masked.Dispose();
                 return true;
             }
             catch (Exception)
@@ -452,7 +465,9 @@ namespace ZendaRio.Welladex
                 graphic.FillRectangle(Brushes.White, rect);
                 graphic.DrawString(text, newFont, Brushes.Black, rect, format);
 
-                return img;
+                // The drawing is on a copy (an indexed TIF page takes no Graphics), which takes the image's place.
+                img.Dispose();
+                return bitmap;
             }
             catch (Exception)
             {
@@ -465,7 +480,7 @@ namespace ZendaRio.Welladex
     /// One text run: its box and font from the header, its page, and its half-open range [posBegin,
     /// posEnd) in docText. IsRedraw starts false and only ApplyPolicy sets it.
     /// </summary>
-    public class DrawingTextCommand
+    public class DetectedTextCommand
     {
         public int left;
         public int top;
@@ -481,12 +496,13 @@ namespace ZendaRio.Welladex
         public int posBegin;
         public int posEnd;
         public bool IsRedraw;
+        public string type;     // detected type tag (rrn, dln, ...), set by ClsDetect
     }
 
     /// <summary>
     /// Masking Rule Info
     /// </summary>
-    public class MaskingPolicy
+    public class DetectingPolicy
     {
         public String regex; // plain regex string
         /// <summary>
@@ -494,6 +510,7 @@ namespace ZendaRio.Welladex
         /// </summary>
         public VerifyCallback callback;
         public MaskingPattern pMaskingPattern;
+        public string type;     // type tag of the detected data (rrn, dln, ...)
     }
 
     /// <summary>

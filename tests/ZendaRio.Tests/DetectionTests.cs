@@ -1,0 +1,167 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+using ZendaRio.DocControl;
+using ZendaRio.Welladex;
+
+namespace ZendaRio.Tests
+{
+    /// <summary>
+    /// Detection and masking of personal data (002 procArgos over ClsDetect and Masker, 003 PDFMasker, 001 elveVio
+    /// over the PDF SDK stand-in), as the client calls them after the server's getArgosConfig.
+    /// </summary>
+    public class DetectionTests : IDisposable
+    {
+        private static readonly string[] Tags = { "rrn", "dln", "frn", "cn", "pn", "an", "em", "ppn" };
+        private readonly string _Dir = Path.Combine(Path.GetTempPath(), "zendario-detect-" + Guid.NewGuid().ToString("N"));
+
+        public DetectionTests()
+        {
+            Directory.CreateDirectory(_Dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_Dir, true);
+        }
+
+        /// <summary>The server's detectionPolicyList: "0" switches a type on.</summary>
+        private static string PolicyList(params string[] off)
+        {
+            return new JArray(Tags.Select(t => new JObject { { "type", t }, { "needsDetecting", off.Contains(t) ? "1" : "0" } })).ToString();
+        }
+
+        /// <summary>A printed text run of the BI text file: its box, font and text.</summary>
+        private static string Run(int top, string text)
+        {
+            return "[[10," + top + ",400," + (top + 30) + "][12][,,][Arial]]" + text;
+        }
+
+        private static readonly string[] PrintedDocument =
+        {
+            "Page 1:",
+            Run(10, "주민번호 900101-1234568 "), Run(50, "안내"),
+            Run(90, "면허 11-12-345678-90 "), Run(130, "안내"),
+            Run(170, "외국인 900101-5123456 "), Run(210, "안내"),
+            Run(250, "카드 4111-1111-1111-1111 "), Run(290, "안내"),
+            "Page 2:",
+            Run(10, "전화 010-2345-6789 "), Run(50, "안내"),
+            Run(90, "계좌 123456-12-123456 "), Run(130, "안내"),
+            Run(170, "메일 hong@example.com "), Run(210, "안내"),
+            Run(250, "여권 M12345678 "),
+        };
+
+        private static string[] Found(string json)
+        {
+            return JArray.Parse(json).SelectMany(page => page["detailData"].Select(d => page["pageNumber"] + ":" + d["type"])).OrderBy(s => s).ToArray();
+        }
+
+        [Fact]
+        public void Find_ReportsEachTypeWithItsPage()
+        {
+            Assert.True(procArgos.Init(PolicyList()));
+
+            string detected, error;
+            Assert.True(procArgos.Find(PrintedDocument, out detected, out error));
+
+            Assert.Equal(new[] { "1:cn", "1:dln", "1:frn", "1:rrn", "2:an", "2:em", "2:pn", "2:ppn" }, Found(detected));
+            Assert.Contains("900101-1234568", detected);
+        }
+
+        [Fact]
+        public void Find_TypeSwitchedOffOrNoData_ReportsNothingOfIt()
+        {
+            Assert.True(procArgos.Init(PolicyList("em", "rrn")));
+
+            string detected, error;
+            Assert.True(procArgos.Find(PrintedDocument, out detected, out error));
+            Assert.DoesNotContain("2:em", Found(detected));
+            Assert.DoesNotContain("1:rrn", Found(detected));
+            Assert.Contains("2:pn", Found(detected));
+
+            Assert.True(procArgos.Find(new[] { "Page 1:", Run(10, "안녕하세요 1234 "), Run(50, "감사합니다") }, out detected, out error));
+            Assert.Equal("[]", detected);
+        }
+
+        private string MakePdf(params string[][] pages)
+        {
+            string path = Path.Combine(_Dir, "doc.pdf");
+            using (PdfDocumentBuilder builder = new PdfDocumentBuilder())
+            {
+                PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
+                foreach (string[] lines in pages)
+                {
+                    PdfPageBuilder page = builder.AddPage(595, 842);
+                    for (int i = 0; i < lines.Length; i++)
+                        page.AddText(lines[i], 12, new UglyToad.PdfPig.Core.PdfPoint(50, 780 - 30 * i), font);
+                }
+                File.WriteAllBytes(path, builder.Build());
+            }
+            return path;
+        }
+
+        [Fact]
+        public void FindPDF_FindsWhatThePagesHold()
+        {
+            Assert.True(procArgos.Init(PolicyList()));
+            string pdf = MakePdf(new[] { "Nothing here" }, new[] { "Tel 010-2345-6789 ok", "Plain text", "Mail hong@example.com ok" });
+
+            string error, detected;
+            string[] texts = PDFMasker.GetTextinPDF(pdf, out error);
+            Assert.True(procArgos.FindPDF(texts, out detected, out error), error);
+
+            Assert.Equal(new[] { "2:em", "2:pn" }, Found(detected));
+        }
+
+        [Fact]
+        public void PDFMaskerDo_WritesPageWithoutMaskedText()
+        {
+            Assert.True(procArgos.Init(PolicyList()));
+            Assert.True(PDFMasker.AddPDFPolicies());
+            string pdf = MakePdf(new[] { "Resident 900101-1234568 end", "Mail hong@example.com" });
+            string masked = Path.Combine(_Dir, "masked.pdf");
+
+            string error;
+            Assert.True(PDFMasker.Do(pdf, masked, out error), error);
+
+            using (PdfDocument doc = PdfDocument.Open(masked))
+            {
+                string text = string.Concat(doc.GetPage(1).Letters.Select(l => l.Value));
+                Assert.Contains("Resident900101", text.Replace(" ", ""));
+                Assert.Contains("end", text);
+                Assert.DoesNotContain("1234568", text);
+                Assert.DoesNotContain("hong@example.com", text);
+            }
+        }
+
+        [Fact]
+        public void Redraw_CoversDetectedTextOnTheImageOnly()
+        {
+            Assert.True(procArgos.Init(PolicyList()));
+            string tif = Path.Combine(_Dir, "page.tif");
+            using (Bitmap page = new Bitmap(420, 100))
+            {
+                using (Graphics g = Graphics.FromImage(page))
+                    g.Clear(Color.Black);
+                page.Save(tif, ImageFormat.Tiff);
+            }
+            File.WriteAllLines(Path.ChangeExtension(tif, ".txt"), new[] { "Page 1:", Run(10, "주민번호 900101-1234568 "), Run(50, "안내") });
+
+            Assert.True(procArgos.Redraw(tif));
+
+            using (Bitmap page = new Bitmap(tif))
+            {
+                Func<int, int, int> white = (top, bottom) => Enumerable.Range(10, 390).Sum(x => Enumerable.Range(top, bottom - top).Count(y => page.GetPixel(x, y).R > 128));
+                Assert.True(white(10, 40) > 390 * 30 / 2);
+                Assert.Equal(0, white(50, 80));
+            }
+        }
+    }
+}

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ZendaRio.Welladex
 {
     //Account Config
-    internal static class AccountConfig
+    internal static partial class AccountConfig
     {
         /// <summary>
         /// Both imports use the default ANSI character set, so keys and values pass through the

@@ -39,6 +39,22 @@ namespace ZendaRio.Welladex
         }
 
         /// <summary>
+        /// ACCOUNT.ini 값 읽기 (없으면 빈 문자열)
+        /// </summary>
+        public static string ReadConfigIni(string section, string key)
+        {
+            return AccountConfig.ReadConfig("ACCOUNT", section, key, string.Empty);
+        }
+
+        /// <summary>
+        /// ACCOUNT.ini 값 쓰기
+        /// </summary>
+        public static void WriteConfigIni(string section, string key, string value)
+        {
+            AccountConfig.WriteConfig(section, key, value);
+        }
+
+        /// <summary>
         /// 문자열로 된 창타입값을 enum 타입으로 변환
         /// </summary>
         /// <param name="csType">창타입 문자열</param>
@@ -979,6 +995,121 @@ namespace ZendaRio.Welladex
                 return false;
             }
         }
+        /// <summary>
+        /// 대량팩스전송
+        /// </summary>
+        /// <param name="subject">제목</param>
+        /// <param name="mdmID">MDM ID</param>
+        /// <param name="reserveDateTime">예약시간</param>
+        /// <param name="argosInfoDataList">개인정보 정보</param>
+        /// <param name="notInAddrList">수신실패자 정보</param>
+        /// <param name="retCode">만료 시 서버 반환 code</param>
+        /// <returns>처리결과</returns>
+        public static bool SendBulkFax(string subject, int mdmID, string reserveDateTime,
+                                       List<Models.ArgosInfoData> argosInfoDataList, out List<Models.NotInAddrData> notInAddrList, out int retCode)
+        {
+            notInAddrList = null;
+            retCode = 0;
+
+            try
+            {
+                #region Request Data 전송
+                // Same rules as SendFax, without a cover: the receivers are the address groups of
+                // ReceiverInfo's bulk list, all sent under one faxKey, each with its own dtlKey.
+                var objReqData = new Models.SendBulkFaxReqData();
+                objReqData.actionType = "sendBulkFax";
+                objReqData.faxKey = ClsUtil.CreateGuid();
+                if (!string.IsNullOrEmpty(subject) && !subject.Equals("관리제목을 입력하면 검색, 관리가 편리해집니다."))
+                    objReqData.subject = subject;
+                objReqData.mdmID = mdmID;
+
+                string strTif = DocFileInfo.GetSendFaxTifString();
+                if (string.IsNullOrEmpty(strTif))
+                {
+                    var dlg = new AlertDialog("대량팩스 보내기", "오류가 발생하였습니다.(TIF)", AlertDialog.AlertType.OK);
+                    dlg.ShowDialog();
+                    return false;
+                }
+                objReqData.tif = strTif;
+                objReqData.pageCount = DocFileInfo.GetTotalPages(false);
+
+                // 예약시간
+                if (!string.IsNullOrEmpty(reserveDateTime))
+                    objReqData.reqDate = reserveDateTime;
+
+                // 수신정보
+                objReqData.recvList = new List<Models.RecvBulkData>();
+                foreach (BulkReceiverData bulkData in ReceiverInfo.GetBulkReceiverList())
+                {
+                    foreach (ReceiverData receiver in bulkData.receiver)
+                    {
+                        if (string.IsNullOrEmpty(receiver.faxNumber))
+                            continue;
+
+                        var recvinfo = new Models.RecvBulkData();
+                        recvinfo.dtlKey = ClsUtil.CreateGuid();
+                        if (!string.IsNullOrEmpty(receiver.comName))
+                            recvinfo.recvComName = receiver.comName;
+                        if (!string.IsNullOrEmpty(receiver.userName))
+                            recvinfo.recvUserName = receiver.userName;
+                        recvinfo.recvFaxNumber = receiver.faxNumber.Replace("-", "");
+                        objReqData.recvList.Add(recvinfo);
+                    }
+                }
+                if (argosInfoDataList != null)
+                    objReqData.argosInfoList = argosInfoDataList;
+                #endregion
+
+                #region Request 전송
+                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
+                byte[] bytesResData = null;
+                string strResMsg = string.Empty;
+                bool bRestRet = true;
+                using (ClsRestAPI pClsRestAPI = new ClsRestAPI())
+                {
+                    bRestRet = pClsRestAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/fax", AccountConfig.SESSION_PCAPPTOKEN,
+                                                       bytesSendData, out bytesResData, out strResMsg);
+                }
+                #endregion
+
+                if (bRestRet)
+                {
+                    #region Response 파싱
+                    var objRetData = JsonConvert.DeserializeObject<Models.SendFaxRetData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResData)));
+                    if (objRetData.retCode.Equals("10"))
+                    {
+                        notInAddrList = objRetData.list;
+
+                        // 발송제목 저장(SUCCESS일 때만), 기본제목일 경우 추가하지 않음
+                        if (!string.IsNullOrEmpty(subject) && !subject.Equals("관리제목을 입력하면 검색, 관리가 편리해집니다."))
+                            AddRecentSubject(subject);
+
+                        return true;
+                    }
+                    else if (objRetData.retCode.Equals("80") || objRetData.retCode.Equals("81"))
+                    {
+                        retCode = int.Parse(objRetData.retCode);
+                    }
+                    else
+                    {
+                        var dlg = new AlertDialog("대량팩스 보내기", objRetData.userMsg + "(" + objRetData.retCode + ")", AlertDialog.AlertType.OK);
+                        dlg.ShowDialog();
+                    }
+                    #endregion
+                }
+                else
+                {
+                    var dlg = new AlertDialog("대량팩스 보내기", "서버에 연결하지 못했습니다.", AlertDialog.AlertType.OK);
+                    dlg.ShowDialog();
+                }
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static string[] GetRecentFaxSubjectList()
         {
             try

@@ -1,9 +1,9 @@
 namespace ZendaRio.Welladex
 {
     /// <summary>
-    /// Inside ZendaRio.Welladex this name hides System.EventHandler, and it takes no arguments.
+    /// The login event of frmLogin; it takes no arguments.
     /// </summary>
-    public delegate void EventHandler();
+    public delegate void LoginEventHandler();
 
     /// <summary>
     /// This is a struct, so an item taken from a list is a copy and edits to it are lost.

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using RestSharp;
 using Newtonsoft.Json;
 using ZendaRio.Welladex.Models;
-using ZendaRio.Welladex.ViewModels;
-using ZendaRio.Welladex.Common;
 
 namespace ZendaRio.Welladex
 {

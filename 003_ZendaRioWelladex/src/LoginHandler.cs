@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Text;
 using ZendaRio.Welladex.Models;
-using ZendaRio.SmartX.GUnity.ConfigUtil;
 
 namespace ZendaRio.Welladex
 {

@@ -1,4 +1,4 @@
-using ZendaRio.DocCtl;
+using ZendaRio.DocControl;
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;

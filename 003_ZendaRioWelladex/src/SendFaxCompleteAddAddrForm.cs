@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using Newtonsoft.Json;
-using ZendaRio.Welladex.DB;
 using ZendaRio.Welladex.Models;
 using System;
 using System.Collections.Generic;

@@ -172,7 +172,7 @@ namespace ZendaRio.Welladex
             DialogResult = DialogResult.Cancel;            
         }
 
-        public event EventHandler loginEventHandler;
+        public event LoginEventHandler loginEventHandler;
         
         /// <summary>
         /// Login 버튼 이벤트 핸들러 입니다.
@@ -216,7 +216,7 @@ namespace ZendaRio.Welladex
 
                     // This runs before DialogResult is set, so listeners run while the dialog is
                     // still open. Setting DialogResult then closes it.
-                    loginEventHandler(this, EventArgs.Empty);
+                    loginEventHandler();
                     DialogResult = DialogResult.OK;
                 }
                 else

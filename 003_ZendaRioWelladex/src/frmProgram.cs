@@ -271,7 +271,7 @@ namespace ZendaRio.Welladex
             {
                 // Modal. LoginSuccess is hooked before ShowDialog so the handler is in place
                 // whenever the dialog raises the event.
-                frmCanNotLogin frmLogin = new frmCanNotLogin();
+                frmLogin frmLogin = new frmLogin();
                 frmLogin.loginEventHandler += LoginSuccess;
                 DialogResult dr = frmLogin.ShowDialog();
                 // Cancelling the login ends the whole process with exit code 0. Environment.Exit
@@ -1142,7 +1142,7 @@ namespace ZendaRio.Welladex
 
                         // Field 0 names the view and field 1 carries the web token. Unknown view
                         // names are ignored.
-                        if (recvArgs.Length >= 2 && ClsMisc.GetMainFormType(recvArgs[0]) != ClsMisc.MainFormType.eMF_None)
+                        if (recvArgs.Length >= 2 && ClsMisc.GetMainFormType(recvArgs[0]) != ClsMisc.MainFormType.eMF_Invalid)
                         {
                             ClsMisc.MainFormType mainFormType = ClsMisc.GetMainFormType(recvArgs[0]);
 

@@ -300,7 +300,7 @@ namespace ZendaRio.Welladex
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if ((m.Msg == WM_PAINT) && (this.DropDownStyle != System.Windows.Forms.ComboBoxStyle.Simple))
+            if ((m.Msg == WM_PAINT) && (this.DropDownStyle != System.Windows.Forms.ComboBoxStyle.Simple) && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 //Paint Sizes
                 Rectangle rc1 = this.ClientRectangle;

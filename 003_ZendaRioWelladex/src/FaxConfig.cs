@@ -75,7 +75,7 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                var sbReturn = new StringBuilder();
+                var sbReturn = new StringBuilder(1024);   // the size passed below
 
                 // A missing key and a key with an empty value both come back empty, so both fall
                 // through to defaultValue.

@@ -188,7 +188,7 @@ namespace ZendaRio.Welladex
 		{
 			// The native control paints clipped to inside the frame, then the frame and arrow are
 			// drawn over the full client area.
-			if (m.Msg == WM_PAINT && DropDownStyle != ComboBoxStyle.Simple)
+			if (m.Msg == WM_PAINT && DropDownStyle != ComboBoxStyle.Simple && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				Rectangle rect = ClientRectangle;
 				int buttonWidth = SystemInformation.HorizontalScrollBarArrowWidth;

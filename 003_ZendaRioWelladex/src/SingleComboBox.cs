@@ -138,7 +138,7 @@ namespace ZendaRio.Welladex
         {
 			// The native control paints its contents first, clipped to inside the frame. Then the
 			// frame and arrow are drawn over the whole client area.
-			if (m.Msg == WM_PAINT && DropDownStyle != ComboBoxStyle.Simple)
+			if (m.Msg == WM_PAINT && DropDownStyle != ComboBoxStyle.Simple && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				Rectangle rect = ClientRectangle;
 				int buttonWidth = SystemInformation.HorizontalScrollBarArrowWidth;

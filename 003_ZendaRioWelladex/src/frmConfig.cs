@@ -306,6 +306,8 @@ namespace ZendaRio.Welladex
                 AccountConfig.WEBFAX_ALARM_RECV_OK   = toggle_Alarm_Recv.Checked;
                 AccountConfig.WriteConfig("WEBFAX", "ALARM_RECV_OK", (toggle_Alarm_Recv.Checked == true) ? "1" : "0");
 
+                // OK lets frmProgram apply the alarm settings at once.
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch(Exception Ex)

@@ -23,7 +23,8 @@ namespace ZendaRio.Welladex
         public frmLogin()
         {
             InitializeComponent();
-            string imgPath = Application.StartupPath + @"\logo.png";
+            // Path.Combine gives the same path on Windows; Mono's image loader takes no "\" in a path.
+            string imgPath = System.IO.Path.Combine(Application.StartupPath, "logo.png");
             pb_Logo.Load(imgPath);            
 
             //////배경화면 글씨 여백 수정

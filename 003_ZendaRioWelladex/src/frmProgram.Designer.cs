@@ -23,6 +23,7 @@ namespace ZendaRio.Welladex
             this.pb_Option = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lbl_UserName = new System.Windows.Forms.Label();
+            this.lbl_Logout = new System.Windows.Forms.Label();
             this.pb_Close = new System.Windows.Forms.PictureBox();
             this.pb_Minimiz = new System.Windows.Forms.PictureBox();
             this.pb_Help = new System.Windows.Forms.PictureBox();
@@ -70,6 +71,7 @@ namespace ZendaRio.Welladex
             this.panel_Top.Controls.Add(this.pb_Option);
             this.panel_Top.Controls.Add(this.pictureBox1);
             this.panel_Top.Controls.Add(this.lbl_UserName);
+            this.panel_Top.Controls.Add(this.lbl_Logout);
             this.panel_Top.Controls.Add(this.pb_Close);
             this.panel_Top.Controls.Add(this.pb_Minimiz);
             this.panel_Top.Controls.Add(this.pb_Help);
@@ -117,6 +119,19 @@ namespace ZendaRio.Welladex
             this.lbl_UserName.TabIndex = 11;
             this.lbl_UserName.Text = "홍길동 님";
             this.lbl_UserName.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            // 
+            // lbl_Logout
+            // 
+            this.lbl_Logout.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbl_Logout.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lbl_Logout.Font = new System.Drawing.Font("Noto Sans", 9F, System.Drawing.FontStyle.Underline);
+            this.lbl_Logout.Location = new System.Drawing.Point(200, 10);
+            this.lbl_Logout.Name = "lbl_Logout";
+            this.lbl_Logout.Size = new System.Drawing.Size(62, 17);
+            this.lbl_Logout.TabIndex = 14;
+            this.lbl_Logout.Text = "로그아웃";
+            this.lbl_Logout.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.lbl_Logout.Click += new System.EventHandler(this.lbl_Logout_Click);
             // 
             // pb_Close
             // 
@@ -378,6 +393,7 @@ namespace ZendaRio.Welladex
         private System.Windows.Forms.PictureBox pb_Minimiz;
         private System.Windows.Forms.PictureBox pb_Help;
         private System.Windows.Forms.Label lbl_UserName;
+        private System.Windows.Forms.Label lbl_Logout;
         private System.Windows.Forms.PictureBox pb_SendType;
         public System.Windows.Forms.NotifyIcon tray_Icon;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;

@@ -2,8 +2,10 @@
 // HTTP on 127.0.0.1 (port from the command line); every request and reply body is JSON encrypted with
 // the project's own fwAES256; the action is the request's actionType on its path.
 // Usage: FaxServer.exe <port> [dataDir]   (dataDir defaults to the "data" folder beside the exe)
-// dataDir holds server.json (update history, ...), update\ (the files offered to the launcher and
-// updater) and, while the operator updates the server, a file named MAINTENANCE.
+// dataDir holds server.json (users and their passwords, configuration, update history, ...), update\ (the
+// files offered to the launcher and updater) and, while the operator updates the server, a file named
+// MAINTENANCE. A login issues a token that every later call must carry (X-Authenticate-Token): an unknown
+// token answers 80, one replaced by a newer login of the same user 81.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,12 +24,22 @@ namespace ZendaRio.FaxServer
     {
         private readonly string _DataDir;
         private readonly Dictionary<string, Func<JObject, HttpListenerRequest, object>> _Actions;
+        private readonly Dictionary<string, string> _Tokens = new Dictionary<string, string>();        // token -> userID
+        private readonly Dictionary<string, string> _LatestTokens = new Dictionary<string, string>();  // userID -> newest token
+        private readonly Dictionary<string, string> _WebTokens = new Dictionary<string, string>();     // web token -> userID
 
         public FaxServer(string dataDir)
         {
             _DataDir = dataDir;
             _Actions = new Dictionary<string, Func<JObject, HttpListenerRequest, object>>
             {
+                { "/pc-app/auth/login login", Login },
+                { "/pc-app/auth/login loginWithWebToken", LoginWithWebToken },
+                { "/pc-app/auth/password changePassword", ChangePassword },
+                { "/pc-app/auth/token makeWebToken", Authorized(MakeWebToken) },
+                { "/pc-app/auth/logout logout", Authorized(Logout) },
+                { "/pc-app/icm/config getPCAppConfig", Authorized((req, user) => Config("pcAppConfig")) },
+                { "/pc-app/icm/config getArgosConfig", Authorized((req, user) => Config("argosConfig")) },
                 { "/pc-app/update getFileInfoList", GetFileInfoList },
                 { "/pc-app/update getUpdateHistory", GetUpdateHistory },
                 { "/pc-app/update downloadFiles", DownloadFiles },
@@ -89,6 +101,121 @@ namespace ZendaRio.FaxServer
         {
             return JObject.Parse(File.ReadAllText(Path.Combine(_DataDir, "server.json")));
         }
+
+        private void Save(JObject data)
+        {
+            File.WriteAllText(Path.Combine(_DataDir, "server.json"), data.ToString());
+        }
+
+        #region /pc-app/auth, /pc-app/icm/config
+
+        /// <summary>An action for a logged-in user: the token names the user (80 when unknown, 81 when a newer login replaced it).</summary>
+        private Func<JObject, HttpListenerRequest, object> Authorized(Func<JObject, string, object> action)
+        {
+            return (req, request) =>
+            {
+                string token = request.Headers["X-Authenticate-Token"] ?? "";
+                string userID;
+                if (!_Tokens.TryGetValue(token, out userID))
+                    return Result("80", "로그인이 만료되었습니다. 다시 로그인해주세요.");
+                if (_LatestTokens[userID] != token)
+                    return Result("81", "다른 기기에서 로그인되었습니다.");
+                return action(req, userID);
+            };
+        }
+
+        private static JObject Result(string retCode, string userMsg)
+        {
+            JObject ret = Result(retCode);
+            ret["userMsg"] = userMsg;
+            return ret;
+        }
+
+        private JObject User(JObject data, string userID)
+        {
+            return ((JArray)data["users"]).Children<JObject>().FirstOrDefault(u => (string)u["userID"] == userID);
+        }
+
+        /// <summary>A new pcAppToken for the user, and the user's information as LoginData carries it.</summary>
+        private JObject LoginReply(JObject user)
+        {
+            string token = Guid.NewGuid().ToString("N");
+            _Tokens[token] = (string)user["userID"];
+            _LatestTokens[(string)user["userID"]] = token;
+
+            JObject userInfo = new JObject(user.Properties().Where(p => p.Name != "password" && p.Name != "passwordState"));
+            JObject ret = Result("10");
+            ret["pcAppToken"] = token;
+            ret["userInfo"] = userInfo;
+            return ret;
+        }
+
+        private object Login(JObject req, HttpListenerRequest request)
+        {
+            string userID = (string)req["userID"], userPW = (string)req["userPW"];
+            if (string.IsNullOrEmpty(userID) || string.IsNullOrEmpty(userPW))
+                return Result("20", "아이디/비밀번호를 입력해주세요.");
+
+            JObject user = User(Data(), userID);
+            if (user == null || (string)user["password"] != userPW)
+                return Result("21", "아이디/비밀번호가 일치하지 않습니다.");
+            if ((string)user["passwordState"] == "expired")
+                return Result("24", "비밀번호 사용기한이 만료되었습니다. 비밀번호를 변경해 주세요.");
+            if ((string)user["passwordState"] == "initial")
+                return Result("25", "초기비밀번호를 사용 중입니다. 비밀번호를 변경해 주세요.");
+            return LoginReply(user);
+        }
+
+        private object LoginWithWebToken(JObject req, HttpListenerRequest request)
+        {
+            string userID;
+            if (!_WebTokens.TryGetValue((string)req["webToken"] ?? "", out userID))
+                return Result("80", "로그인이 만료되었습니다. 다시 로그인해주세요.");
+            _WebTokens.Remove((string)req["webToken"]);
+            return LoginReply(User(Data(), userID));
+        }
+
+        private object MakeWebToken(JObject req, string userID)
+        {
+            string webToken = Guid.NewGuid().ToString("N");
+            _WebTokens[webToken] = userID;
+            JObject ret = Result("10");
+            ret["webToken"] = webToken;
+            return ret;
+        }
+
+        private object Logout(JObject req, string userID)
+        {
+            _Tokens.Remove(_LatestTokens[userID]);
+            _LatestTokens.Remove(userID);
+            return Result("10");
+        }
+
+        /// <summary>The user's password changes when the current one is given; the new one must differ from it.</summary>
+        private object ChangePassword(JObject req, HttpListenerRequest request)
+        {
+            JObject data = Data();
+            JObject user = User(data, (string)req["userID"]);
+            if (user == null || (string)user["password"] != (string)req["userPW"])
+                return Result("21", "아이디/비밀번호가 일치하지 않습니다.");
+            if (string.IsNullOrEmpty((string)req["newUserPW"]) || (string)req["newUserPW"] == (string)req["userPW"])
+                return Result("26", "현재 비밀번호와 다른 새 비밀번호를 입력해주세요.");
+
+            user["password"] = (string)req["newUserPW"];
+            user["passwordState"] = "ok";
+            Save(data);
+            return Result("10");
+        }
+
+        /// <summary>A configuration object of the data file, as the reply.</summary>
+        private object Config(string name)
+        {
+            JObject ret = Result("10");
+            ret.Merge(Data()[name]);
+            return ret;
+        }
+
+        #endregion
 
         #region /pc-app/update
 

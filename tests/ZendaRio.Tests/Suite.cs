@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -23,6 +24,8 @@ namespace ZendaRio.Tests
         public string Started { get { return Path.Combine(Root, "started.txt"); } }
         public readonly int Port = FreePort();
         private readonly Process _Server;
+        /// <summary>Mono's registry for the whole test run (the test process keeps the first path it reads).</summary>
+        private static readonly string Registry = Path.Combine(Path.GetTempPath(), "zendario-tests-registry-" + Process.GetCurrentProcess().Id);
 
         public Suite()
         {
@@ -37,21 +40,29 @@ namespace ZendaRio.Tests
             File.WriteAllText(client, "#!/bin/sh\necho \"$@\" > " + Started + "\n");
             Process.Start("chmod", "+x " + client).WaitForExit();
 
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor"))
+            using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor"))
             {
                 key.SetValue("InstallPath", Install);
                 key.SetValue("ExecPath", client);
             }
 
-            _Server = Mono(Path.Combine(Out, "server", "FaxServer.exe"), Port.ToString(), ServerData);
+            _Server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Out, "server", "FaxServer.exe") + "\" " + Port + " \"" + ServerData + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            _Server.OutputDataReceived += (sender, e) => { lock (ServerActions) ServerActions.Add(e.Data); };
+            _Server.BeginOutputReadLine();
             WaitFor(() => { try { new TcpClient("127.0.0.1", Port).Close(); return true; } catch (SocketException) { return false; } });
         }
 
+        /// <summary>The shipped ZendaRio.ini with WEB_IP on the given port.</summary>
         public void WriteIni(int port)
         {
-            File.WriteAllText(Path.Combine(Install, "ZendaRio.ini"), "[WEBFAX]\r\nWEB_IP=http://127.0.0.1:" + port + "\r\nVER=1.0.0.0\r\n");
+            File.WriteAllLines(Path.Combine(Install, "ZendaRio.ini"), File.ReadAllLines(Path.Combine(Out, "ZendaRio.ini"))
+                .Select(l => l.StartsWith("WEB_IP=") ? "WEB_IP=http://127.0.0.1:" + port : l));
         }
 
         /// <summary>Clears what one test leaves: the client's mark, files added to the install folder, the server's update folder and maintenance mark.</summary>
@@ -86,6 +97,9 @@ namespace ZendaRio.Tests
             return process;
         }
 
+        /// <summary>The server stand-in's record of the actions it was asked for, one a line.</summary>
+        public readonly List<string> ServerActions = new List<string>();
+
         public static void WaitFor(Func<bool> condition, int seconds = 30)
         {
             DateTime until = DateTime.Now.AddSeconds(seconds);
@@ -112,26 +126,12 @@ namespace ZendaRio.Tests
         {
             WaitFor(() =>
             {
-                string window = XDoTool("search --name ^Form1$").Trim();
-                if (window.Length > 0)
-                {
-                    string[] geometry = XDoTool("getwindowgeometry --shell " + window).Split('\n');
-                    int width = int.Parse(geometry.First(l => l.StartsWith("WIDTH=")).Substring(6));
-                    int height = int.Parse(geometry.First(l => l.StartsWith("HEIGHT=")).Substring(7));
-                    XDoTool("mousemove --window " + window + " " + (538 * width / 600) + " " + (436 * height / 464) + " click 1");
-                }
-                Thread.Sleep(500);
+                Desktop.Window window = Desktop.Find("^Form1$").FirstOrDefault();
+                if (window != null)
+                    Desktop.Click(window, 538 * window.Width / 600, 436 * window.Height / 464);
                 return File.Exists(Started);
             });
             return ClientArguments();
-        }
-
-        private static string XDoTool(string args)
-        {
-            Process process = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });
-            string output = process.StandardOutput.ReadToEnd();
-            process.WaitForExit();
-            return output;
         }
 
         public void Dispose()

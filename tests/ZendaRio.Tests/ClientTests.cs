@@ -1,0 +1,136 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace ZendaRio.Tests
+{
+    /// <summary>
+    /// The client's session jobs (003), started as a user starts it, against the server stand-in: the login window
+    /// (400 wide here), the main window (1150 wide), AlertDialog (360 wide) and the labels they show.
+    /// </summary>
+    public class ClientTests : IClassFixture<Suite>, IDisposable
+    {
+        private readonly Suite _Suite;
+        private Process _Client;
+
+        public ClientTests(Suite suite)
+        {
+            _Suite = suite;
+            _Suite.WriteIni(_Suite.Port);
+            File.Copy(Path.Combine(Suite.Out, "ACCOUNT.ini"), Path.Combine(_Suite.Install, "ACCOUNT.ini"), true);
+            Process.Start("sh", "\"" + Path.Combine(Suite.Out, "..", "stubs", "printer", "setup.sh") + "\" \"" + Path.Combine(_Suite.Install, "ZendaRio.ini") + "\"").WaitForExit();
+            lock (_Suite.ServerActions)
+                _Suite.ServerActions.Clear();
+        }
+
+        public void Dispose()
+        {
+            if (_Client != null && !_Client.HasExited)
+                _Client.Kill();
+        }
+
+        private Desktop.Window StartClient()
+        {
+            if (_Client != null && !_Client.HasExited)
+                _Client.Kill();
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false };
+            info.EnvironmentVariables["SystemDrive"] = _Suite.Root;
+            _Client = Process.Start(info);
+            return Desktop.WaitFor("^ZendaRio 인포미$", 400);
+        }
+
+        private static void Login(Desktop.Window login, string id, string password)
+        {
+            Desktop.Click(login, 195, 463);
+            Desktop.XDoTool("key ctrl+a BackSpace");
+            Desktop.Type(id);
+            Desktop.Click(login, 195, 528);
+            Desktop.XDoTool("key ctrl+a BackSpace");
+            Desktop.Type(password);
+            Desktop.Click(login, 199, 605);
+        }
+
+        /// <summary>Waits for an AlertDialog showing the message and presses its OK button.</summary>
+        private static void Confirm(string message, bool okCancel = false)
+        {
+            Desktop.WaitFor(message);
+            Desktop.Click(Desktop.WaitFor(".", 360), okCancel ? 209 : 180, 193);
+        }
+
+        private int ServerCalls(string action)
+        {
+            lock (_Suite.ServerActions)
+                return _Suite.ServerActions.Count(a => a == action);
+        }
+
+        [Fact]
+        public void Start_LoginShowsMainWindowWithNormalSendView()
+        {
+            Login(StartClient(), "hong", "hong1234");
+
+            Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Assert.True(Desktop.Exists("^홍길동님$"));
+            Assert.True(Desktop.Exists("^표지사용$"));
+            Assert.Equal(1, ServerCalls("/pc-app/icm/config getArgosConfig"));
+        }
+
+        [Fact]
+        public void Login_FormRefusesEmptyAndAdmin_ServerMessageForWrongPassword()
+        {
+            Desktop.Window login = StartClient();
+
+            Desktop.Click(login, 199, 605);
+            Confirm("^아이디를 입력해주세요.$");
+            Login(login, "admin", "x");
+            Confirm("^관리자 아이디는 ZendaRio 인포미에서 로그인 할 수 없습니다.$");
+            Assert.Equal(0, ServerCalls("/pc-app/auth/login login"));
+
+            Login(login, "hong", "wrong");
+            Confirm("^아이디/비밀번호가 일치하지 않습니다.$");
+            Assert.Equal(1, ServerCalls("/pc-app/auth/login login"));
+            Assert.False(Desktop.Exists("^홍길동님$"));
+        }
+
+        [Fact]
+        public void SaveIdAndAutoLogin_NextStartLogsInByItself()
+        {
+            Desktop.Window login = StartClient();
+            Desktop.Click(login, 70, 670);
+            Desktop.Click(login, 267, 670);
+            Login(login, "hong", "hong1234");
+            Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+
+            string account = File.ReadAllText(Path.Combine(_Suite.Install, "ACCOUNT.ini"));
+            Assert.Contains("USER_CHECK=1", account);
+            Assert.Contains("USER_AUTOLOGIN=1", account);
+
+            StartClientWithoutLoginWindow();
+            Desktop.WaitFor("^홍길동님$");
+            Assert.Equal(2, ServerCalls("/pc-app/auth/login login"));
+        }
+
+        private void StartClientWithoutLoginWindow()
+        {
+            _Client.Kill();
+            _Client.WaitForExit();
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false };
+            info.EnvironmentVariables["SystemDrive"] = _Suite.Root;
+            _Client = Process.Start(info);
+        }
+
+        [Fact]
+        public void Logout_AfterConfirmation_ServerLogoutAndLoginWindowAgain()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+
+            Desktop.Click(main, 932, 19);
+            Confirm("^로그아웃 하시겠습니까\\?$", true);
+
+            Suite.WaitFor(() => ServerCalls("/pc-app/auth/logout logout") == 1);
+            Desktop.WaitFor("^ZendaRio 인포미$", 400);
+        }
+    }
+}

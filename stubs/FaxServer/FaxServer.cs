@@ -5,7 +5,7 @@
 // dataDir holds server.json (users and their passwords, configuration, update history, ...), update\ (the
 // files offered to the launcher and updater) and, while the operator updates the server, a file named
 // MAINTENANCE. A login issues a token that every later call must carry (X-Authenticate-Token): an unknown
-// token answers 80, one replaced by a newer login of the same user 81.
+// token answers 80, one replaced by a newer login of the same user 81; logout ends any token.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -37,7 +37,7 @@ namespace ZendaRio.FaxServer
                 { "/pc-app/auth/login loginWithWebToken", LoginWithWebToken },
                 { "/pc-app/auth/password changePassword", ChangePassword },
                 { "/pc-app/auth/token makeWebToken", Authorized(MakeWebToken) },
-                { "/pc-app/auth/logout logout", Authorized(Logout) },
+                { "/pc-app/auth/logout logout", Logout },
                 { "/pc-app/icm/config getPCAppConfig", Authorized((req, user) => Config("pcAppConfig")) },
                 { "/pc-app/icm/config getArgosConfig", Authorized((req, user) => Config("argosConfig")) },
                 { "/pc-app/update getFileInfoList", GetFileInfoList },
@@ -184,10 +184,16 @@ namespace ZendaRio.FaxServer
             return ret;
         }
 
-        private object Logout(JObject req, string userID)
+        /// <summary>
+        /// Ends the token's session. A token already ended (replaced or unknown) is ended all the same, so the
+        /// client's logout after an 80 or 81 succeeds.
+        /// </summary>
+        private object Logout(JObject req, HttpListenerRequest request)
         {
-            _Tokens.Remove(_LatestTokens[userID]);
-            _LatestTokens.Remove(userID);
+            string token = request.Headers["X-Authenticate-Token"] ?? "", userID;
+            if (_Tokens.TryGetValue(token, out userID) && _LatestTokens[userID] == token)
+                _LatestTokens.Remove(userID);
+            _Tokens.Remove(token);
             return Result("10");
         }
 

@@ -55,8 +55,10 @@ namespace ZendaRio.Tests
         /// <summary>Waits for an AlertDialog showing the message and presses its OK button.</summary>
         private static void Confirm(string message, bool okCancel = false)
         {
-            Desktop.WaitFor(message);
-            Desktop.Click(Desktop.WaitFor(".", 360), okCancel ? 209 : 180, 193);
+            Desktop.Window label = Desktop.WaitFor(message);
+            Desktop.Window dialog = Desktop.Find("").First(w => w.Width == 360 && w.Height > 150
+                && w.X <= label.X && label.X < w.X + w.Width && w.Y <= label.Y && label.Y < w.Y + w.Height);
+            Desktop.Click(dialog, okCancel ? 209 : 180, 193);
         }
 
         private int ServerCalls(string action)
@@ -131,6 +133,60 @@ namespace ZendaRio.Tests
 
             Suite.WaitFor(() => ServerCalls("/pc-app/auth/logout logout") == 1);
             Desktop.WaitFor("^ZendaRio 인포미$", 400);
+        }
+        [Fact]
+        public void ForcedPasswordChange_NewPasswordSavedOnServer_ThenLoginWorks()
+        {
+            Desktop.Window login = StartClient();
+            Login(login, "kim", "kim1234");
+
+            Desktop.Window dialog = Desktop.WaitFor("^비밀번호 변경$", 400);
+            Assert.True(Desktop.Exists("^비밀번호 사용기한이 만료되었습니다."));
+            Desktop.Click(dialog, 260, 181);
+            Desktop.Type("kim1234");
+            Desktop.Click(dialog, 260, 221);
+            Desktop.Type("kim5678");
+            Desktop.Click(dialog, 260, 261);
+            Desktop.Type("kim5678");
+            Desktop.Click(dialog, 229, 320);
+            Confirm("^비밀번호가 변경되었습니다.");
+            Assert.Contains("\"kim5678\"", File.ReadAllText(Path.Combine(_Suite.ServerData, "server.json")));
+
+            Login(login, "kim", "kim5678");
+            Desktop.WaitFor("^김철수님$");
+        }
+
+        [Fact]
+        public void Settings_SavedAndAlarmAppliedAtOnce()
+        {
+            string account = Path.Combine(_Suite.Install, "ACCOUNT.ini");
+            File.WriteAllText(account, File.ReadAllText(account).Replace("ALARM_TERM=60000", "ALARM_TERM=1000"));
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+
+            Desktop.Click(main, 1081, 21);
+            Desktop.Window config = Desktop.WaitFor("^$", 700);
+            Desktop.Click(config, 345, 283);
+            Desktop.Click(config, 662, 554);
+
+            Suite.WaitFor(() => File.ReadAllText(account).Contains("ALARM_SEND_OK=1"));
+            Suite.WaitFor(() => ServerCalls("/pc-app/alarm getAlarmList") > 0);
+        }
+
+        [Fact]
+        public void LoginElsewhere_NextCallShowsMessageAndLoginWindow()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            using (var web = new System.Net.WebClient())
+                web.UploadData("http://127.0.0.1:" + _Suite.Port + "/pc-app/auth/login",
+                    SoldaNor.Launcher.fwAES256.EncryptToBytes("{\"actionType\":\"login\",\"userID\":\"hong\",\"userPW\":\"hong1234\"}"));
+
+            Desktop.Click(main, 347, 68);
+            Confirm("^다른 기기에서 로그인되었습니다.");
+
+            Desktop.WaitFor("^ZendaRio 인포미$", 400);
+            Assert.Equal(1, ServerCalls("/pc-app/auth/logout logout"));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -29,30 +30,32 @@ namespace ZendaRio.Tests
             return output;
         }
 
-        /// <summary>The windows whose name matches the pattern (a regular expression). Names are compared here, as
-        /// the names may not be ASCII.</summary>
+        /// <summary>
+        /// The windows whose name matches the pattern (a regular expression; "^$" finds unnamed ones), read from
+        /// xwininfo's tree of the display, which holds every window's name, size and place on the screen.
+        /// </summary>
         public static List<Window> Find(string pattern)
         {
-            string[] ids = XDoTool("search --name .").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] names = XDoTool("search --name . getwindowname %@").Split('\n');
-            List<Window> windows = new List<Window>();
-            for (int i = 0; i < ids.Length && i < names.Length; i++)
-            {
-                if (!System.Text.RegularExpressions.Regex.IsMatch(names[i], pattern))
-                    continue;
-                Dictionary<string, int> geometry = XDoTool("getwindowgeometry --shell " + ids[i]).Split('\n')
-                    .Where(l => l.Contains("=")).ToDictionary(l => l.Split('=')[0], l => int.Parse(l.Split('=')[1]));
-                windows.Add(new Window { Id = ids[i], X = geometry["X"], Y = geometry["Y"], Width = geometry["WIDTH"], Height = geometry["HEIGHT"] });
-            }
-            return windows;
+            ProcessStartInfo info = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+            info.EnvironmentVariables["LC_ALL"] = "C.UTF-8";
+            Process process = Process.Start(info);
+            string tree = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return Regex.Matches(tree, @"(0x[0-9a-f]+) (?:""([^""]*)""|\(has no name\)): \([^)]*\)\s+(\d+)x(\d+)\S*\s+\+(-?\d+)\+(-?\d+)")
+                .Cast<Match>()
+                .Where(m => Regex.IsMatch(m.Groups[2].Value, pattern))
+                .Select(m => new Window { Id = m.Groups[1].Value, Width = int.Parse(m.Groups[3].Value), Height = int.Parse(m.Groups[4].Value), X = int.Parse(m.Groups[5].Value), Y = int.Parse(m.Groups[6].Value) })
+                .ToList();
         }
 
-        /// <summary>Waits for a window of that name (and width, where given) and returns it.</summary>
+        /// <summary>Waits for a window of that name (and width, where given) to show and settle, and returns it.</summary>
         public static Window WaitFor(string pattern, int width = 0, int seconds = 30)
         {
             Window found = null;
-            Suite.WaitFor(() => (found = Find(pattern).FirstOrDefault(w => width == 0 || w.Width == width)) != null, seconds);
-            return found;
+            Func<Window> find = () => Find(pattern).FirstOrDefault(w => width == 0 || w.Width == width);
+            Suite.WaitFor(() => (found = find()) != null, seconds);
+            Thread.Sleep(1000);
+            return find() ?? found;
         }
 
         public static bool Exists(string pattern)

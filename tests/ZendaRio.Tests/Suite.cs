@@ -34,7 +34,7 @@ namespace ZendaRio.Tests
                 File.Copy(file, Path.Combine(Install, Path.GetFileName(file)));
             WriteIni(Port);
             Directory.CreateDirectory(Path.Combine(ServerData, "update"));
-            File.Copy(Path.Combine(Out, "server", "data", "server.json"), Path.Combine(ServerData, "server.json"));
+            File.Copy(Path.Combine(Out, "..", "stubs", "FaxServer", "data", "server.json"), Path.Combine(ServerData, "server.json"));
 
             string client = Path.Combine(Root, "client.sh");
             File.WriteAllText(client, "#!/bin/sh\necho \"$@\" > " + Started + "\n");

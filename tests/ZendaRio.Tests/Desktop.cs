@@ -63,10 +63,35 @@ namespace ZendaRio.Tests
             return Find(pattern).Count > 0;
         }
 
-        public static void Click(Window window, int x, int y)
+        public static void Click(Window window, int x, int y, string click = "click 1")
         {
-            XDoTool("mousemove " + (window.X + x) + " " + (window.Y + y) + " click 1");
+            XDoTool("mousemove " + (window.X + x) + " " + (window.Y + y) + " " + click);
             Thread.Sleep(600);
+        }
+
+        public static bool Visible(Window window)
+        {
+            return XDoTool("search --onlyvisible --name .").Contains(Convert.ToInt32(window.Id, 16).ToString());
+        }
+
+        private static Process _Tray;
+
+        /// <summary>Starts the notification area (trayer) anew: it takes no new icon after a client that was killed.</summary>
+        public static void StartTray()
+        {
+            if (_Tray != null && !_Tray.HasExited)
+                _Tray.Kill();
+            _Tray = Process.Start("trayer", "--edge bottom --align right --widthtype pixel --width 200 --height 32");
+            Thread.Sleep(3000);     // until it owns the display's tray
+        }
+
+        /// <summary>The centre of the tray icon shown in the notification area.</summary>
+        public static Window TrayIcon()
+        {
+            Window panel = WaitFor("^panel$"), icon = null;
+            Suite.WaitFor(() => (icon = Find("^$").FirstOrDefault(w => w.Width == 24 && w.Height == 24
+                && w.X >= panel.X && w.X < panel.X + panel.Width && w.Y >= panel.Y && w.Y < panel.Y + panel.Height)) != null);
+            return new Window { X = icon.X + 12, Y = icon.Y + 12 };
         }
 
         public static void Type(string text)

@@ -943,58 +943,70 @@ namespace ZendaRio.Welladex
                     objReqData.argosInfoList = argosInfoDataList;
                 #endregion
 
-                #region Request 전송
-                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
-                byte[] bytesResData = null;
-                string strResMsg = string.Empty;
-                bool bRestRet = true;
-                using (ClsRestAPI pClsRestAPI = new ClsRestAPI())
-                {
-                    bRestRet = pClsRestAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/fax", AccountConfig.SESSION_PCAPPTOKEN,
-					                                   bytesSendData, out bytesResData, out strResMsg);
-                }
-                #endregion
-
-                if (bRestRet)
-                {
-                    #region Response 파싱
-                    var objRetData = JsonConvert.DeserializeObject<Models.SendFaxRetData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResData)));
-                    if (objRetData.retCode.Equals("10"))
-                    {
-                        // notInAddrList stays null unless the server answers "10".
-                        notInAddrList = objRetData.list;
-
-                        // 발송제목 저장(SUCCESS일 때만), 기본제목일 경우 추가하지 않음
-                        if (!string.IsNullOrEmpty(subject) && !subject.Equals("관리제목을 입력하면 검색, 관리가 편리해집니다."))
-                            AddRecentSubject(subject);
-
-                        return true;
-                    }
-                    else if (objRetData.retCode.Equals("80") || objRetData.retCode.Equals("81"))
-                    {
-                        // The expiry codes are returned through retCode without a dialog, leaving
-                        // re-login to the caller.
-                        retCode = int.Parse(objRetData.retCode);
-                    }
-                    else
-                    {
-                        var dlg = new AlertDialog("팩스보내기", objRetData.userMsg + "(" + objRetData.retCode + ")", AlertDialog.AlertType.OK);
-                        dlg.ShowDialog();
-                    }
-                    #endregion
-                }
-                else
-                {
-                    var dlg = new AlertDialog("팩스보내기", "서버에 연결하지 못했습니다.", AlertDialog.AlertType.OK);
-                    dlg.ShowDialog();
-                }
-				return false;
+                return PostSendFax(objReqData, subject, "팩스보내기", out notInAddrList, out retCode);
             }
             catch (Exception)
             {
                 return false;
             }
         }
+        /// <summary>
+        /// 팩스 발송 요청 (sendFax, sendBulkFax): sends the request to /pc-app/fax; 80 and 81 come back through
+        /// retCode, other failures are shown under the given title.
+        /// </summary>
+        private static bool PostSendFax(object objReqData, string subject, string title, out List<Models.NotInAddrData> notInAddrList, out int retCode)
+        {
+            notInAddrList = null;
+            retCode = 0;
+
+            #region Request 전송
+            byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
+            byte[] bytesResData = null;
+            string strResMsg = string.Empty;
+            bool bRestRet = true;
+            using (ClsRestAPI pClsRestAPI = new ClsRestAPI())
+            {
+                bRestRet = pClsRestAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/fax", AccountConfig.SESSION_PCAPPTOKEN,
+				                                   bytesSendData, out bytesResData, out strResMsg);
+            }
+            #endregion
+
+            if (bRestRet)
+            {
+                #region Response 파싱
+                var objRetData = JsonConvert.DeserializeObject<Models.SendFaxRetData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResData)));
+                if (objRetData.retCode.Equals("10"))
+                {
+                    // notInAddrList stays null unless the server answers "10".
+                    notInAddrList = objRetData.list;
+
+                    // 발송제목 저장(SUCCESS일 때만), 기본제목일 경우 추가하지 않음
+                    if (!string.IsNullOrEmpty(subject) && !subject.Equals("관리제목을 입력하면 검색, 관리가 편리해집니다."))
+                        AddRecentSubject(subject);
+
+                    return true;
+                }
+                else if (objRetData.retCode.Equals("80") || objRetData.retCode.Equals("81"))
+                {
+                    // The expiry codes are returned through retCode without a dialog, leaving
+                    // re-login to the caller.
+                    retCode = int.Parse(objRetData.retCode);
+                }
+                else
+                {
+                    var dlg = new AlertDialog(title, objRetData.userMsg + "(" + objRetData.retCode + ")", AlertDialog.AlertType.OK);
+                    dlg.ShowDialog();
+                }
+                #endregion
+            }
+            else
+            {
+                var dlg = new AlertDialog(title, "서버에 연결하지 못했습니다.", AlertDialog.AlertType.OK);
+                dlg.ShowDialog();
+            }
+            return false;
+        }
+
         /// <summary>
         /// 대량팩스전송
         /// </summary>
@@ -1060,49 +1072,7 @@ namespace ZendaRio.Welladex
                     objReqData.argosInfoList = argosInfoDataList;
                 #endregion
 
-                #region Request 전송
-                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
-                byte[] bytesResData = null;
-                string strResMsg = string.Empty;
-                bool bRestRet = true;
-                using (ClsRestAPI pClsRestAPI = new ClsRestAPI())
-                {
-                    bRestRet = pClsRestAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/fax", AccountConfig.SESSION_PCAPPTOKEN,
-                                                       bytesSendData, out bytesResData, out strResMsg);
-                }
-                #endregion
-
-                if (bRestRet)
-                {
-                    #region Response 파싱
-                    var objRetData = JsonConvert.DeserializeObject<Models.SendFaxRetData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResData)));
-                    if (objRetData.retCode.Equals("10"))
-                    {
-                        notInAddrList = objRetData.list;
-
-                        // 발송제목 저장(SUCCESS일 때만), 기본제목일 경우 추가하지 않음
-                        if (!string.IsNullOrEmpty(subject) && !subject.Equals("관리제목을 입력하면 검색, 관리가 편리해집니다."))
-                            AddRecentSubject(subject);
-
-                        return true;
-                    }
-                    else if (objRetData.retCode.Equals("80") || objRetData.retCode.Equals("81"))
-                    {
-                        retCode = int.Parse(objRetData.retCode);
-                    }
-                    else
-                    {
-                        var dlg = new AlertDialog("대량팩스 보내기", objRetData.userMsg + "(" + objRetData.retCode + ")", AlertDialog.AlertType.OK);
-                        dlg.ShowDialog();
-                    }
-                    #endregion
-                }
-                else
-                {
-                    var dlg = new AlertDialog("대량팩스 보내기", "서버에 연결하지 못했습니다.", AlertDialog.AlertType.OK);
-                    dlg.ShowDialog();
-                }
-                return false;
+                return PostSendFax(objReqData, subject, "대량팩스 보내기", out notInAddrList, out retCode);
             }
             catch (Exception)
             {

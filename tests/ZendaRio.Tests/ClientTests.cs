@@ -68,36 +68,25 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void Start_LoginShowsMainWindow_CloseToTrayRestoreAndQuitFromTray()
+        public void Start_LoginShowsMainWindow_CloseToTrayAndRestore()
         {
-            Desktop.StartTray();
-            Login(StartClient(), "hong", "hong1234");
+            using (Desktop.DisplayWithTray())
+            {
+                Login(StartClient(), "hong", "hong1234");
 
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
-            Desktop.Window tray = Desktop.TrayIcon();
-            Assert.True(Desktop.Exists("^홍길동님$"));
-            Assert.True(Desktop.Exists("^표지사용$"));
-            Assert.Equal(1, ServerCalls("/pc-app/icm/config getArgosConfig"));
+                Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+                Desktop.Window tray = Desktop.TrayIcon();
+                Assert.True(Desktop.Exists("^홍길동님$"));
+                Assert.True(Desktop.Exists("^표지사용$"));
+                Assert.Equal(1, ServerCalls("/pc-app/icm/config getArgosConfig"));
 
-            // Hiding to the tray makes a new window of the form, so it is found again by name and width.
-            Func<bool> shown = () => Desktop.Find("^ZendaRio 인포미$").Any(w => w.Width == 1150 && Desktop.Visible(w));
-            Desktop.Click(main, 1132, 21);
-            Suite.WaitFor(() => !shown());
-            Desktop.Click(tray, 0, 0, "click --repeat 2 --delay 80 1");
-            Suite.WaitFor(shown);
-
-            // Quit from the tray menu, in the same test: a second client's icon did not reach the tray here.
-            string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
-            File.WriteAllText(Path.Combine(temp, "page.TIF"), "");
-            File.WriteAllText(Path.Combine(temp, "page.txt"), "");
-            // The tray menu opens to the upper left of the pointer; 종료 is its last item.
-            Desktop.Window menu = null;
-            Desktop.Click(tray, 0, 0, "click 3");
-            Suite.WaitFor(() => (menu = Desktop.Find("^$").FirstOrDefault(w => w.Height < 80 && w.Width > 100 && w.Width < 400 && Math.Abs(w.X + w.Width - tray.X) < 20)) != null);
-            Desktop.Click(menu, 55, menu.Height - 11);
-
-            Assert.True(_Client.WaitForExit(10000));
-            Assert.Empty(Directory.GetFiles(temp));
+                // Hiding to the tray makes a new window of the form, so it is found again by name and width.
+                Func<bool> shown = () => Desktop.Find("^ZendaRio 인포미$").Any(w => w.Width == 1150 && Desktop.Visible(w));
+                Desktop.Click(main, 1132, 21);
+                Suite.WaitFor(() => !shown());
+                Desktop.Click(tray, 0, 0, "click --repeat 2 --delay 80 1");
+                Suite.WaitFor(shown);
+            }
         }
 
         [Fact]

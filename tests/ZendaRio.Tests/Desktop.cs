@@ -74,15 +74,32 @@ namespace ZendaRio.Tests
             return XDoTool("search --onlyvisible --name .").Contains(Convert.ToInt32(window.Id, 16).ToString());
         }
 
-        private static Process _Tray;
-
-        /// <summary>Starts the notification area (trayer) anew: it takes no new icon after a client that was killed.</summary>
-        public static void StartTray()
+        /// <summary>
+        /// A display of its own with a notification area (trayer), for the test that uses the tray: after another
+        /// client has run on a display, a new client's tray icon did not show there.
+        /// </summary>
+        public static IDisposable DisplayWithTray()
         {
-            if (_Tray != null && !_Tray.HasExited)
-                _Tray.Kill();
-            _Tray = Process.Start("trayer", "--edge bottom --align right --widthtype pixel --width 200 --height 32");
-            Thread.Sleep(3000);     // until it owns the display's tray
+            string previous = Environment.GetEnvironmentVariable("DISPLAY");
+            // Xvfb takes a free display and tells its number.
+            Process xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1600x1000x24") { UseShellExecute = false, RedirectStandardOutput = true });
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine().Trim());
+            Process tray = Process.Start("trayer", "--edge bottom --align right --widthtype pixel --width 200 --height 32");
+            WaitFor("^panel$");
+            Thread.Sleep(2000);     // until it owns the display's tray
+            return new Session(() =>
+            {
+                tray.Kill();
+                xvfb.Kill();
+                Environment.SetEnvironmentVariable("DISPLAY", previous);
+            });
+        }
+
+        private class Session : IDisposable
+        {
+            private readonly Action _End;
+            public Session(Action end) { _End = end; }
+            public void Dispose() { _End(); }
         }
 
         /// <summary>The centre of the tray icon shown in the notification area.</summary>

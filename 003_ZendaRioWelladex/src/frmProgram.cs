@@ -278,6 +278,8 @@ namespace ZendaRio.Welladex
                 // is needed because FormClosing cancels every normal close.
                 if (dr == DialogResult.Cancel)
                 {
+                    // After a logout the tray icon still shows; it goes as in ToolStripMenuItem_Quit_Click.
+                    tray_Icon.Dispose();
                     Application.ExitThread();
                     Environment.Exit(0);
                     // 취소한경우
@@ -1680,6 +1682,10 @@ namespace ZendaRio.Welladex
                 {
                     File.Delete(sTemp);
                 }
+
+                // The tray icon is removed here: Environment.Exit disposes no form, and an icon left to its
+                // finalizer stays in the tray (under Mono the finalizer waits for X events forever).
+                tray_Icon.Dispose();
 
                 Application.ExitThread();
                 // Environment.Exit is required because FormClosing cancels every close.

@@ -68,7 +68,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void Start_LoginShowsMainWindow_CloseToTrayAndRestore()
+        public void Start_LoginShowsMainWindow_CloseToTrayRestoreAndQuitFromTray()
         {
             using (Desktop.DisplayWithTray())
             {
@@ -86,6 +86,17 @@ namespace ZendaRio.Tests
                 Suite.WaitFor(() => !shown());
                 Desktop.Click(tray, 0, 0, "click --repeat 2 --delay 80 1");
                 Suite.WaitFor(shown);
+
+                // Quit from the tray menu, which opens to the upper left of the pointer; 종료 is its last item.
+                string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
+                File.WriteAllText(Path.Combine(temp, "page.TIF"), "");
+                File.WriteAllText(Path.Combine(temp, "page.txt"), "");
+                Desktop.Window menu = null;
+                Desktop.Click(tray, 0, 0, "click 3");
+                Suite.WaitFor(() => (menu = Desktop.Find("^$").FirstOrDefault(w => w.Height < 80 && w.Width > 100 && w.Width < 400 && Math.Abs(w.X + w.Width - tray.X) < 20)) != null);
+                Desktop.Click(menu, 55, menu.Height - 11);
+                Assert.True(_Client.WaitForExit(10000));
+                Assert.Empty(Directory.GetFiles(temp));
             }
         }
 
@@ -134,17 +145,26 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void Logout_AfterConfirmation_ServerLogoutAndLoginWindowAgain()
+        public void Logout_AfterConfirmation_ServerLogoutAndLoginWindowAgain_ClosingItEnds()
         {
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            using (Desktop.DisplayWithTray())
+            {
+                Login(StartClient(), "hong", "hong1234");
+                Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+                Desktop.TrayIcon();
 
-            Desktop.Click(main, 932, 19);
-            Confirm("^로그아웃 하시겠습니까\\?$", true);
+                Desktop.Click(main, 932, 19);
+                Confirm("^로그아웃 하시겠습니까\\?$", true);
 
-            Suite.WaitFor(() => ServerCalls("/pc-app/auth/logout logout") == 1);
-            Desktop.WaitFor("^ZendaRio 인포미$", 400);
+                Suite.WaitFor(() => ServerCalls("/pc-app/auth/logout logout") == 1);
+                Desktop.Window login = Desktop.WaitFor("^ZendaRio 인포미$", 400);
+
+                // Closing the login window now ends the process, though the tray icon still shows.
+                Desktop.Click(login, 375, 23);
+                Assert.True(_Client.WaitForExit(10000));
+            }
         }
+
         [Fact]
         public void ForcedPasswordChange_NewPasswordSavedOnServer_ThenLoginWorks()
         {

@@ -92,9 +92,9 @@ namespace ZendaRio.FaxServer
             return handler(req, request);
         }
 
-        private static JObject Result(string retCode)
+        private static JObject Result(string retCode, string userMsg = "")
         {
-            return new JObject { { "retCode", retCode }, { "userMsg", "" } };
+            return new JObject { { "retCode", retCode }, { "userMsg", userMsg } };
         }
 
         private JObject Data()
@@ -122,13 +122,6 @@ namespace ZendaRio.FaxServer
                     return Result("81", "다른 기기에서 로그인되었습니다.");
                 return action(req, userID);
             };
-        }
-
-        private static JObject Result(string retCode, string userMsg)
-        {
-            JObject ret = Result(retCode);
-            ret["userMsg"] = userMsg;
-            return ret;
         }
 
         private JObject User(JObject data, string userID)

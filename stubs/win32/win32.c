@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows API entries the client imports (kernel32, user32, gdi32, winspool), which do not
+ * Stand-in for the Windows API entries the client imports (kernel32, user32, winspool), which do not
  * exist under Mono on Linux. Mono maps those DLL names to this library through <dllmap> entries in
  * ZendaRio.Welladex.exe.config.
  *  - kernel32 GetPrivateProfileString / WritePrivateProfileString really read and write INI files ("\" in a
@@ -56,7 +56,7 @@ static int read_lines(const char *file, char ***lines)
     return n;
 }
 
-/* The section name of a "[name]" line, or NULL. */
+/* Whether the line is the section line "[name]" (any section line when name is NULL). */
 static int is_section(const char *line, const char *name)
 {
     char copy[4096], *t;

@@ -33,12 +33,21 @@ namespace ZendaRio.Tests
 
         private Desktop.Window StartClient()
         {
+            StartClientWithoutLoginWindow();
+            return Desktop.WaitFor("^ZendaRio 인포미$", 400);
+        }
+
+        /// <summary>Starts the client as a user does, after ending the one a test started before.</summary>
+        private void StartClientWithoutLoginWindow()
+        {
             if (_Client != null && !_Client.HasExited)
+            {
                 _Client.Kill();
+                _Client.WaitForExit();
+            }
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false };
             info.EnvironmentVariables["SystemDrive"] = _Suite.Root;
             _Client = Process.Start(info);
-            return Desktop.WaitFor("^ZendaRio 인포미$", 400);
         }
 
         private static void Login(Desktop.Window login, string id, string password)
@@ -133,15 +142,6 @@ namespace ZendaRio.Tests
             StartClientWithoutLoginWindow();
             Desktop.WaitFor("^홍길동님$");
             Assert.Equal(2, ServerCalls("/pc-app/auth/login login"));
-        }
-
-        private void StartClientWithoutLoginWindow()
-        {
-            _Client.Kill();
-            _Client.WaitForExit();
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false };
-            info.EnvironmentVariables["SystemDrive"] = _Suite.Root;
-            _Client = Process.Start(info);
         }
 
         [Fact]

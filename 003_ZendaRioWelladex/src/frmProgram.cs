@@ -250,9 +250,11 @@ namespace ZendaRio.Welladex
         /// </summary>
         private void LoginSuccess()
         {
-            // Builds the start view, then shows the tray icon, then starts the alarm checks.
+            // Shows the window (hidden by a logout), builds the start view, then shows the tray
+            // icon, then starts the alarm checks.
             try
             {
+                this.Show();
                 ShowMainForm(_StartForm);
                 tray_Icon.Visible = true;
 

@@ -223,6 +223,14 @@ namespace ZendaRio.FaxServer
             return File.Exists(Path.Combine(_DataDir, "MAINTENANCE"));
         }
 
+        /// <summary>The answer to an update call during maintenance: 98, with the reply's list empty, as its readers read it.</summary>
+        private JObject Maintenance(string list)
+        {
+            JObject ret = Result("98");
+            ret[list] = new JArray();
+            return ret;
+        }
+
         /// <summary>
         /// The files of the update folder, each with its file version (a.b.c.d, 0.0.0.0 where it has
         /// none) and its key, the SHA-1 of its content.
@@ -253,7 +261,7 @@ namespace ZendaRio.FaxServer
         private object GetFileInfoList(JObject req, HttpListenerRequest request)
         {
             if (InMaintenance())
-                return Result("98");
+                return Maintenance("fileInfoList");
 
             JObject ret = Result("10");
             ret["fileInfoList"] = new JArray(UpdateFiles().Select(f => new JObject { { "fileName", f["fileName"] }, { "version", f["version"] }, { "fileKey", f["fileKey"] } }));
@@ -263,7 +271,7 @@ namespace ZendaRio.FaxServer
         private object GetUpdateHistory(JObject req, HttpListenerRequest request)
         {
             if (InMaintenance())
-                return Result("98");
+                return Maintenance("historyList");
 
             JObject ret = Result("10");
             ret["historyList"] = Data()["updateHistory"] ?? new JArray();
@@ -273,7 +281,7 @@ namespace ZendaRio.FaxServer
         private object DownloadFiles(JObject req, HttpListenerRequest request)
         {
             if (InMaintenance())
-                return Result("98");
+                return Maintenance("fileList");
 
             List<JObject> files = UpdateFiles().ToList();
             JArray fileList = new JArray();

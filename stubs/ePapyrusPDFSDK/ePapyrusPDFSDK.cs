@@ -1,6 +1,6 @@
 // Stand-in for ePapyrusPDFSDK.dll, the native PDF SDK that elveVio wraps (its PDFSDK_* entry points, here
 // Module1, and pdfsdk_pagetext). It works through PdfPig: documents opened from a path or a stream, their page
-// count, page size and page text (lines top to bottom, '\r' between them), text matching a regular expression
+// count, page size and page text (lines top to bottom, "\r\n" between them), text matching a regular expression
 // blacked out, and the document saved to a file. Handles are small integers the stand-in keeps; a document
 // handle of 0 means failure, and the other calls answer 0 for success.
 // A page with blacked-out text is written anew: its remaining letters (NanumGothic where the system has it,
@@ -21,7 +21,7 @@ using UglyToad.PdfPig.Writer;
 
 public unsafe struct pdfsdk_pagetext
 {
-    public char* text;      // UTF-16, '\r' between lines, freed by PDFSDK_unloadPageText
+    public char* text;      // UTF-16, "\r\n" between lines, freed by PDFSDK_unloadPageText
     public int length;
 }
 
@@ -250,7 +250,7 @@ public static unsafe class Module1
 
     /// <summary>
     /// The page's text: its letters by line (same baseline) from top to bottom, left to right, a space where
-    /// letters stand apart and '\r' between lines. letters receives, for each character of the text, the index in
+    /// letters stand apart and "\r\n" between lines. letters receives, for each character of the text, the index in
     /// page.Letters of the letter it comes from (-1 for an added space or line break).
     /// </summary>
     private static string PageText(Page page, List<int> letters)
@@ -264,8 +264,8 @@ public static unsafe class Module1
         {
             if (text.Length > 0)
             {
-                text.Append('\r');
-                letters.Add(-1);
+                text.Append("\r\n");
+                letters.AddRange(new[] { -1, -1 });
             }
 
             Letter previous = null;

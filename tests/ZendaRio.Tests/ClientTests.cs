@@ -8,7 +8,7 @@ namespace ZendaRio.Tests
 {
     /// <summary>
     /// The client's session jobs (003), started as a user starts it, against the server stand-in: the login window
-    /// (400 wide here), the main window (1150 wide), AlertDialog (360 wide) and the labels they show.
+    /// (400 wide), the main window (1150 wide), AlertDialog (360 wide) and the labels they show.
     /// </summary>
     public class ClientTests : IClassFixture<Suite>, IDisposable
     {
@@ -52,13 +52,13 @@ namespace ZendaRio.Tests
 
         private static void Login(Desktop.Window login, string id, string password)
         {
-            Desktop.Click(login, 195, 463);
+            Desktop.Click(login, 195, 399);
             Desktop.XDoTool("key ctrl+a BackSpace");
             Desktop.Type(id);
-            Desktop.Click(login, 195, 528);
+            Desktop.Click(login, 195, 455);
             Desktop.XDoTool("key ctrl+a BackSpace");
             Desktop.Type(password);
-            Desktop.Click(login, 199, 605);
+            Desktop.Click(login, 199, 524);
         }
 
         /// <summary>Waits for an AlertDialog showing the message and presses its OK button.</summary>
@@ -67,7 +67,7 @@ namespace ZendaRio.Tests
             Desktop.Window label = Desktop.WaitFor(message);
             Desktop.Window dialog = Desktop.Find("").First(w => w.Width == 360 && w.Height > 150
                 && w.X <= label.X && label.X < w.X + w.Width && w.Y <= label.Y && label.Y < w.Y + w.Height);
-            Desktop.Click(dialog, okCancel ? 209 : 180, 193);
+            Desktop.Click(dialog, okCancel ? 209 : 180, 167);
         }
 
         private int ServerCalls(string action)
@@ -87,6 +87,8 @@ namespace ZendaRio.Tests
                 Desktop.Window tray = Desktop.TrayIcon();
                 Assert.True(Desktop.Exists("^홍길동님$"));
                 Assert.True(Desktop.Exists("^표지사용$"));
+                // The send view at its design size, so that its right column and 보내기 lie inside the window.
+                Assert.Contains(Desktop.Find("^$"), w => w.Width == 1150 && w.Height == 638);
                 Assert.Equal(1, ServerCalls("/pc-app/icm/config getArgosConfig"));
 
                 // Hiding to the tray makes a new window of the form, so it is found again by name and width.
@@ -114,7 +116,7 @@ namespace ZendaRio.Tests
         {
             Desktop.Window login = StartClient();
 
-            Desktop.Click(login, 199, 605);
+            Desktop.Click(login, 199, 524);
             Confirm("^아이디를 입력해주세요.$");
             Login(login, "admin", "x");
             Confirm("^관리자 아이디는 ZendaRio 인포미에서 로그인 할 수 없습니다.$");
@@ -130,8 +132,8 @@ namespace ZendaRio.Tests
         public void SaveIdAndAutoLogin_NextStartLogsInByItself()
         {
             Desktop.Window login = StartClient();
-            Desktop.Click(login, 70, 670);
-            Desktop.Click(login, 267, 670);
+            Desktop.Click(login, 70, 575);
+            Desktop.Click(login, 267, 575);
             Login(login, "hong", "hong1234");
             Desktop.WaitFor("^ZendaRio 인포미$", 1150);
 
@@ -145,7 +147,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void Logout_AfterConfirmation_ServerLogoutAndLoginWindowAgain_ClosingItEnds()
+        public void Logout_AfterConfirmation_LoginWindowAgain_NewLoginShowsMainWindow_ClosingLoginEnds()
         {
             using (Desktop.DisplayWithTray())
             {
@@ -155,12 +157,17 @@ namespace ZendaRio.Tests
 
                 Desktop.Click(main, 932, 19);
                 Confirm("^로그아웃 하시겠습니까\\?$", true);
-
                 Suite.WaitFor(() => ServerCalls("/pc-app/auth/logout logout") == 1);
-                Desktop.Window login = Desktop.WaitFor("^ZendaRio 인포미$", 400);
 
-                // Closing the login window now ends the process, though the tray icon still shows.
-                Desktop.Click(login, 375, 23);
+                // A new login shows the main window again, its send view with the document list's header row.
+                Login(Desktop.WaitFor("^ZendaRio 인포미$", 400), "hong", "hong1234");
+                Suite.WaitFor(() => Desktop.Find("^ZendaRio 인포미$").Any(w => w.Width == 1150 && Desktop.Visible(w)));
+                Suite.WaitFor(() => Desktop.Find("^$").Any(w => w.Width == 668 && w.Height == 19 && Desktop.Visible(w)));
+
+                // Closing the login window after a logout ends the process, though the tray icon still shows.
+                Desktop.Click(main, 932, 19);
+                Confirm("^로그아웃 하시겠습니까\\?$", true);
+                Desktop.Click(Desktop.WaitFor("^ZendaRio 인포미$", 400), 375, 23);
                 Assert.True(_Client.WaitForExit(10000));
             }
         }
@@ -173,13 +180,13 @@ namespace ZendaRio.Tests
 
             Desktop.Window dialog = Desktop.WaitFor("^비밀번호 변경$", 400);
             Assert.True(Desktop.Exists("^비밀번호 사용기한이 만료되었습니다."));
-            Desktop.Click(dialog, 260, 181);
+            Desktop.Click(dialog, 260, 157);
             Desktop.Type("kim1234");
-            Desktop.Click(dialog, 260, 221);
+            Desktop.Click(dialog, 260, 191);
             Desktop.Type("kim5678");
-            Desktop.Click(dialog, 260, 261);
+            Desktop.Click(dialog, 260, 225);
             Desktop.Type("kim5678");
-            Desktop.Click(dialog, 229, 320);
+            Desktop.Click(dialog, 228, 277);
             Confirm("^비밀번호가 변경되었습니다.");
             Assert.Contains("\"kim5678\"", File.ReadAllText(Path.Combine(_Suite.ServerData, "server.json")));
 
@@ -197,8 +204,8 @@ namespace ZendaRio.Tests
 
             Desktop.Click(main, 1081, 21);
             Desktop.Window config = Desktop.WaitFor("^$", 700);
-            Desktop.Click(config, 345, 283);
-            Desktop.Click(config, 662, 554);
+            Desktop.Click(config, 345, 250);
+            Desktop.Click(config, 662, 476);
 
             Suite.WaitFor(() => File.ReadAllText(account).Contains("ALARM_SEND_OK=1"));
             Suite.WaitFor(() => ServerCalls("/pc-app/alarm getAlarmList") > 0);

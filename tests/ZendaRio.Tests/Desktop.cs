@@ -24,7 +24,12 @@ namespace ZendaRio.Tests
 
         public static string XDoTool(string args)
         {
-            Process process = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            return Run("xdotool", args);
+        }
+
+        private static string Run(string program, string args)
+        {
+            Process process = Process.Start(new ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             return output;
@@ -71,7 +76,7 @@ namespace ZendaRio.Tests
 
         public static bool Visible(Window window)
         {
-            return XDoTool("search --onlyvisible --name .").Contains(Convert.ToInt32(window.Id, 16).ToString());
+            return Run("xwininfo", "-id " + window.Id).Contains("IsViewable");
         }
 
         /// <summary>

@@ -111,13 +111,14 @@ namespace ZendaRio.Tests
         public void FindPDF_FindsWhatThePagesHold()
         {
             Assert.True(procArgos.Init(PolicyList()));
-            string pdf = MakePdf(new[] { "Nothing here" }, new[] { "Tel 010-2345-6789 ok", "Plain text", "Mail hong@example.com ok" });
+            // Each value ends its line: lines are kept apart, so none runs into the next.
+            string pdf = MakePdf(new[] { "Nothing here" }, new[] { "Mail hong@example.co.kr", "Resident no.", "900101-1234568", "Phone", "010-2345-6789" });
 
             string error, detected;
             string[] texts = PDFMasker.GetTextinPDF(pdf, out error);
             Assert.True(procArgos.FindPDF(texts, out detected, out error), error);
 
-            Assert.Equal(new[] { "2:em", "2:pn" }, Found(detected));
+            Assert.Equal(new[] { "2:em", "2:pn", "2:rrn" }, Found(detected));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace ZendaRio.Tests
@@ -45,7 +46,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void Launcher_ServerInMaintenance_StartsClientWithoutUpdate()
+        public void ServerInMaintenance_LauncherStartsClientWithoutUpdate_UpdaterGoesOnWithNothingToDo()
         {
             File.WriteAllText(Update("notice.txt"), "new");
             File.WriteAllText(Path.Combine(_Suite.ServerData, "MAINTENANCE"), "");
@@ -53,6 +54,13 @@ namespace ZendaRio.Tests
             Suite.Mono(Launcher, "m");
 
             Assert.Equal("m", _Suite.ClientArguments());
+            Assert.False(File.Exists(Path.Combine(_Suite.Install, "notice.txt")));
+
+            // The updater reads the (empty) update history, then asks for the file list as the launcher did, and stays open.
+            var updater = Suite.Mono(Path.Combine(_Suite.Install, "ZendaRio.Updater.exe"));
+            Suite.WaitFor(() => { lock (_Suite.ServerActions) return _Suite.ServerActions.Count(a => a == "/pc-app/update getFileInfoList") == 2; });
+            Assert.False(updater.WaitForExit(3000));
+            updater.Kill();
             Assert.False(File.Exists(Path.Combine(_Suite.Install, "notice.txt")));
         }
 

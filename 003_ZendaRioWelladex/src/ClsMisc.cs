@@ -601,7 +601,8 @@ namespace ZendaRio.Welladex
                         iPreFix++;
                     }
                 }
-                return strRetFile;
+                // The full path, as the image library opens and writes it.
+                return Path.GetFullPath(strRetFile);
             }
             catch (Exception)
             {

@@ -482,9 +482,8 @@ namespace ZendaRio.Welladex
 
                 if (printSucceeded == false)
                 {
-                    // _FileExt is passed here without its dot. For a file with no extension,
-                    // Substring throws and the catch shows the conversion error form.
-                    if (ClsMisc.IsOfficeExt(_FileExt.Substring(1, _FileExt.Length - 1)) && ClsMisc.IsRunOfficeProgram())
+                    // An Office file is not printed while an Office program runs.
+                    if (ClsMisc.IsOfficeExt(_FileExt) && ClsMisc.IsRunOfficeProgram())
                     {
                         StringBuilder sb = new StringBuilder();
                         sb.AppendLine("MS오피스가 실행되어있습니다.");

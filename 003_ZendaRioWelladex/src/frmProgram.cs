@@ -1540,6 +1540,20 @@ namespace ZendaRio.Welladex
         /// </summary>
         public void TIFMonitoringInit()
         {
+            try
+            {
+                // The temp folder, where the printer driver writes, is watched when [WEBFAX]
+                // MONITORING is 1.
+                if (FaxConfig.WEBFAX_MONITORING)
+                {
+                    _TIFMonitor._Monitoring = true;
+                    _TIFMonitor.SetDirectory(Path.GetFullPath(ClsUtil.GetSystemDrive() + FaxConfig.WEBFAX_TEMPDIR + @"\"));
+                    _TIFMonitor.Start(this);
+                }
+            }
+            catch (Exception ex)
+            {
+            }
         }
 
         /// <summary>

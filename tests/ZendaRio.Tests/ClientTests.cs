@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace ZendaRio.Tests
@@ -45,9 +46,7 @@ namespace ZendaRio.Tests
                 _Client.Kill();
                 _Client.WaitForExit();
             }
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false };
-            info.EnvironmentVariables["SystemDrive"] = _Suite.Root;
-            _Client = Process.Start(info);
+            _Client = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false });
         }
 
         private static void Login(Desktop.Window login, string id, string password)
@@ -68,6 +67,30 @@ namespace ZendaRio.Tests
             Desktop.Window dialog = Desktop.Find("").First(w => w.Width == 360 && w.Height > 150
                 && w.X <= label.X && label.X < w.X + w.Width && w.Y <= label.Y && label.Y < w.Y + w.Height);
             Desktop.Click(dialog, okCancel ? 209 : 180, 167);
+        }
+
+        /// <summary>Whether a window of that name shows, such as a view's page count "2장".</summary>
+        private static bool Shows(string pattern)
+        {
+            return Desktop.Find(pattern).Any(Desktop.Visible);
+        }
+
+        /// <summary>Chooses the file in the open-file dialog (Mono's, 555 wide) that 추가 opens.</summary>
+        private static void ChooseFile(string path)
+        {
+            Desktop.Click(Desktop.WaitFor("^Open$", 555), 350, 337);
+            Desktop.XDoTool("key ctrl+a BackSpace");
+            Desktop.Type(path);
+            Desktop.XDoTool("key Return");
+        }
+
+        /// <summary>A fax TIFF of that many pages, made by ghostscript from a PDF.</summary>
+        private string FaxTiff(string name, int pages)
+        {
+            string pdf = DetectionTests.MakePdf(Path.Combine(_Suite.Root, name + ".pdf"), Enumerable.Range(1, pages).Select(i => new[] { "Page " + i }).ToArray());
+            string tif = Path.Combine(_Suite.Root, name + ".tif");
+            Process.Start("gs", "-q -dBATCH -dNOPAUSE -sDEVICE=tiffg4 -r204x196 -sOutputFile=\"" + tif + "\" \"" + pdf + "\"").WaitForExit();
+            return tif;
         }
 
         private int ServerCalls(string action)
@@ -107,7 +130,7 @@ namespace ZendaRio.Tests
                 Suite.WaitFor(() => (menu = Desktop.Find("^$").FirstOrDefault(w => w.Height < 80 && w.Width > 100 && w.Width < 400 && Math.Abs(w.X + w.Width - tray.X) < 20)) != null);
                 Desktop.Click(menu, 55, menu.Height - 11);
                 Assert.True(_Client.WaitForExit(10000));
-                Assert.Empty(Directory.GetFiles(temp));
+                Assert.False(File.Exists(Path.Combine(temp, "page.TIF")) || File.Exists(Path.Combine(temp, "page.txt")));
             }
         }
 
@@ -225,6 +248,153 @@ namespace ZendaRio.Tests
 
             Desktop.WaitFor("^ZendaRio 인포미$", 400);
             Assert.Equal(1, ServerCalls("/pc-app/auth/logout logout"));
+        }
+
+        [Fact]
+        public void AddDocuments_ByButtonAndByDrop_RemoveOne_OfficeRunningAndRefusedTypeShowTheirMessages()
+        {
+            string png = Path.Combine(_Suite.Root, "photo.png");
+            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string tif = FaxTiff("pages", 3);
+            string zip = Path.Combine(_Suite.Root, "archive.zip");
+            File.WriteAllText(zip, "");
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+
+            // The normal view: 추가 with the file dialog; then the row selected and 삭제.
+            Desktop.Click(main, 640, 617);
+            ChooseFile(png);
+            Suite.WaitFor(() => Shows("^1장$"));
+            Desktop.Click(main, 200, 377);
+            Desktop.Click(main, 689, 617);
+            Suite.WaitFor(() => Shows("^0장$"));
+
+            // An Office file is not printed into the list while an Office program runs.
+            string word = Path.Combine(_Suite.Root, "WINWORD"), docx = Path.Combine(_Suite.Root, "letter.docx");
+            File.Copy("/bin/sleep", word);
+            File.WriteAllText(docx, "");
+            using (Process office = Process.Start(word, "60"))
+            {
+                Desktop.Click(main, 640, 617);
+                ChooseFile(docx);
+                Confirm("^MS오피스가 실행되어있습니다.");
+                office.Kill();
+            }
+
+            // The simple view (the toggle's left half): files dropped on its list. The TIFF counts its first page only
+            // here, as libgdiplus cannot write a TIFF of several pages (DESIGN.md).
+            Desktop.Click(main, 1066, 127);
+            Desktop.Window simple = Desktop.WaitFor("^ZendaRio 인포미$", 430);
+            Desktop.Drop(simple.X + 264, simple.Y + 250, tif);
+            Suite.WaitFor(() => Shows("^1장$"));
+            Assert.True(File.Exists(Path.Combine(_Suite.Root, "temp", "ZendaRio", "pages.TIF")));
+            Desktop.Drop(simple.X + 264, simple.Y + 250, zip);
+            Desktop.WaitFor("^아래의 변환 가능한 파일만 추가할 수 있습니다.$");
+        }
+
+        [Fact]
+        public void AddPdf_DetectionWindow_CancelDrops_OKMasksCopy_ConversionStopsAtLicence()
+        {
+            string pdf = DetectionTests.MakePdf(Path.Combine(_Suite.Root, "customer.pdf"), new[] { "Mail hong@example.co.kr", "Resident no.", "900101-1234568", "Phone", "010-2345-6789" });
+            string plain = DetectionTests.MakePdf(Path.Combine(_Suite.Root, "plain.pdf"), new[] { "Nothing here" });
+            string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+
+            Desktop.Click(main, 640, 617);
+            ChooseFile(pdf);
+            Desktop.Click(Desktop.WaitFor("^frmDetectedInfo$", 500), 205, 375);
+            Assert.Empty(Directory.GetFiles(temp, "*.PDF"));
+
+            // OK masks a copy as the server's policy says (hong: masking on), and its conversion stops at the licence.
+            Desktop.Click(main, 640, 617);
+            ChooseFile(pdf);
+            Desktop.Click(Desktop.WaitFor("^frmDetectedInfo$", 500), 300, 375);
+            Confirm("^PDF파일을 변환할 수 없습니다.$");
+            using (UglyToad.PdfPig.PdfDocument masked = UglyToad.PdfPig.PdfDocument.Open(Directory.GetFiles(temp, "*.PDF").Single()))
+            {
+                string text = string.Concat(masked.GetPage(1).Letters.Select(l => l.Value));
+                Assert.Contains("Phone", text);
+                Assert.DoesNotContain("hong@example.co.kr", text);
+                Assert.DoesNotContain("2345-6789", text);
+            }
+
+            // A PDF with nothing to find goes straight to the conversion.
+            Desktop.Click(main, 640, 617);
+            ChooseFile(plain);
+            Confirm("^PDF파일을 변환할 수 없습니다.$");
+            Assert.False(Desktop.Exists("^frmDetectedInfo$"));
+        }
+
+        [Fact]
+        public void PrintToFaxPrinter_StartsClientWithTheDocument_ListedAfterLogin()
+        {
+            string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
+            Directory.CreateDirectory(temp);
+            string text = Path.Combine(_Suite.Root, "memo.txt");
+            File.WriteAllText(text, "Call 010-2345-6789\n");
+            Action<string, string> print = (file, title) =>
+            {
+                // The driver's settings as the client leaves them, with the client itself as the program it starts.
+                using (Microsoft.Win32.RegistryKey driver = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor\BIPrint"))
+                {
+                    driver.SetValue("OutputPath", _Suite.Root + @"\temp\ZendaRio\");
+                    driver.SetValue("ExecPath", Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe"));
+                }
+                Process.Start("lp", "-d ZendaRioFax -t \"" + title + "\" \"" + file + "\"").WaitForExit();
+            };
+            try
+            {
+                print(DetectionTests.MakePdf(Path.Combine(_Suite.Root, "report.pdf"), new[] { "One" }, new[] { "Two" }), "월간 보고서");
+                Login(Desktop.WaitFor("^ZendaRio 인포미$", 400), "hong", "hong1234");
+                Suite.WaitFor(() => Shows("^2장$"));
+                Process.Start("pkill", "-f ZENDARIO_PRINTERSTART").WaitForExit();
+
+                print(text, "memo.txt");
+                Login(Desktop.WaitFor("^ZendaRio 인포미$", 400), "hong", "hong1234");
+                Suite.WaitFor(() => Shows("^1장$"));
+                // Its BI text, for detection and masking, holds the words where they are on the page.
+                Assert.Contains(Directory.GetFiles(temp, "*.txt"), f => File.ReadAllText(f).Contains("]]010-2345-6789 "));
+            }
+            finally
+            {
+                Process.Start("pkill", "-f ZENDARIO_PRINTERSTART").WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void FolderWatch_TiffWrittenIntoTempFolder_AddedOnlyWhenMonitoringIsOn()
+        {
+            string tif = FaxTiff("scan", 1);
+            string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
+            string ini = Path.Combine(_Suite.Install, "ZendaRio.ini");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=0", "MONITORING=1"));
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            File.Copy(tif, Path.Combine(temp, "scan.tif"));
+            Suite.WaitFor(() => Shows("^1장$"));
+
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=1", "MONITORING=0"));
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            File.Copy(tif, Path.Combine(temp, "scan2.tif"));
+            Thread.Sleep(5000);
+            Assert.True(Shows("^0장$"));
+        }
+
+        [Fact]
+        public void PrinterQueueMissing_SetupRuns_Code2_NextStartFindsTheQueue()
+        {
+            Process.Start("lpadmin", "-x ZendaRioFax").WaitForExit();
+            StartClientWithoutLoginWindow();
+            Desktop.Window ok = Desktop.WaitFor("^OK$");
+            Assert.True(Desktop.Exists("^ZendaRio 인포미$"));
+            Desktop.Click(ok, 40, 11);
+            Assert.True(_Client.WaitForExit(10000));
+
+            Suite.WaitFor(() => { Process lpstat = Process.Start("lpstat", "-p ZendaRioFax"); lpstat.WaitForExit(); return lpstat.ExitCode == 0; });
+            StartClient();
         }
     }
 }

@@ -116,6 +116,33 @@ namespace ZendaRio.Tests
             return new Window { X = icon.X + 12, Y = icon.Y + 12 };
         }
 
+        /// <summary>
+        /// Drags the files, as a file manager does, from a window of the test's own onto the place x, y of the screen.
+        /// </summary>
+        public static void Drop(int x, int y, params string[] files)
+        {
+            System.Windows.Forms.Form source = null;
+            Thread thread = new Thread(() =>
+            {
+                source = new System.Windows.Forms.Form { Text = "DropSource", StartPosition = System.Windows.Forms.FormStartPosition.Manual, Location = new System.Drawing.Point(0, 0) };
+                source.MouseDown += (sender, e) => source.DoDragDrop(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.FileDrop, files), System.Windows.Forms.DragDropEffects.Copy);
+                System.Windows.Forms.Application.Run(source);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Window window = WaitFor("^DropSource$");
+            XDoTool("mousemove " + (window.X + 50) + " " + (window.Y + 50) + " mousedown 1");
+            for (int step = 1; step <= 10; step++)
+            {
+                XDoTool("mousemove " + (window.X + 50 + (x - window.X - 50) * step / 10) + " " + (window.Y + 50 + (y - window.Y - 50) * step / 10));
+                Thread.Sleep(100);
+            }
+            XDoTool("mouseup 1");
+            Thread.Sleep(500);
+            source.Invoke(new Action(source.Close));
+            thread.Join();
+        }
+
         public static void Type(string text)
         {
             XDoTool("type --delay 40 \"" + text + "\"");

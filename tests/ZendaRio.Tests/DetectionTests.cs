@@ -90,9 +90,9 @@ namespace ZendaRio.Tests
             Assert.Equal("[]", detected);
         }
 
-        private string MakePdf(params string[][] pages)
+        /// <summary>A PDF of the given pages, each a list of text lines in Helvetica.</summary>
+        internal static string MakePdf(string path, params string[][] pages)
         {
-            string path = Path.Combine(_Dir, "doc.pdf");
             using (PdfDocumentBuilder builder = new PdfDocumentBuilder())
             {
                 PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
@@ -112,7 +112,7 @@ namespace ZendaRio.Tests
         {
             Assert.True(procArgos.Init(PolicyList()));
             // Each value ends its line: lines are kept apart, so none runs into the next.
-            string pdf = MakePdf(new[] { "Nothing here" }, new[] { "Mail hong@example.co.kr", "Resident no.", "900101-1234568", "Phone", "010-2345-6789" });
+            string pdf = MakePdf(Path.Combine(_Dir, "doc.pdf"), new[] { "Nothing here" }, new[] { "Mail hong@example.co.kr", "Resident no.", "900101-1234568", "Phone", "010-2345-6789" });
 
             string error, detected;
             string[] texts = PDFMasker.GetTextinPDF(pdf, out error);
@@ -126,7 +126,7 @@ namespace ZendaRio.Tests
         {
             Assert.True(procArgos.Init(PolicyList()));
             Assert.True(PDFMasker.AddPDFPolicies());
-            string pdf = MakePdf(new[] { "Resident 900101-1234568 end", "Mail hong@example.com" });
+            string pdf = MakePdf(Path.Combine(_Dir, "doc.pdf"), new[] { "Resident 900101-1234568 end", "Mail hong@example.com" });
             string masked = Path.Combine(_Dir, "masked.pdf");
 
             string error;

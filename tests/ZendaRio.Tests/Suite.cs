@@ -43,6 +43,8 @@ namespace ZendaRio.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
             // The README's font setting: the forms' design font, so they show at their design size.
+            // The client's %SystemDrive%\temp\ZendaRio is the temp folder below Root.
+            Environment.SetEnvironmentVariable("SystemDrive", Root);
             Environment.SetEnvironmentVariable("FONTCONFIG_FILE", Path.GetFullPath(Path.Combine(Out, "..", "stubs", "fonts", "fonts.conf")));
             using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor"))
             {

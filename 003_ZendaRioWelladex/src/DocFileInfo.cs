@@ -358,7 +358,7 @@ namespace ZendaRio.Welladex
 
         /// <summary>
         /// Expects the list from GetSendFaxArgosList, with the totals entry first. A type triggers
-        /// approval when either policy limit is at or below its total count.
+        /// approval when either of its set policy limits is at or below its total count.
         /// </summary>
         public static bool IsNeedApproval(List<Models.ArgosInfoData> argosInfoDataList)
         {
@@ -377,24 +377,17 @@ namespace ZendaRio.Welladex
                     return false;
 
                 //설정된 개인정보 처리 허용 횟수를 초과하였으면 true를 반환
-                if (AccountConfig.SESSION_POLICY1_RRN <= argosInfoDataList[0].rrnCount || AccountConfig.SESSION_POLICY2_RRN <= argosInfoDataList[0].rrnCount)
-                    return true;
-                if (AccountConfig.SESSION_POLICY1_EM <= argosInfoDataList[0].emCount || AccountConfig.SESSION_POLICY2_EM <= argosInfoDataList[0].emCount)
-                    return true;
-                if (AccountConfig.SESSION_POLICY1_AN <= argosInfoDataList[0].anCount || AccountConfig.SESSION_POLICY2_AN <= argosInfoDataList[0].anCount)
-                    return true;
-                if(AccountConfig.SESSION_POLICY1_CN <= argosInfoDataList[0].cnCount || AccountConfig.SESSION_POLICY2_CN <= argosInfoDataList[0].cnCount)
-                    return true;
-                if(AccountConfig.SESSION_POLICY1_PN <= argosInfoDataList[0].pnCount || AccountConfig.SESSION_POLICY2_PN <= argosInfoDataList[0].pnCount)
-                    return true;
-                if(AccountConfig.SESSION_POLICY1_PPN <= argosInfoDataList[0].pnCount || AccountConfig.SESSION_POLICY2_PPN <= argosInfoDataList[0].pnCount)
-                    return true;
-                if(AccountConfig.SESSION_POLICY1_FRN <= argosInfoDataList[0].frnCount || AccountConfig.SESSION_POLICY2_FRN <= argosInfoDataList[0].frnCount)
-                    return true;
-                if(AccountConfig.SESSION_POLICY1_DLN <= argosInfoDataList[0].dlnCount || AccountConfig.SESSION_POLICY2_DLN <= argosInfoDataList[0].dlnCount)
-                    return true;
-
-                return true;
+                // A limit of 0 is not set (the server's -1); a set limit is reached at its count.
+                Func<int, int, int, bool> reached = (policy1, policy2, count) => (policy1 > 0 && policy1 <= count) || (policy2 > 0 && policy2 <= count);
+                Models.ArgosInfoData total = argosInfoDataList[0];
+                return reached(AccountConfig.SESSION_POLICY1_RRN, AccountConfig.SESSION_POLICY2_RRN, total.rrnCount)
+                    || reached(AccountConfig.SESSION_POLICY1_EM, AccountConfig.SESSION_POLICY2_EM, total.emCount)
+                    || reached(AccountConfig.SESSION_POLICY1_AN, AccountConfig.SESSION_POLICY2_AN, total.anCount)
+                    || reached(AccountConfig.SESSION_POLICY1_CN, AccountConfig.SESSION_POLICY2_CN, total.cnCount)
+                    || reached(AccountConfig.SESSION_POLICY1_PN, AccountConfig.SESSION_POLICY2_PN, total.pnCount)
+                    || reached(AccountConfig.SESSION_POLICY1_PPN, AccountConfig.SESSION_POLICY2_PPN, total.ppnCount)
+                    || reached(AccountConfig.SESSION_POLICY1_FRN, AccountConfig.SESSION_POLICY2_FRN, total.frnCount)
+                    || reached(AccountConfig.SESSION_POLICY1_DLN, AccountConfig.SESSION_POLICY2_DLN, total.dlnCount);
             }
             catch(Exception ex)
             {

@@ -340,6 +340,7 @@ namespace ZendaRio.Welladex
                             requestData = new AddUserAddrReqData();
 
                             requestData.actionType = "addUserAddr";
+                            requestData.groupKey = cbBox_UserGroup.GetSelectedGroupKey();
                             // Dashes shown in the grid are removed so only the digits are sent.
                             requestData.addrFaxNumber = (cfg_Receiver.Rows[i][1] != null) ? (cfg_Receiver.Rows[i][1]).ToString().Replace("-", "") : string.Empty;
                             // An empty company or name cell is sent as null, not as an empty

@@ -2,10 +2,12 @@
 // HTTP on 127.0.0.1 (port from the command line); every request and reply body is JSON encrypted with
 // the project's own fwAES256; the action is the request's actionType on its path.
 // Usage: FaxServer.exe <port> [dataDir]   (dataDir defaults to the "data" folder beside the exe)
-// dataDir holds server.json (users and their passwords, configuration, update history, ...), update\ (the
-// files offered to the launcher and updater) and, while the operator updates the server, a file named
-// MAINTENANCE. A login issues a token that every later call must carry (X-Authenticate-Token): an unknown
-// token answers 80, one replaced by a newer login of the same user 81; logout ends any token.
+// dataDir holds server.json (users and their passwords, configuration, update history, covers, address
+// books, recent numbers and subjects, the faxes sent, ...), update\ (the files offered to the launcher and
+// updater), cover\ (each cover's page, <coverKey>.tif), fax\ (each sent fax's TIFF, <faxKey>.tif) and,
+// while the operator updates the server, a file named MAINTENANCE. A login issues a token that every later
+// call must carry (X-Authenticate-Token): an unknown token answers 80, one replaced by a newer login of the
+// same user 81; logout ends any token.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -43,6 +45,21 @@ namespace ZendaRio.FaxServer
                 { "/pc-app/update getFileInfoList", GetFileInfoList },
                 { "/pc-app/update getUpdateHistory", GetUpdateHistory },
                 { "/pc-app/update downloadFiles", DownloadFiles },
+                { "/pc-app/fax sendFax", Authorized(SendFax) },
+                { "/pc-app/fax sendBulkFax", Authorized(SendFax) },
+                { "/pc-app/fax-cover getList", Authorized(GetCoverList) },
+                { "/pc-app/user addRecentFaxNumber", Authorized(AddRecentFaxNumber) },
+                { "/pc-app/user getRecentFaxNumber", Authorized(GetRecentFaxNumber) },
+                { "/pc-app/autocomplete addRecentFaxSubject", Authorized(AddRecentFaxSubject) },
+                { "/pc-app/autocomplete getRecentFaxSubject", Authorized(GetRecentFaxSubject) },
+                { "/pc-app/addr/favor getFavorAddrList", Authorized(GetFavorAddrList) },
+                { "/pc-app/addr/appr getApprAddrList", Authorized((req, user) => GetCompanyAddrList(req, user, "appr")) },
+                { "/pc-app/addr/dept getDeptAddrList", Authorized((req, user) => GetCompanyAddrList(req, user, "dept")) },
+                { "/pc-app/addr/user getUserAddrList", Authorized(GetUserAddrList) },
+                { "/pc-app/addr/user addUserAddr", Authorized(AddUserAddr) },
+                { "/pc-app/addr/group/user getUserAddrGroupList", Authorized(GetUserAddrGroupList) },
+                { "/pc-app/addr/common getGroupList", Authorized(GetGroupList) },
+                { "/pc-app/addr/common addRecvList", Authorized(AddRecvList) },
             };
         }
 
@@ -105,6 +122,22 @@ namespace ZendaRio.FaxServer
         private void Save(JObject data)
         {
             File.WriteAllText(Path.Combine(_DataDir, "server.json"), data.ToString());
+        }
+
+        /// <summary>The entry under key (a userID or companyID) of a top-level map of the data file, made empty when absent.</summary>
+        private static JToken Keyed(JObject data, string map, string key, JToken empty)
+        {
+            if (data[map] == null)
+                data[map] = new JObject();
+            if (data[map][key] == null)
+                data[map][key] = empty;
+            return data[map][key];
+        }
+
+        /// <summary>The digits of a fax number, to compare numbers written with or without '-'.</summary>
+        private static string Digits(string text)
+        {
+            return new string((text ?? "").Where(char.IsDigit).ToArray());
         }
 
         #region /pc-app/auth, /pc-app/icm/config
@@ -295,6 +328,280 @@ namespace ZendaRio.FaxServer
 
             JObject ret = Result("10");
             ret["fileList"] = fileList;
+            return ret;
+        }
+
+        #endregion
+
+        #region /pc-app/fax, /pc-app/fax-cover
+
+        /// <summary>
+        /// sendFax and sendBulkFax: the fax is taken as sent (nothing is transmitted) and kept in the data file's
+        /// faxes, its TIFF in fax\&lt;faxKey&gt;.tif; the reply lists the receivers whose number (digits only) is
+        /// not in the user's address book. A bulk fax keeps the faxKey it carries, a single one gets its own; the
+        /// receivers keep theirs (faxKey, bulk dtlKey). Each number, without '-' and after the country code of
+        /// "&lt;code&gt;,&lt;number&gt;", must be 8 to 12 digits.
+        /// </summary>
+        private object SendFax(JObject req, string userID)
+        {
+            JArray recvList = req["recvList"] as JArray ?? new JArray();
+            if (recvList.Count == 0)
+                return Result("31", "받는사람이 없습니다.");
+            foreach (JToken recv in recvList)
+            {
+                string number = (string)recv["recvFaxNumber"] ?? "";
+                string digits = number.Substring(number.IndexOf(',') + 1).Replace("-", "");
+                if (digits.Length < 8 || digits.Length > 12 || !digits.All(char.IsDigit))
+                    return Result("32", "팩스번호가 올바르지 않습니다: " + number);
+            }
+
+            string faxKey = (string)req["faxKey"] ?? Guid.NewGuid().ToString("N").ToUpper();
+            string tifFile = null;
+            if (!string.IsNullOrEmpty((string)req["tif"]))
+            {
+                tifFile = faxKey + ".tif";
+                Directory.CreateDirectory(Path.Combine(_DataDir, "fax"));
+                File.WriteAllBytes(Path.Combine(_DataDir, "fax", tifFile), Convert.FromBase64String((string)req["tif"]));
+            }
+
+            JObject data = Data();
+            if (data["faxes"] == null)
+                data["faxes"] = new JArray();
+            ((JArray)data["faxes"]).Add(new JObject
+            {
+                { "faxKey", faxKey },
+                { "userID", userID },
+                { "mdmID", req["mdmID"] },
+                { "recvList", recvList },
+                { "subject", req["subject"] },
+                { "coverKey", req["coverKey"] },
+                { "coverMemo", req["coverMemo"] },
+                { "reqDate", req["reqDate"] },
+                { "pageCount", req["pageCount"] },
+                { "argosInfoList", req["argosInfoList"] },
+                { "sendDate", DateTime.Now.ToString("yyyyMMddHHmmss") },
+                { "tifFile", tifFile },
+            });
+            List<string> book = (data["userAddrBooks"]?[userID]?["addrs"] ?? new JArray())
+                .Select(a => Digits((string)a["addrFaxNumber"])).ToList();
+            Save(data);
+
+            JObject ret = Result("10");
+            ret["list"] = new JArray(recvList.Where(r => !book.Contains(Digits((string)r["recvFaxNumber"])))
+                .Select(r => new JObject { { "recvComName", r["recvComName"] }, { "recvUserName", r["recvUserName"] }, { "recvFaxNumber", r["recvFaxNumber"] } }));
+            return ret;
+        }
+
+        /// <summary>The covers of the data file, each with its page, cover\&lt;coverKey&gt;.tif, as base64 tif.</summary>
+        private object GetCoverList(JObject req, string userID)
+        {
+            JObject ret = Result("10");
+            ret["faxCoverList"] = new JArray(((JArray)Data()["covers"] ?? new JArray()).Children<JObject>().Select(c =>
+            {
+                JObject cover = new JObject(c.Properties());
+                cover["tif"] = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(_DataDir, "cover", (string)c["coverKey"] + ".tif")));
+                return cover;
+            }));
+            return ret;
+        }
+
+        #endregion
+
+        #region /pc-app/user, /pc-app/autocomplete
+
+        /// <summary>The number goes to the front of the user's recent numbers, replacing the same number (digits only) there.</summary>
+        private object AddRecentFaxNumber(JObject req, string userID)
+        {
+            JObject data = Data();
+            JArray numbers = (JArray)Keyed(data, "recentFaxNumbers", userID, new JArray());
+            string faxNumber = (string)req["faxNumber"] ?? "";
+            foreach (JToken old in numbers.Where(n => Digits((string)n["faxNumber"]) == Digits(faxNumber)).ToList())
+                old.Remove();
+            numbers.Insert(0, new JObject
+            {
+                { "faxNumber", faxNumber },
+                { "comName", (string)req["comName"] ?? "" },
+                { "userName", (string)req["userName"] ?? "" },
+                { "lastDatetime", DateTime.Now.ToString("yyyyMMddHHmmss") },
+            });
+            Save(data);
+            return Result("10");
+        }
+
+        private object GetRecentFaxNumber(JObject req, string userID)
+        {
+            JObject ret = Result("10");
+            ret["faxNumberList"] = Keyed(Data(), "recentFaxNumbers", userID, new JArray());
+            return ret;
+        }
+
+        /// <summary>The subject goes to the front of the user's recent subjects, replacing the same subject there.</summary>
+        private object AddRecentFaxSubject(JObject req, string userID)
+        {
+            JObject data = Data();
+            JArray subjects = (JArray)Keyed(data, "recentFaxSubjects", userID, new JArray());
+            foreach (JToken old in subjects.Where(s => (string)s == (string)req["faxSubject"]).ToList())
+                old.Remove();
+            subjects.Insert(0, (string)req["faxSubject"]);
+            Save(data);
+            return Result("10");
+        }
+
+        private object GetRecentFaxSubject(JObject req, string userID)
+        {
+            JObject ret = Result("10");
+            ret["faxSubjectList"] = Keyed(Data(), "recentFaxSubjects", userID, new JArray());
+            return ret;
+        }
+
+        #endregion
+
+        #region /pc-app/addr
+
+        /// <summary>
+        /// An address book of the data file: the company's (companyAddrBooks, its approved and department groups)
+        /// or a user's (userAddrBooks, the personal groups), each {groups, addrs}; an entry names its group by
+        /// groupKey ("" for none).
+        /// </summary>
+        private static JObject AddrBook(JObject data, string map, string key)
+        {
+            return (JObject)Keyed(data, map, key, new JObject { { "groups", new JArray() }, { "addrs", new JArray() } });
+        }
+
+        /// <summary>
+        /// The groups the user can pick: the company's approved groups, the groups of the user's department
+        /// (deptName) and the user's own.
+        /// </summary>
+        private List<JObject> AddrGroups(JObject data, string userID)
+        {
+            JObject user = User(data, userID);
+            return AddrBook(data, "companyAddrBooks", (string)user["companyID"])["groups"].Children<JObject>()
+                .Where(g => (string)g["groupType"] == "appr" || (string)g["deptName"] == (string)user["deptName"])
+                .Concat(AddrBook(data, "userAddrBooks", userID)["groups"].Children<JObject>()).ToList();
+        }
+
+        /// <summary>
+        /// The entries of the groups the user can pick, and the user's own entries (also those without a group).
+        /// </summary>
+        private List<JObject> Addrs(JObject data, string userID)
+        {
+            List<JObject> groups = AddrGroups(data, userID);
+            JObject user = User(data, userID);
+            return AddrBook(data, "companyAddrBooks", (string)user["companyID"])["addrs"].Children<JObject>()
+                .Where(a => groups.Any(g => (string)g["groupKey"] == (string)a["groupKey"]))
+                .Concat(AddrBook(data, "userAddrBooks", userID)["addrs"].Children<JObject>()).ToList();
+        }
+
+        /// <summary>
+        /// The reply of an address list (AddrData): the entries, each with isApproval (true in an approved group)
+        /// and its group's name ("" without a group).
+        /// </summary>
+        private JObject AddrListReply(JObject data, string userID, Func<JObject, JObject, bool> filter)
+        {
+            List<JObject> groups = AddrGroups(data, userID);
+            JArray list = new JArray();
+            foreach (JObject addr in Addrs(data, userID))
+            {
+                JObject group = groups.FirstOrDefault(g => (string)g["groupKey"] == (string)addr["groupKey"]);
+                if (!filter(addr, group))
+                    continue;
+                JObject entry = new JObject(addr.Properties().Where(p => p.Name != "groupKey"));
+                entry["isApproval"] = group != null && (string)group["groupType"] == "appr";
+                entry["groupName"] = group == null ? "" : (string)group["groupName"];
+                list.Add(entry);
+            }
+            JObject ret = Result("10");
+            ret["list"] = list;
+            return ret;
+        }
+
+        private object GetFavorAddrList(JObject req, string userID)
+        {
+            return AddrListReply(Data(), userID, (addr, group) => (string)addr["isFavor"] == "1");
+        }
+
+        /// <summary>
+        /// getApprAddrList, getDeptAddrList: the entries of the approved or department groups, those whose
+        /// searchCond field (comName, userName, faxNumber) holds keyword when one is sent.
+        /// </summary>
+        private object GetCompanyAddrList(JObject req, string userID, string groupType)
+        {
+            string keyword = (string)req["keyword"], searchCond = (string)req["searchCond"];
+            string field = searchCond == "comName" ? "addrComName" : searchCond == "userName" ? "addrName" : "addrFaxNumber";
+            return AddrListReply(Data(), userID, (addr, group) => group != null && (string)group["groupType"] == groupType
+                && (string.IsNullOrEmpty(keyword) || ((string)addr[field]).Contains(keyword)));
+        }
+
+        /// <summary>The entries of the user's group groupKey; all the user's entries with isAllSearch "1".</summary>
+        private object GetUserAddrList(JObject req, string userID)
+        {
+            return AddrListReply(Data(), userID, (addr, group) => (group == null || (string)group["groupType"] == "private")
+                && ((string)req["isAllSearch"] == "1" || (string)addr["groupKey"] == (string)req["groupKey"]));
+        }
+
+        /// <summary>A new entry of the user's address book, in the group groupKey when it is sent; isFavor "1" marks it favourite.</summary>
+        private object AddUserAddr(JObject req, string userID)
+        {
+            JObject data = Data();
+            ((JArray)AddrBook(data, "userAddrBooks", userID)["addrs"]).Add(new JObject
+            {
+                { "addrKey", Guid.NewGuid().ToString("N") },
+                { "groupKey", (string)req["groupKey"] ?? "" },
+                { "isFavor", (string)req["isFavor"] == "1" ? "1" : "0" },
+                { "addrComName", (string)req["addrComName"] ?? "" },
+                { "addrName", (string)req["addrUserName"] ?? "" },
+                { "addrFaxNumber", (string)req["addrFaxNumber"] ?? "" },
+                { "addUserName", User(data, userID)["userName"] },
+                { "adduserID", userID },
+            });
+            Save(data);
+            return Result("10");
+        }
+
+        private object GetUserAddrGroupList(JObject req, string userID)
+        {
+            JObject ret = Result("10");
+            ret["userAddrGroupList"] = new JArray(AddrBook(Data(), "userAddrBooks", userID)["groups"].Children<JObject>()
+                .Select(g => new JObject { { "groupKey", g["groupKey"] }, { "addDate", g["addDate"] }, { "groupName", g["groupName"] }, { "seq", g["seq"] } }));
+            return ret;
+        }
+
+        /// <summary>The groups the user can pick for a bulk send, each with its number of entries (a string).</summary>
+        private object GetGroupList(JObject req, string userID)
+        {
+            JObject data = Data();
+            List<JObject> addrs = Addrs(data, userID);
+            JObject ret = Result("10");
+            ret["list"] = new JArray(AddrGroups(data, userID).Select(g => new JObject
+            {
+                { "groupType", g["groupType"] },
+                { "groupName", g["groupName"] },
+                { "groupKey", g["groupKey"] },
+                { "addrCount", addrs.Count(a => (string)a["groupKey"] == (string)g["groupKey"]).ToString() },
+            }));
+            return ret;
+        }
+
+        /// <summary>The receivers of the group groupType/groupKey the user can pick (none for another).</summary>
+        private object AddRecvList(JObject req, string userID)
+        {
+            JObject data = Data();
+            JObject group = AddrGroups(data, userID)
+                .FirstOrDefault(g => (string)g["groupType"] == (string)req["groupType"] && (string)g["groupKey"] == (string)req["groupKey"]);
+            List<JObject> recvs = Addrs(data, userID).Where(a => group != null && (string)a["groupKey"] == (string)group["groupKey"]).ToList();
+            JObject ret = Result("10");
+            ret["addrInfo"] = new JObject
+            {
+                { "recverName", group == null ? "" : (string)group["groupName"] },
+                { "addrCount", recvs.Count },
+                { "recvList", new JArray(recvs.Select(a => new JObject
+                {
+                    { "recvComName", a["addrComName"] },
+                    { "recvUserName", a["addrName"] },
+                    { "recvFaxNumber", a["addrFaxNumber"] },
+                    { "isApproval", (string)group["groupType"] == "appr" },
+                })) },
+            };
             return ret;
         }
 

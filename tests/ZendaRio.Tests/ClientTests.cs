@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using System.Threading;
 using Xunit;
 
@@ -91,6 +92,38 @@ namespace ZendaRio.Tests
             string tif = Path.Combine(_Suite.Root, name + ".tif");
             Process.Start("gs", "-q -dBATCH -dNOPAUSE -sDEVICE=tiffg4 -r204x196 -sOutputFile=\"" + tif + "\" \"" + pdf + "\"").WaitForExit();
             return tif;
+        }
+
+        /// <summary>Types a receiver's number into the normal view and presses Enter.</summary>
+        private static void TypeReceiver(Desktop.Window main, string number)
+        {
+            Desktop.Click(main, 300, 190);
+            Desktop.XDoTool("key ctrl+a BackSpace");
+            Desktop.Type(number);
+            Desktop.XDoTool("key Return");
+        }
+
+        /// <summary>In the normal view: hong's line as the sender, then 보내기 and OK in the confirmation.</summary>
+        private static void Send(Desktop.Window main)
+        {
+            Desktop.Click(main, 261, 155);
+            Desktop.Click(main, 182, 194);
+            Desktop.Click(main, 971, 580);
+            Desktop.Click(Desktop.WaitFor("^팩스 보내기$", 440), 249, 372);
+        }
+
+        /// <summary>The faxes the server stand-in keeps, the last one last.</summary>
+        private JArray Faxes()
+        {
+            return (JArray)JObject.Parse(File.ReadAllText(Path.Combine(_Suite.ServerData, "server.json")))["faxes"];
+        }
+
+        /// <summary>hong logs in on another device, so the client's token answers 81 from now on.</summary>
+        private void LoginElsewhere()
+        {
+            using (var web = new System.Net.WebClient())
+                web.UploadData("http://127.0.0.1:" + _Suite.Port + "/pc-app/auth/login",
+                    SoldaNor.Launcher.fwAES256.EncryptToBytes("{\"actionType\":\"login\",\"userID\":\"hong\",\"userPW\":\"hong1234\"}"));
         }
 
         private int ServerCalls(string action)
@@ -239,9 +272,7 @@ namespace ZendaRio.Tests
         {
             Login(StartClient(), "hong", "hong1234");
             Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
-            using (var web = new System.Net.WebClient())
-                web.UploadData("http://127.0.0.1:" + _Suite.Port + "/pc-app/auth/login",
-                    SoldaNor.Launcher.fwAES256.EncryptToBytes("{\"actionType\":\"login\",\"userID\":\"hong\",\"userPW\":\"hong1234\"}"));
+            LoginElsewhere();
 
             Desktop.Click(main, 347, 68);
             Confirm("^다른 기기에서 로그인되었습니다.");
@@ -395,6 +426,95 @@ namespace ZendaRio.Tests
 
             Suite.WaitFor(() => { Process lpstat = Process.Start("lpstat", "-p ZendaRioFax"); lpstat.WaitForExit(); return lpstat.ExitCode == 0; });
             StartClient();
+        }
+
+        [Fact]
+        public void NormalSend_TypedAndAddressBookReceivers_SubjectCoverMemoReservationLine_ServerKeepsTheFax()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            TypeReceiver(main, "123");
+            Confirm("^올바르지 않는 팩스번호입니다.");
+            TypeReceiver(main, "031-123-4567");
+            TypeReceiver(main, "0311234567");
+            Confirm("^이미 추가된 팩스번호 입니다.$");
+            Desktop.Click(main, 300, 190);
+            Desktop.XDoTool("key ctrl+a BackSpace");
+
+            // 주소록: the approved tab's first entry added to the picks, then OK.
+            Desktop.Click(main, 646, 190);
+            Desktop.Window book = null;
+            Suite.WaitFor(() => (book = Desktop.Find("^$").FirstOrDefault(w => w.Width == 800 && w.Height == 600)) != null);
+            Desktop.Click(book, 215, 85);
+            Thread.Sleep(1500);
+            Desktop.Click(book, 42, 208);
+            Desktop.Click(book, 400, 323);
+            Desktop.Click(book, 433, 576);
+            Suite.WaitFor(() => Shows("^2건$"));
+
+            // The subject, 표지사용 (the first cover) with its memo, 예약발송 (the next half hour), the line, 보내기.
+            Desktop.Click(main, 300, 325);
+            Desktop.Type("Invoice 12");
+            Desktop.Click(main, 831, 231);
+            Desktop.Click(main, 971, 411);
+            Desktop.Type("Please call back");
+            Desktop.Click(main, 831, 155);
+            Send(main);
+
+            Desktop.WaitFor("^팩스 보내기가 완료되었습니다.$");
+            JObject fax = (JObject)Faxes().Last();
+            Assert.Equal("hong", (string)fax["userID"]);
+            Assert.Equal(1001, (int)fax["mdmID"]);
+            Assert.Equal(new[] { "0311234567", "02-2123-4567" }, fax["recvList"].Select(r => (string)r["recvFaxNumber"]));
+            Assert.Equal("Invoice 12", (string)fax["subject"]);
+            Assert.Equal("CV001", (string)fax["coverKey"]);
+            Assert.Equal("Please call back", (string)fax["coverMemo"]);
+            Assert.True(DateTime.ParseExact((string)fax["reqDate"], "yyyyMMddHHmm", null) > DateTime.Now);
+            Assert.Equal(1, ServerCalls("/pc-app/autocomplete addRecentFaxSubject"));
+            Assert.Equal(2, ServerCalls("/pc-app/user addRecentFaxNumber"));
+        }
+
+        [Fact]
+        public void SendToNumberNotInAddressBook_SavedInTheGroupPicked_NextSendPlainCompletion()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            TypeReceiver(main, "0519876543");
+            Desktop.Click(main, 831, 231);
+            Send(main);
+
+            // The completion view's address part: the number ticked, the group 협력사 picked, 저장.
+            Desktop.WaitFor("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$");
+            Desktop.Click(main, 224, 459);
+            Desktop.Click(main, 588, 594);
+            Desktop.Click(main, 442, 654);
+            Desktop.Click(main, 548, 662);
+            Suite.WaitFor(() => ServerCalls("/pc-app/addr/user addUserAddr") == 1);
+            JObject saved = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(_Suite.ServerData, "server.json")))["userAddrBooks"]["hong"]["addrs"].Last();
+            Assert.Equal("0519876543", (string)saved["addrFaxNumber"]);
+            Assert.Equal("P002", (string)saved["groupKey"]);
+
+            Desktop.WaitFor("^발신번호$");
+            TypeReceiver(main, "0519876543");
+            Desktop.Click(main, 831, 231);
+            Send(main);
+            Suite.WaitFor(() => Faxes().Count == 2 && Shows("^팩스 보내기가 완료되었습니다.$"));
+            Assert.False(Shows("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$"));
+        }
+
+        [Fact]
+        public void Send_AnsweredLoggedInElsewhere_MessageAndLoginWindow()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            TypeReceiver(main, "0311234567");
+            Desktop.Click(main, 831, 231);
+            LoginElsewhere();
+            Send(main);
+
+            Confirm("^다른 기기에서 로그인되었습니다.");
+            Desktop.WaitFor("^ZendaRio 인포미$", 400);
+            Assert.Empty(Faxes());
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -162,6 +163,30 @@ namespace ZendaRio.Tests
                 Func<int, int, int> white = (top, bottom) => Enumerable.Range(10, 390).Sum(x => Enumerable.Range(top, bottom - top).Count(y => page.GetPixel(x, y).R > 128));
                 Assert.True(white(10, 40) > 390 * 30 / 2);
                 Assert.Equal(0, white(50, 80));
+            }
+        }
+
+        [Fact]
+        public void IsNeedApproval_OnlyASetLimitReachedByTheDocumentsAsksForApproval()
+        {
+            // A limit the server leaves unset (-1) is 0 in the session; the resident number limit is 2, the passport limit 1.
+            Action<string, int> limit = (name, value) => typeof(DocFileInfo).Assembly.GetType("ZendaRio.Welladex.AccountConfig").GetProperty(name).SetValue(null, value);
+            limit("SESSION_POLICY1_RRN", 2);
+            limit("SESSION_POLICY2_PPN", 1);
+            try
+            {
+                var totals = new List<ZendaRio.Welladex.Models.ArgosInfoData> { new ZendaRio.Welladex.Models.ArgosInfoData { rrnCount = 1, pnCount = 3 } };
+                Assert.False(DocFileInfo.IsNeedApproval(totals));
+                totals[0].rrnCount = 2;
+                Assert.True(DocFileInfo.IsNeedApproval(totals));
+                totals[0].rrnCount = 0;
+                totals[0].ppnCount = 1;
+                Assert.True(DocFileInfo.IsNeedApproval(totals));
+            }
+            finally
+            {
+                limit("SESSION_POLICY1_RRN", 0);
+                limit("SESSION_POLICY2_PPN", 0);
             }
         }
     }

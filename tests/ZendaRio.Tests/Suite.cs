@@ -34,7 +34,13 @@ namespace ZendaRio.Tests
                 File.Copy(file, Path.Combine(Install, Path.GetFileName(file)));
             WriteIni(Port);
             Directory.CreateDirectory(Path.Combine(ServerData, "update"));
-            File.Copy(Path.Combine(Out, "..", "stubs", "FaxServer", "data", "server.json"), Path.Combine(ServerData, "server.json"));
+            string data = Path.Combine(Out, "..", "stubs", "FaxServer", "data");
+            foreach (string file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(ServerData, file.Substring(data.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
 
             string client = Path.Combine(Root, "client.sh");
             File.WriteAllText(client, "#!/bin/sh\necho \"$@\" > " + Started + "\n");

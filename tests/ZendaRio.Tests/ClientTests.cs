@@ -516,5 +516,51 @@ namespace ZendaRio.Tests
             Desktop.WaitFor("^ZendaRio 인포미$", 400);
             Assert.Empty(Faxes());
         }
+
+        [Fact]
+        public void SimpleSend_LineReceiverAndDocument_ConfirmationThenStopsAtTheMerge()
+        {
+            string png = Path.Combine(_Suite.Root, "letter.png");
+            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Click(Desktop.WaitFor("^ZendaRio 인포미$", 1150), 1066, 127);
+            Desktop.Window simple = Desktop.WaitFor("^ZendaRio 인포미$", 430);
+            Desktop.Click(simple, 265, 136);
+            Desktop.Click(simple, 185, 174);
+            Desktop.Click(simple, 264, 174);
+            Desktop.Type("0311234567");
+            Desktop.XDoTool("key Return");
+            Suite.WaitFor(() => Shows("^1건$"));
+            Desktop.Click(simple, 270, 322);
+            ChooseFile(png);
+            Suite.WaitFor(() => Shows("^1장$"));
+
+            // The send stops at the merge of the documents (libgdiplus writes no TIFF of several pages, DESIGN.md).
+            Desktop.Click(simple, 215, 415);
+            Desktop.Click(Desktop.WaitFor("^팩스 보내기$", 440), 249, 372);
+            Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
+            Assert.Equal(0, ServerCalls("/pc-app/fax sendFax"));
+        }
+
+        [Fact]
+        public void SwitchingViews_KeepsReceivers_ThirdInSimpleGoesToNormal_SimpleRefusedAboveTwo()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            TypeReceiver(main, "0311234567");
+            TypeReceiver(main, "0425551234");
+            Desktop.Click(main, 1066, 127);
+            Desktop.Window simple = Desktop.WaitFor("^ZendaRio 인포미$", 430);
+            Suite.WaitFor(() => Shows("^2건$"));
+
+            Desktop.Click(simple, 264, 174);
+            Desktop.Type("0325556789");
+            Desktop.XDoTool("key Return");
+            main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Suite.WaitFor(() => Shows("^3건$"));
+            Desktop.Click(main, 1066, 127);
+            Confirm("^받는사람이 2건 이상인 경우");
+        }
     }
 }

@@ -475,7 +475,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void SendToNumberNotInAddressBook_SavedInTheGroupPicked_NextSendPlainCompletion()
+        public void SendToNumberNotInAddressBook_SavedInTheGroupPicked_NextSendFromRecentNumbersPlainCompletion()
         {
             Login(StartClient(), "hong", "hong1234");
             Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
@@ -494,8 +494,12 @@ namespace ZendaRio.Tests
             Assert.Equal("0519876543", (string)saved["addrFaxNumber"]);
             Assert.Equal("P002", (string)saved["groupKey"]);
 
+            // The number again, picked from the recent numbers offered under the box as its start is typed.
             Desktop.WaitFor("^발신번호$");
-            TypeReceiver(main, "0519876543");
+            Desktop.Click(main, 300, 190);
+            Desktop.Type("0519");
+            Desktop.Click(main, 168, 248);
+            Suite.WaitFor(() => Shows("^1건$"));
             Desktop.Click(main, 831, 231);
             Send(main);
             Suite.WaitFor(() => Faxes().Count == 2 && Shows("^팩스 보내기가 완료되었습니다.$"));
@@ -561,6 +565,64 @@ namespace ZendaRio.Tests
             Suite.WaitFor(() => Shows("^3건$"));
             Desktop.Click(main, 1066, 127);
             Confirm("^받는사람이 2건 이상인 경우");
+        }
+
+        [Fact]
+        public void InternationalSend_CountryFoundBySearch_ConfirmationThenStopsAtTheMerge()
+        {
+            string png = Path.Combine(_Suite.Root, "overseas.png");
+            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Click(main, 166, 68);
+            Desktop.Click(main, 186, 190);
+            Desktop.Window codes = Desktop.WaitFor("^frmGlobalCode$", 500);
+            Desktop.Click(codes, 265, 144);
+            Desktop.Type("81");
+            Desktop.Click(codes, 447, 144);
+            Desktop.Click(codes, 145, 335);
+            Desktop.Click(codes, 252, 576);
+            Desktop.WaitFor("^일본 \\(\\+81\\)$");
+
+            Desktop.Click(main, 350, 190);
+            Desktop.Type("312345678");
+            Desktop.XDoTool("key Return");
+            Suite.WaitFor(() => Shows("^1건$"));
+            Desktop.Click(main, 640, 617);
+            ChooseFile(png);
+            Suite.WaitFor(() => Shows("^1장$"));
+            Send(main);
+            Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
+            Assert.Equal(0, ServerCalls("/pc-app/fax sendFax"));
+        }
+
+        [Fact]
+        public void BulkSend_GroupsPickedWithTheirCounts_ConfirmationThenStopsAtTheMerge()
+        {
+            string png = Path.Combine(_Suite.Root, "notice.png");
+            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Login(StartClient(), "hong", "hong1234");
+            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Click(main, 263, 68);
+            Desktop.Click(main, 186, 190);
+            Desktop.Window groups = null;
+            Suite.WaitFor(() => (groups = Desktop.Find("^$").FirstOrDefault(w => w.Width == 450 && w.Height == 440)) != null);
+            Thread.Sleep(1500);
+
+            // The approved group (3 receivers) and the department (2).
+            Desktop.Click(groups, 36, 123);
+            Desktop.Click(groups, 36, 152);
+            Desktop.Click(groups, 252, 415);
+            Suite.WaitFor(() => Shows("^5건$"));
+            Assert.Equal(2, ServerCalls("/pc-app/addr/common addRecvList"));
+            Desktop.Click(main, 640, 617);
+            ChooseFile(png);
+            Suite.WaitFor(() => Shows("^1장$"));
+            Send(main);
+            Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
+            Assert.Equal(0, ServerCalls("/pc-app/fax sendBulkFax"));
         }
     }
 }

@@ -399,6 +399,10 @@ namespace ZendaRio.Tests
         {
             string tif = FaxTiff("scan", 1);
             string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
+            // What other tests left in the watched folder would be added too.
+            Directory.CreateDirectory(temp);
+            foreach (string file in Directory.GetFiles(temp))
+                File.Delete(file);
             string ini = Path.Combine(_Suite.Install, "ZendaRio.ini");
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=0", "MONITORING=1"));
             Login(StartClient(), "hong", "hong1234");
@@ -458,6 +462,8 @@ namespace ZendaRio.Tests
             Desktop.Click(main, 831, 231);
             Desktop.Click(main, 971, 411);
             Desktop.Type("Please call back");
+            // 예약발송 takes the next half hour, which must still be ahead when 보내기 is pressed.
+            Suite.WaitFor(() => DateTime.Now.Minute % 30 < 28, 150);
             Desktop.Click(main, 831, 155);
             Send(main);
 

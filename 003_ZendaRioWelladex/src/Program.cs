@@ -232,7 +232,7 @@ namespace ZendaRio.Welladex
                         }
                     }
                     // 웹에서 실행
-                    if (args.Length == 1 && args[0].Substring(0, 16).Equals("zendariouri://"))
+                    if (args.Length == 1 && args[0].Substring(0, 14).Equals("zendariouri://"))
                     {
                         // Web launches arrive as one argument with %20 for spaces. Splitting gives
                         // the command URI followed by its parameters.
@@ -243,10 +243,10 @@ namespace ZendaRio.Welladex
                         if (args.Length == 2)
                         {
                             decStr = ClsAES256.Decrypt(args[1]);
-                            // The command part after the first 16 characters is upper-cased, and
+                            // The command part after "zendariouri://" is upper-cased, and
                             // the decrypted text after its first 17 characters is sent, as
                             // "COMMAND|value".
-                            str = string.Format("{0}|{1}", args[0].Substring(16).ToUpper(), decStr.Substring(17));
+                            str = string.Format("{0}|{1}", args[0].Substring(14).ToUpper(), decStr.Substring(17));
                             byte[] sarr = System.Text.Encoding.Default.GetBytes(str);
                             int len = sarr.Length;
                             COPYDATASTRUCT cds = new COPYDATASTRUCT();
@@ -268,7 +268,7 @@ namespace ZendaRio.Welladex
                             // pass through unchanged, as ProcessParameter reads them for
                             // RESENDFAX.
                             str = string.Format("{0}|{1}|{2}|{3}",
-                                                args[0].Substring(16).ToUpper(),
+                                                args[0].Substring(14).ToUpper(),
                                                 args[1],
                                                 args[2],
                                                 decStr.Substring(17)
@@ -444,7 +444,7 @@ namespace ZendaRio.Welladex
                     }
                 }
                 // 웹에서 실행
-                else if (args[0].Substring(0, 16).Equals("zendariouri://"))
+                else if (args[0].Substring(0, 14).Equals("zendariouri://"))
                 {
                     string PcappToken = string.Empty;
                     string decStr = string.Empty;
@@ -463,15 +463,15 @@ namespace ZendaRio.Welladex
                     bool bLogin = ClsMisc.LoginWithWebToken(decStr.Substring(17), out PcappToken, out error_code);
                     if (bLogin)
                     {
-                        if (args[0].Substring(16).ToUpper().Equals("SENDFAX"))
+                        if (args[0].Substring(14).ToUpper().Equals("SENDFAX"))
                         {
                             _StartForm = ClsMisc.MainFormType.eMF_FaxSend;
                         }
-                        else if (args[0].Substring(16).ToUpper().Equals("FAVORFAX"))
+                        else if (args[0].Substring(14).ToUpper().Equals("FAVORFAX"))
                         {
                             _StartForm = ClsMisc.MainFormType.eMF_FavorFax;
                         }
-                        else if (args[0].Substring(16).ToUpper().Equals("RESENDFAX")) // 재전송
+                        else if (args[0].Substring(14).ToUpper().Equals("RESENDFAX")) // 재전송
                         {
                             _StartForm = ClsMisc.MainFormType.eMF_FaxSend;
                             string grpFile = args[1];

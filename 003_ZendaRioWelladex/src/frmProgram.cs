@@ -1115,9 +1115,9 @@ namespace ZendaRio.Welladex
         protected override void WndProc(ref Message m)
         {
             // Commands from other processes arrive as WM_COPYDATA, and dwData picks the command. 4
-            // opens a view with a web token, 2 adds a printed document, 3 downloads documents, and
-            // 5 reloads an edited image. Every copy-data message returns here without reaching
-            // base.WndProc.
+            // opens a view with a web token, 2 adds a printed document, 3 downloads documents, 5
+            // reloads an edited image, and 1 brings the window forward. Every copy-data message
+            // returns here without reaching base.WndProc.
             if (m.Msg == WM_COPYDATA)
             {
                 Program.COPYDATASTRUCT cdsResult = (Program.COPYDATASTRUCT)m.GetLParam(typeof(Program.COPYDATASTRUCT));
@@ -1363,6 +1363,16 @@ namespace ZendaRio.Welladex
                     {
                         DocFileInfo.UpdateTIFByImageEditor(AccountConfig.SESSION_IMAGE_EDITPATH);
                     }
+                }
+                else if (cdsResult.dwData == (IntPtr)1)
+                {
+                    // Any other start of the program brings the running window forward.
+                    IntPtr FoundWindow = Program.FindWindow(null, "ZendaRio 인포미");
+                    if (FoundWindow != IntPtr.Zero)
+                    {
+                        Program.SetForegroundWindow(FoundWindow);
+                    }
+                    SetFocusWindow();
                 }
                 return;
             }

@@ -40,14 +40,14 @@ namespace ZendaRio.Tests
         }
 
         /// <summary>Starts the client as a user does, after ending the one a test started before.</summary>
-        private void StartClientWithoutLoginWindow()
+        private void StartClientWithoutLoginWindow(string arguments = "")
         {
             if (_Client != null && !_Client.HasExited)
             {
                 _Client.Kill();
                 _Client.WaitForExit();
             }
-            _Client = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\"") { UseShellExecute = false });
+            _Client = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe") + "\" " + arguments) { UseShellExecute = false });
         }
 
         private static void Login(Desktop.Window login, string id, string password)
@@ -119,11 +119,20 @@ namespace ZendaRio.Tests
         }
 
         /// <summary>hong logs in on another device, so the client's token answers 81 from now on.</summary>
-        private void LoginElsewhere()
+        private string LoginElsewhere()
+        {
+            return Call("/pc-app/auth/login", "{\"actionType\":\"login\",\"userID\":\"hong\",\"userPW\":\"hong1234\"}", "")["pcAppToken"].ToString();
+        }
+
+        /// <summary>A call to the server stand-in as the web side makes it, and its reply.</summary>
+        private JObject Call(string path, string body, string token)
         {
             using (var web = new System.Net.WebClient())
-                web.UploadData("http://127.0.0.1:" + _Suite.Port + "/pc-app/auth/login",
-                    SoldaNor.Launcher.fwAES256.EncryptToBytes("{\"actionType\":\"login\",\"userID\":\"hong\",\"userPW\":\"hong1234\"}"));
+            {
+                web.Headers["X-Authenticate-Token"] = token;
+                return JObject.Parse(System.Text.Encoding.UTF8.GetString(SoldaNor.Launcher.fwAES256.DecryptToBytes(
+                    web.UploadData("http://127.0.0.1:" + _Suite.Port + path, SoldaNor.Launcher.fwAES256.EncryptToBytes(body)))));
+            }
         }
 
         private int ServerCalls(string action)
@@ -629,6 +638,40 @@ namespace ZendaRio.Tests
             Send(main);
             Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
             Assert.Equal(0, ServerCalls("/pc-app/fax sendBulkFax"));
+        }
+
+        [Fact]
+        public void WebLaunch_SendFaxWithWebToken_LoggedInWithoutLoginWindow_UsedTokenEndsWithMessage()
+        {
+            string webToken = Call("/pc-app/auth/token", "{\"actionType\":\"makeWebToken\"}", LoginElsewhere())["webToken"].ToString();
+            // The web page's link: the command, then a timestamp of 17 characters and the web token, encrypted.
+            string link = "zendariouri://SENDFAX%20" + SoldaNor.Launcher.fwAES256.Encrypt(DateTime.Now.ToString("yyyyMMddHHmmssfff") + webToken);
+
+            StartClientWithoutLoginWindow("\"" + link + "\"");
+            Desktop.WaitFor("^홍길동님$");
+            Assert.Equal(1, ServerCalls("/pc-app/auth/login loginWithWebToken"));
+            Assert.False(Desktop.Exists("^Welcome to login$"));
+
+            // The same link again: its token is used, so the server answers 80 and the client says so and ends.
+            StartClientWithoutLoginWindow("\"" + link + "\"");
+            Desktop.Click(Desktop.WaitFor("^OK$"), 40, 11);
+            Assert.True(_Client.WaitForExit(10000));
+        }
+
+        [Fact]
+        public void ParamView_OKGoesOnToLogin_CancelEnds()
+        {
+            string ini = Path.Combine(_Suite.Install, "ZendaRio.ini");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("PARAMVIEW=0", "PARAMVIEW=1"));
+            StartClientWithoutLoginWindow("one two");
+            Desktop.WaitFor("^ZendaRio - ParamView$");
+            Desktop.Click(Desktop.Find("^OK$").First(), 40, 11);
+            Desktop.WaitFor("^ZendaRio 인포미$", 400);
+
+            StartClientWithoutLoginWindow("one two");
+            Desktop.WaitFor("^ZendaRio - ParamView$");
+            Desktop.Click(Desktop.WaitFor("^Cancel$"), 30, 11);
+            Assert.True(_Client.WaitForExit(10000));
         }
     }
 }

@@ -76,6 +76,35 @@ namespace ZendaRio.Tests
             return Desktop.Find(pattern).Any(Desktop.Visible);
         }
 
+        private Desktop.Window LoginAsHong()
+        {
+            Login(StartClient(), "hong", "hong1234");
+            return Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+        }
+
+        /// <summary>A blank page as a PNG file of that name.</summary>
+        private string Png(string name)
+        {
+            string png = Path.Combine(_Suite.Root, name);
+            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            return png;
+        }
+
+        /// <summary>
+        /// The document added with 추가 in a view built on the normal one, then 보내기: the send stops at the merge of
+        /// the documents (libgdiplus writes no TIFF of several pages, DESIGN.md), before the server is asked.
+        /// </summary>
+        private void AddDocumentAndSendToTheMerge(Desktop.Window main, string document, string action)
+        {
+            Desktop.Click(main, 640, 617);
+            ChooseFile(document);
+            Suite.WaitFor(() => Shows("^1장$"));
+            Send(main);
+            Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
+            Assert.Equal(0, ServerCalls(action));
+        }
+
         /// <summary>Chooses the file in the open-file dialog (Mono's, 555 wide) that 추가 opens.</summary>
         private static void ChooseFile(string path)
         {
@@ -146,9 +175,7 @@ namespace ZendaRio.Tests
         {
             using (Desktop.DisplayWithTray())
             {
-                Login(StartClient(), "hong", "hong1234");
-
-                Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+                Desktop.Window main = LoginAsHong();
                 Desktop.Window tray = Desktop.TrayIcon();
                 Assert.True(Desktop.Exists("^홍길동님$"));
                 Assert.True(Desktop.Exists("^표지사용$"));
@@ -216,8 +243,7 @@ namespace ZendaRio.Tests
         {
             using (Desktop.DisplayWithTray())
             {
-                Login(StartClient(), "hong", "hong1234");
-                Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+                Desktop.Window main = LoginAsHong();
                 Desktop.TrayIcon();
 
                 Desktop.Click(main, 932, 19);
@@ -264,8 +290,7 @@ namespace ZendaRio.Tests
         {
             string account = Path.Combine(_Suite.Install, "ACCOUNT.ini");
             File.WriteAllText(account, File.ReadAllText(account).Replace("ALARM_TERM=60000", "ALARM_TERM=1000"));
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
 
             Desktop.Click(main, 1081, 21);
             Desktop.Window config = Desktop.WaitFor("^$", 700);
@@ -279,8 +304,7 @@ namespace ZendaRio.Tests
         [Fact]
         public void LoginElsewhere_NextCallShowsMessageAndLoginWindow()
         {
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
             LoginElsewhere();
 
             Desktop.Click(main, 347, 68);
@@ -293,14 +317,11 @@ namespace ZendaRio.Tests
         [Fact]
         public void AddDocuments_ByButtonAndByDrop_RemoveOne_OfficeRunningAndRefusedTypeShowTheirMessages()
         {
-            string png = Path.Combine(_Suite.Root, "photo.png");
-            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
-                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string png = Png("photo.png");
             string tif = FaxTiff("pages", 3);
             string zip = Path.Combine(_Suite.Root, "archive.zip");
             File.WriteAllText(zip, "");
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
 
             // The normal view: 추가 with the file dialog; then the row selected and 삭제.
             Desktop.Click(main, 640, 617);
@@ -339,8 +360,7 @@ namespace ZendaRio.Tests
             string pdf = DetectionTests.MakePdf(Path.Combine(_Suite.Root, "customer.pdf"), new[] { "Mail hong@example.co.kr", "Resident no.", "900101-1234568", "Phone", "010-2345-6789" });
             string plain = DetectionTests.MakePdf(Path.Combine(_Suite.Root, "plain.pdf"), new[] { "Nothing here" });
             string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
 
             Desktop.Click(main, 640, 617);
             ChooseFile(pdf);
@@ -414,14 +434,12 @@ namespace ZendaRio.Tests
                 File.Delete(file);
             string ini = Path.Combine(_Suite.Install, "ZendaRio.ini");
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=0", "MONITORING=1"));
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            LoginAsHong();
             File.Copy(tif, Path.Combine(temp, "scan.tif"));
             Suite.WaitFor(() => Shows("^1장$"));
 
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=1", "MONITORING=0"));
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            LoginAsHong();
             File.Copy(tif, Path.Combine(temp, "scan2.tif"));
             Thread.Sleep(5000);
             Assert.True(Shows("^0장$"));
@@ -444,8 +462,7 @@ namespace ZendaRio.Tests
         [Fact]
         public void NormalSend_TypedAndAddressBookReceivers_SubjectCoverMemoReservationLine_ServerKeepsTheFax()
         {
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
             TypeReceiver(main, "123");
             Confirm("^올바르지 않는 팩스번호입니다.");
             TypeReceiver(main, "031-123-4567");
@@ -492,8 +509,7 @@ namespace ZendaRio.Tests
         [Fact]
         public void SendToNumberNotInAddressBook_SavedInTheGroupPicked_NextSendFromRecentNumbersPlainCompletion()
         {
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
             TypeReceiver(main, "0519876543");
             Desktop.Click(main, 831, 231);
             Send(main);
@@ -524,8 +540,7 @@ namespace ZendaRio.Tests
         [Fact]
         public void Send_AnsweredLoggedInElsewhere_MessageAndLoginWindow()
         {
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
             TypeReceiver(main, "0311234567");
             Desktop.Click(main, 831, 231);
             LoginElsewhere();
@@ -539,11 +554,8 @@ namespace ZendaRio.Tests
         [Fact]
         public void SimpleSend_LineReceiverAndDocument_ConfirmationThenStopsAtTheMerge()
         {
-            string png = Path.Combine(_Suite.Root, "letter.png");
-            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
-                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Click(Desktop.WaitFor("^ZendaRio 인포미$", 1150), 1066, 127);
+            string png = Png("letter.png");
+            Desktop.Click(LoginAsHong(), 1066, 127);
             Desktop.Window simple = Desktop.WaitFor("^ZendaRio 인포미$", 430);
             Desktop.Click(simple, 265, 136);
             Desktop.Click(simple, 185, 174);
@@ -565,8 +577,7 @@ namespace ZendaRio.Tests
         [Fact]
         public void SwitchingViews_KeepsReceivers_ThirdInSimpleGoesToNormal_SimpleRefusedAboveTwo()
         {
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            Desktop.Window main = LoginAsHong();
             TypeReceiver(main, "0311234567");
             TypeReceiver(main, "0425551234");
             Desktop.Click(main, 1066, 127);
@@ -585,11 +596,8 @@ namespace ZendaRio.Tests
         [Fact]
         public void InternationalSend_CountryFoundBySearch_ConfirmationThenStopsAtTheMerge()
         {
-            string png = Path.Combine(_Suite.Root, "overseas.png");
-            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
-                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            string png = Png("overseas.png");
+            Desktop.Window main = LoginAsHong();
             Desktop.Click(main, 166, 68);
             Desktop.Click(main, 186, 190);
             Desktop.Window codes = Desktop.WaitFor("^frmGlobalCode$", 500);
@@ -604,22 +612,14 @@ namespace ZendaRio.Tests
             Desktop.Type("312345678");
             Desktop.XDoTool("key Return");
             Suite.WaitFor(() => Shows("^1건$"));
-            Desktop.Click(main, 640, 617);
-            ChooseFile(png);
-            Suite.WaitFor(() => Shows("^1장$"));
-            Send(main);
-            Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
-            Assert.Equal(0, ServerCalls("/pc-app/fax sendFax"));
+            AddDocumentAndSendToTheMerge(main, png, "/pc-app/fax sendFax");
         }
 
         [Fact]
         public void BulkSend_GroupsPickedWithTheirCounts_ConfirmationThenStopsAtTheMerge()
         {
-            string png = Path.Combine(_Suite.Root, "notice.png");
-            using (var bitmap = new System.Drawing.Bitmap(800, 1000))
-                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-            Login(StartClient(), "hong", "hong1234");
-            Desktop.Window main = Desktop.WaitFor("^ZendaRio 인포미$", 1150);
+            string png = Png("notice.png");
+            Desktop.Window main = LoginAsHong();
             Desktop.Click(main, 263, 68);
             Desktop.Click(main, 186, 190);
             Desktop.Window groups = null;
@@ -632,12 +632,7 @@ namespace ZendaRio.Tests
             Desktop.Click(groups, 252, 415);
             Suite.WaitFor(() => Shows("^5건$"));
             Assert.Equal(2, ServerCalls("/pc-app/addr/common addRecvList"));
-            Desktop.Click(main, 640, 617);
-            ChooseFile(png);
-            Suite.WaitFor(() => Shows("^1장$"));
-            Send(main);
-            Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
-            Assert.Equal(0, ServerCalls("/pc-app/fax sendBulkFax"));
+            AddDocumentAndSendToTheMerge(main, png, "/pc-app/fax sendBulkFax");
         }
 
         [Fact]

@@ -657,7 +657,7 @@ namespace ZendaRio.Welladex
                         {
                             // The file is named after the server's faxKey, so downloading the same
                             // fax again writes to the same path.
-                            string strRetFile = ClsUtil.GetSystemDrive() + FaxConfig.WEBFAX_TEMPDIR + @"\" + _list[i].faxKey + ".tif";
+                            string strRetFile = Path.GetFullPath(ClsUtil.GetSystemDrive() + FaxConfig.WEBFAX_TEMPDIR + @"\" + _list[i].faxKey + ".tif");
                             string strTitle = string.IsNullOrEmpty(_list[i].subject) ? "[팩스보내기] 제목없음 " + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") : "[팩스보내기] " + _list[i].subject;
                             if (ClsUtil.StringToTIFFile(strRetFile, _list[i].tif))
                             {

@@ -1,6 +1,7 @@
 // Stand-in for the ZendaRio web fax server, which cannot be had here.
 // HTTP on 127.0.0.1 (port from the command line); every request and reply body is JSON encrypted with
-// the project's own fwAES256; the action is the request's actionType on its path.
+// the project's own fwAES256; the action is the request's actionType on its path. GET /bizweb/AppSSO.html is the
+// web fax box page, plain HTML.
 // Usage: FaxServer.exe <port> [dataDir]   (dataDir defaults to the "data" folder beside the exe)
 // dataDir holds server.json (users and their passwords, configuration, update history, covers, address
 // books, recent numbers and subjects, the faxes sent, ...), update\ (the files offered to the launcher and
@@ -47,6 +48,7 @@ namespace ZendaRio.FaxServer
                 { "/pc-app/update downloadFiles", DownloadFiles },
                 { "/pc-app/fax sendFax", Authorized(SendFax) },
                 { "/pc-app/fax sendBulkFax", Authorized(SendFax) },
+                { "/pc-app/fax getFaxFile", Authorized(GetFaxFile) },
                 { "/pc-app/fax-cover getList", Authorized(GetCoverList) },
                 { "/pc-app/user addRecentFaxNumber", Authorized(AddRecentFaxNumber) },
                 { "/pc-app/user getRecentFaxNumber", Authorized(GetRecentFaxNumber) },
@@ -80,16 +82,22 @@ namespace ZendaRio.FaxServer
             {
                 HttpListenerContext ctx = listener.GetContext();
                 byte[] reply;
+                ctx.Response.ContentType = "application/octet-stream";
                 try
                 {
-                    reply = fwAES256.EncryptToBytes(JsonConvert.SerializeObject(Handle(ctx.Request)));
+                    if (ctx.Request.Url.AbsolutePath == "/bizweb/AppSSO.html")
+                    {
+                        ctx.Response.ContentType = "text/html; charset=utf-8";
+                        reply = Encoding.UTF8.GetBytes(AppSSO(ctx.Request.RawUrl));
+                    }
+                    else
+                        reply = fwAES256.EncryptToBytes(JsonConvert.SerializeObject(Handle(ctx.Request)));
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine("[ERROR] " + ex);
                     reply = fwAES256.EncryptToBytes(JsonConvert.SerializeObject(Result("99")));
                 }
-                ctx.Response.ContentType = "application/octet-stream";
                 ctx.Response.OutputStream.Write(reply, 0, reply.Length);
                 ctx.Response.Close();
             }
@@ -203,11 +211,17 @@ namespace ZendaRio.FaxServer
 
         private object MakeWebToken(JObject req, string userID)
         {
+            JObject ret = Result("10");
+            ret["webToken"] = NewWebToken(userID);
+            return ret;
+        }
+
+        /// <summary>A web token for the user, good for one loginWithWebToken or one web page.</summary>
+        private string NewWebToken(string userID)
+        {
             string webToken = Guid.NewGuid().ToString("N");
             _WebTokens[webToken] = userID;
-            JObject ret = Result("10");
-            ret["webToken"] = webToken;
-            return ret;
+            return webToken;
         }
 
         /// <summary>
@@ -390,6 +404,82 @@ namespace ZendaRio.FaxServer
             ret["list"] = new JArray(recvList.Where(r => !book.Contains(Digits((string)r["recvFaxNumber"])))
                 .Select(r => new JObject { { "recvComName", r["recvComName"] }, { "recvUserName", r["recvUserName"] }, { "recvFaxNumber", r["recvFaxNumber"] } }));
             return ret;
+        }
+
+        /// <summary>
+        /// Whether the fax is in the user's box: the sent box "S" holds the user's faxes, the received box "R" those
+        /// sent to a number of one of the user's lines.
+        /// </summary>
+        private bool InBox(JObject data, JObject fax, string boxKey, string userID)
+        {
+            if (boxKey == "S")
+                return (string)fax["userID"] == userID;
+            List<string> lines = User(data, userID)["mdmRights"].Select(m => Digits((string)m["faxNumber"])).ToList();
+            return boxKey == "R" && fax["recvList"].Any(r => lines.Contains(Digits(((string)r["recvFaxNumber"]).Split(',').Last())));
+        }
+
+        /// <summary>The faxes of reqList, by faxKey in their box, that are kept with their TIFF, each with it as base64 tif.</summary>
+        private object GetFaxFile(JObject req, string userID)
+        {
+            JObject data = Data();
+            JArray list = new JArray();
+            foreach (JToken item in req["reqList"] ?? new JArray())
+            {
+                JObject fax = ((JArray)data["faxes"] ?? new JArray()).Children<JObject>().FirstOrDefault(f => (string)f["faxKey"] == (string)item["faxKey"]);
+                if (fax != null && fax["tifFile"].Type == JTokenType.String && InBox(data, fax, (string)item["boxKey"], userID))
+                    list.Add(new JObject
+                    {
+                        { "faxKey", fax["faxKey"] },
+                        { "subject", fax["subject"] },
+                        { "tif", Convert.ToBase64String(File.ReadAllBytes(Path.Combine(_DataDir, "fax", (string)fax["tifFile"]))) },
+                        { "pageCount", fax["pageCount"] },
+                    });
+            }
+            JObject ret = Result("10");
+            ret["list"] = list;
+            return ret;
+        }
+
+        /// <summary>
+        /// The web fax box page that the client opens in the browser. tk, read from the raw query (its base64 is not
+        /// URL-encoded there), is the client's AES text of a 17-character timestamp and a web token, which the page
+        /// uses up. It lists the token's user's received box (btype=1) or sent box (btype=2), one row a fax, and for
+        /// each sent fax its re-send link as the client's ProcessParameter reads it, with a web token of its own. An
+        /// unknown or used token gets a refusal.
+        /// </summary>
+        private string AppSSO(string rawUrl)
+        {
+            Dictionary<string, string> query = rawUrl.Substring(rawUrl.IndexOf('?') + 1).Split('&')
+                .Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p.Last());
+            string webToken, userID;
+            try
+            {
+                webToken = fwAES256.Decrypt(query["tk"]).Substring(17);
+            }
+            catch (Exception)
+            {
+                webToken = "";
+            }
+            if (!_WebTokens.TryGetValue(webToken, out userID))
+                return "<html><head><meta charset=\"utf-8\"></head><body><p>로그인이 만료되었습니다. 다시 로그인해주세요.</p></body></html>\n";
+            _WebTokens.Remove(webToken);
+
+            JObject data = Data();
+            string boxKey = query.ContainsKey("btype") && query["btype"] == "2" ? "S" : "R";
+            string title = boxKey == "S" ? "보낸팩스함" : "받은팩스함";
+            StringBuilder page = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + title + "</title></head><body><h1>" + title + "</h1>\n<table>\n"
+                + "<tr><th>제목</th><th>받는사람</th><th>장수</th><th>보낸시각</th></tr>\n");
+            foreach (JObject fax in ((JArray)data["faxes"] ?? new JArray()).Children<JObject>().Where(f => InBox(data, f, boxKey, userID)))
+            {
+                page.Append("<tr><td>" + WebUtility.HtmlEncode((string)fax["subject"] ?? "") + "</td><td>"
+                    + WebUtility.HtmlEncode(string.Join(", ", fax["recvList"].Select(r => (string)r["recvFaxNumber"]))) + "</td><td>" + fax["pageCount"]
+                    + "</td><td>" + DateTime.ParseExact((string)fax["sendDate"], "yyyyMMddHHmmss", null).ToString("yyyy-MM-dd HH:mm:ss") + "</td>");
+                if (boxKey == "S")
+                    page.Append("<td><a href=\"zendariouri://RESENDFAX%20S%20" + fwAES256.Encrypt((string)fax["faxKey"]) + "%20"
+                        + fwAES256.Encrypt(DateTime.Now.ToString("yyyyMMddHHmmssfff") + NewWebToken(userID)) + "\">재전송</a></td>");
+                page.Append("</tr>\n");
+            }
+            return page.Append("</table></body></html>\n").ToString();
         }
 
         /// <summary>The covers of the data file, each with its page, cover\&lt;coverKey&gt;.tif, as base64 tif.</summary>

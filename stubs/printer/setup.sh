@@ -10,7 +10,7 @@ ini=${1:-$(dirname "$0")/ZendaRio.ini}
 name=$(sed -n 's/^PRINTERNAME=\(.*\)/\1/p' "$ini" | tr -d '\r')
 
 # What the backend needs to reach the display and to run the client as it runs here.
-export -p | grep -E '^export (DISPLAY|XAUTHORITY|HOME|MONO_IOMAP|MONO_REGISTRY_PATH|FONTCONFIG_FILE|SystemDrive)=' > /etc/cups/zendario.env
+export -p | grep -E '^export (DISPLAY|XAUTHORITY|HOME|PATH|MONO_IOMAP|MONO_REGISTRY_PATH|FONTCONFIG_FILE|SystemDrive)=' > /etc/cups/zendario.env
 
 cat > /usr/lib/cups/backend/zendario <<'BACKEND'
 #!/bin/sh

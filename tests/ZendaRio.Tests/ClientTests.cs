@@ -164,6 +164,33 @@ namespace ZendaRio.Tests
             }
         }
 
+        /// <summary>A web token of hong's, as the web side makes one for its links (hong logs in there, see LoginElsewhere).</summary>
+        private string WebToken()
+        {
+            return Call("/pc-app/auth/token", "{\"actionType\":\"makeWebToken\"}", LoginElsewhere())["webToken"].ToString();
+        }
+
+        /// <summary>The client's tk of a web token: a timestamp of 17 characters and the token, encrypted.</summary>
+        private static string Tk(string webToken)
+        {
+            return SoldaNor.Launcher.fwAES256.Encrypt(DateTime.Now.ToString("yyyyMMddHHmmssfff") + webToken);
+        }
+
+        /// <summary>The folder where the browser's stand-in keeps the pages it was sent to, newest last by name.</summary>
+        private static readonly string Pages = Path.Combine(Suite.Out, "..", "stubs", "browser", "pages");
+
+        /// <summary>Clicks at x, y in the window and returns the page that the browser's stand-in is then sent to.</summary>
+        private static string BrowserPageAfterClick(Desktop.Window window, int x, int y)
+        {
+            Directory.CreateDirectory(Pages);
+            int count = Directory.GetFiles(Pages, "*.html").Length;
+            Desktop.Click(window, x, y);
+            Suite.WaitFor(() => Directory.GetFiles(Pages, "*.html").Length > count);
+            string page = Directory.GetFiles(Pages, "*.html").OrderBy(f => f).Last();
+            Suite.WaitFor(() => File.ReadAllText(page).EndsWith("</html>\n"));
+            return File.ReadAllText(page);
+        }
+
         private int ServerCalls(string action)
         {
             lock (_Suite.ServerActions)
@@ -509,6 +536,7 @@ namespace ZendaRio.Tests
         [Fact]
         public void SendToNumberNotInAddressBook_SavedInTheGroupPicked_NextSendFromRecentNumbersPlainCompletion()
         {
+            int faxes = Faxes().Count;
             Desktop.Window main = LoginAsHong();
             TypeReceiver(main, "0519876543");
             Desktop.Click(main, 831, 231);
@@ -533,13 +561,14 @@ namespace ZendaRio.Tests
             Suite.WaitFor(() => Shows("^1건$"));
             Desktop.Click(main, 831, 231);
             Send(main);
-            Suite.WaitFor(() => Faxes().Count == 2 && Shows("^팩스 보내기가 완료되었습니다.$"));
+            Suite.WaitFor(() => Faxes().Count == faxes + 2 && Shows("^팩스 보내기가 완료되었습니다.$"));
             Assert.False(Shows("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$"));
         }
 
         [Fact]
         public void Send_AnsweredLoggedInElsewhere_MessageAndLoginWindow()
         {
+            int faxes = Faxes().Count;
             Desktop.Window main = LoginAsHong();
             TypeReceiver(main, "0311234567");
             Desktop.Click(main, 831, 231);
@@ -548,7 +577,7 @@ namespace ZendaRio.Tests
 
             Confirm("^다른 기기에서 로그인되었습니다.");
             Desktop.WaitFor("^ZendaRio 인포미$", 400);
-            Assert.Empty(Faxes());
+            Assert.Equal(faxes, Faxes().Count);
         }
 
         [Fact]
@@ -638,19 +667,68 @@ namespace ZendaRio.Tests
         [Fact]
         public void WebLaunch_SendFaxWithWebToken_LoggedInWithoutLoginWindow_UsedTokenEndsWithMessage()
         {
-            string webToken = Call("/pc-app/auth/token", "{\"actionType\":\"makeWebToken\"}", LoginElsewhere())["webToken"].ToString();
-            // The web page's link: the command, then a timestamp of 17 characters and the web token, encrypted.
-            string link = "zendariouri://SENDFAX%20" + SoldaNor.Launcher.fwAES256.Encrypt(DateTime.Now.ToString("yyyyMMddHHmmssfff") + webToken);
+            // The web page's link: the command, then the tk of a web token.
+            string link = "zendariouri://SENDFAX%20" + Tk(WebToken());
 
             StartClientWithoutLoginWindow("\"" + link + "\"");
             Desktop.WaitFor("^홍길동님$");
             Assert.Equal(1, ServerCalls("/pc-app/auth/login loginWithWebToken"));
             Assert.False(Desktop.Exists("^Welcome to login$"));
 
+            // FAVORFAX opens the favourite fax view (700 wide).
+            StartClientWithoutLoginWindow("zendariouri://FAVORFAX%20" + Tk(WebToken()));
+            Desktop.WaitFor("^ZendaRio 인포미$", 700);
+            Assert.True(Desktop.Exists("^자주 보내는 팩스 등록$"));
+
             // The same link again: its token is used, so the server answers 80 and the client says so and ends.
             StartClientWithoutLoginWindow("\"" + link + "\"");
             Desktop.Click(Desktop.WaitFor("^OK$"), 40, 11);
             Assert.True(_Client.WaitForExit(10000));
+        }
+
+        [Fact]
+        public void FaxBoxAndSentBox_BrowserShowsTheUsersFaxes_FromMainWindowAndCompletionView_PageTokenUsedOnce()
+        {
+            // A fax to hong's own line, so that it is in hong's sent and received box.
+            Desktop.Window main = LoginAsHong();
+            TypeReceiver(main, "0212345678");
+            Desktop.Click(main, 300, 325);
+            Desktop.Type("Box check");
+            Desktop.Click(main, 831, 231);
+            Send(main);
+            Desktop.WaitFor("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$");
+
+            // 보낸팩스함 in the completion view, then 팩스함 and 보내기보관함 in the menu.
+            string sent = BrowserPageAfterClick(main, 461, 314);
+            Assert.Contains("<h1>보낸팩스함</h1>", sent);
+            Assert.Matches("<td>Box check</td><td>0212345678</td>.*zendariouri://RESENDFAX%20S%20", sent);
+            Assert.Contains("<td>Box check</td>", BrowserPageAfterClick(main, 412, 68));
+            string received = BrowserPageAfterClick(main, 347, 68);
+            Assert.Contains("<h1>받은팩스함</h1>", received);
+            Assert.Contains("<td>Box check</td>", received);
+
+            // The same address again: its web token is used.
+            using (var web = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                Assert.Contains("로그인이 만료되었습니다.", web.DownloadString(File.ReadAllLines(Path.Combine(Pages, "history")).Last()));
+        }
+
+        [Fact]
+        public void WebLaunch_ResendFaxLinkOfTheSentBoxPage_SendViewListsThatFaxsPages()
+        {
+            // A fax of two pages that the server keeps with its TIFF, then its link on hong's sent box page.
+            string tif = Convert.ToBase64String(File.ReadAllBytes(FaxTiff("order", 2)));
+            Call("/pc-app/fax", "{\"actionType\":\"sendFax\",\"subject\":\"Quarterly order\",\"mdmID\":1001,\"tif\":\"" + tif
+                + "\",\"pageCount\":2,\"recvList\":[{\"recvFaxNumber\":\"0311234567\"}]}", LoginElsewhere());
+            string page;
+            using (var web = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                page = web.DownloadString("http://127.0.0.1:" + _Suite.Port + "/bizweb/AppSSO.html?tk=" + Tk(WebToken()) + "&btype=2");
+            string link = System.Text.RegularExpressions.Regex.Matches(page, "href=\"(zendariouri://RESENDFAX[^\"]*)\"").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
+
+            // The list's rows are drawn, not windows: its page count shows, and the fax's TIFF in the temp folder.
+            StartClientWithoutLoginWindow("\"" + link + "\"");
+            Suite.WaitFor(() => Shows("^2장$"));
+            Assert.True(File.Exists(Path.Combine(_Suite.Root, "temp", "ZendaRio", (string)Faxes().Last()["faxKey"] + ".tif")));
+            Assert.False(Desktop.Exists("^Welcome to login$"));
         }
 
         [Fact]

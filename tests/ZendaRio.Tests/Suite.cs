@@ -51,6 +51,8 @@ namespace ZendaRio.Tests
             // The README's font setting: the forms' design font, so they show at their design size.
             // The client's %SystemDrive%\temp\ZendaRio is the temp folder below Root.
             Environment.SetEnvironmentVariable("SystemDrive", Root);
+            // The browser's stand-in on the PATH, as the README's start puts it.
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Out, "..", "stubs", "browser")) + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("FONTCONFIG_FILE", Path.GetFullPath(Path.Combine(Out, "..", "stubs", "fonts", "fonts.conf")));
             using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor"))
             {

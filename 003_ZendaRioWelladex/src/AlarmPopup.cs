@@ -248,6 +248,7 @@ namespace ZendaRio.Welladex
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new Padding(4);
             this.Name = "AlarmPopup";
+            this.ShowInTaskbar = false;
             this.TopMost = true;
             this.Load += new EventHandler(this.AlarmPopup_Load);
             this.Paint += new PaintEventHandler(this.AlarmPopup_Paint);

@@ -23,7 +23,7 @@ namespace ZendaRio.Welladex
             GC.SuppressFinalize(this);
         }
 
-        public void CheckAlarmMessage()
+        public void CheckAlarmMessage(frmProgram fProgram)
         {
             // Any exception ends this check silently; the cursor keeps whatever value it last got.
             try
@@ -70,9 +70,7 @@ namespace ZendaRio.Welladex
                                 else
                                 {
                                     // 트레이 모드
-                                    frmProgram fProgram = new frmProgram(ClsMisc.MainFormType.eMF_FaxSend);
-                                    fProgram._isAlarm = true;
-                                    fProgram.tray_Icon.Icon = Properties.Resources.icon_alarm;
+                                    fProgram.SetTrayIcon(true);
                                 }
                             }
                         }

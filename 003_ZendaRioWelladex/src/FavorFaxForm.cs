@@ -683,7 +683,7 @@ namespace ZendaRio.Welladex
                 if (rowIndex == this.cfg_SendDoc.Rows.Count) return;
 
                 // A blank row has no document to move.
-                if (this.cfg_SendDoc.Rows[rowIndex]["FileName"] == null) return;
+                if (this.cfg_SendDoc.Rows[rowIndex]["fileName"] == null) return;
 
                 DocFileInfo.ChangeOrder(rowIndex, rowIndex + 1);
                 this.ReLoadSendDoc();

@@ -19,6 +19,12 @@ namespace ZendaRio.Welladex
         {
             Control control = Control.FromHandle(hWnd);
             control.AllowDrop = true;
+            // Files are taken from any drop, as the window messages of dropped files give them.
+            control.DragEnter += (sender, e) =>
+            {
+                if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                    e.Effect = DragDropEffects.Copy;
+            };
             control.DragDrop += (sender, e) =>
             {
                 string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];

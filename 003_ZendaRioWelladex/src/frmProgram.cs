@@ -1846,7 +1846,7 @@ namespace ZendaRio.Welladex
             {
                 // Exceptions are swallowed so that a failed check does not escape the timer
                 // callback.
-                _CheckAlarm.CheckAlarmMessage();
+                _CheckAlarm.CheckAlarmMessage(this);
             }
             catch(Exception ex)
             {

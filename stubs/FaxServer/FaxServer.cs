@@ -5,7 +5,8 @@
 // Usage: FaxServer.exe <port> [dataDir]   (dataDir defaults to the "data" folder beside the exe)
 // dataDir holds server.json (users and their passwords, configuration, update history, covers, address
 // books, recent numbers and subjects, the faxes sent, ...), update\ (the files offered to the launcher and
-// updater), cover\ (each cover's page, <coverKey>.tif), fax\ (each sent fax's TIFF, <faxKey>.tif) and,
+// updater), cover\ (each cover's page, <coverKey>.tif), fax\ (each sent fax's TIFF, <faxKey>.tif), favor\ (each
+// favourite fax's TIFF, <favorKey>.tif) and,
 // while the operator updates the server, a file named MAINTENANCE. A login issues a token that every later
 // call must carry (X-Authenticate-Token): an unknown token answers 80, one replaced by a newer login of the
 // same user 81; logout ends any token.
@@ -49,6 +50,8 @@ namespace ZendaRio.FaxServer
                 { "/pc-app/fax sendFax", Authorized(SendFax) },
                 { "/pc-app/fax sendBulkFax", Authorized(SendFax) },
                 { "/pc-app/fax getFaxFile", Authorized(GetFaxFile) },
+                { "/pc-app/fax addFavorFax", Authorized(AddFavorFax) },
+                { "/pc-app/alarm getAlarmList", Authorized(GetAlarmList) },
                 { "/pc-app/fax-cover getList", Authorized(GetCoverList) },
                 { "/pc-app/user addRecentFaxNumber", Authorized(AddRecentFaxNumber) },
                 { "/pc-app/user getRecentFaxNumber", Authorized(GetRecentFaxNumber) },
@@ -146,6 +149,12 @@ namespace ZendaRio.FaxServer
         private static string Digits(string text)
         {
             return new string((text ?? "").Where(char.IsDigit).ToArray());
+        }
+
+        /// <summary>The digits of a receiver's number, after the country code of "&lt;code&gt;,&lt;number&gt;".</summary>
+        private static string NumberDigits(JToken recv)
+        {
+            return Digits(((string)recv["recvFaxNumber"] ?? "").Split(',').Last());
         }
 
         #region /pc-app/auth, /pc-app/icm/config
@@ -415,7 +424,7 @@ namespace ZendaRio.FaxServer
             if (boxKey == "S")
                 return (string)fax["userID"] == userID;
             List<string> lines = User(data, userID)["mdmRights"].Select(m => Digits((string)m["faxNumber"])).ToList();
-            return boxKey == "R" && fax["recvList"].Any(r => lines.Contains(Digits(((string)r["recvFaxNumber"]).Split(',').Last())));
+            return boxKey == "R" && fax["recvList"].Any(r => lines.Contains(NumberDigits(r)));
         }
 
         /// <summary>The faxes of reqList, by faxKey in their box, that are kept with their TIFF, each with it as base64 tif.</summary>
@@ -438,6 +447,20 @@ namespace ZendaRio.FaxServer
             JObject ret = Result("10");
             ret["list"] = list;
             return ret;
+        }
+
+        /// <summary>The favourite fax is kept in the data file's favorFaxes for the user, its TIFF in favor\&lt;favorKey&gt;.tif.</summary>
+        private object AddFavorFax(JObject req, string userID)
+        {
+            string favorKey = Guid.NewGuid().ToString("N").ToUpper();
+            Directory.CreateDirectory(Path.Combine(_DataDir, "favor"));
+            File.WriteAllBytes(Path.Combine(_DataDir, "favor", favorKey + ".tif"), Convert.FromBase64String((string)req["tif"] ?? ""));
+            JObject data = Data();
+            if (data["favorFaxes"] == null)
+                data["favorFaxes"] = new JArray();
+            ((JArray)data["favorFaxes"]).Add(new JObject { { "favorKey", favorKey }, { "userID", userID }, { "subject", req["subject"] }, { "pageCount", req["pageCount"] } });
+            Save(data);
+            return Result("10");
         }
 
         /// <summary>
@@ -492,6 +515,57 @@ namespace ZendaRio.FaxServer
                 cover["tif"] = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(_DataDir, "cover", (string)c["coverKey"] + ".tif")));
                 return cover;
             }));
+            return ret;
+        }
+
+        #endregion
+
+        #region /pc-app/alarm
+
+        /// <summary>
+        /// The user's alarms, oldest first, from the faxes kept: for each receiver of the user's own faxes sendSuccess,
+        /// or sendFail when the data file's unreachableNumbers lists the number, and recv for each fax sent to a number
+        /// of one of the user's lines; alarmMsg names the receiver or the sender, and the fax's subject.
+        /// </summary>
+        private List<JObject> Alarms(JObject data, string userID)
+        {
+            List<string> unreachable = (data["unreachableNumbers"] ?? new JArray()).Select(n => Digits((string)n)).ToList();
+            List<JObject> alarms = new List<JObject>();
+            foreach (JObject fax in ((JArray)data["faxes"] ?? new JArray()).Children<JObject>())
+            {
+                string subject = string.IsNullOrEmpty((string)fax["subject"]) ? "제목없음" : (string)fax["subject"];
+                Func<string, string, JObject> alarm = (type, msg) => new JObject
+                {
+                    { "faxKey", fax["faxKey"] }, { "apprKey", null }, { "alarmType", type }, { "alarmDate", fax["sendDate"] }, { "alarmMsg", msg },
+                };
+                if ((string)fax["userID"] == userID)
+                    foreach (JToken recv in fax["recvList"])
+                    {
+                        string name = (string)recv["recvComName"] ?? (string)recv["recvUserName"] ?? (string)recv["recvFaxNumber"];
+                        alarms.Add(unreachable.Contains(NumberDigits(recv))
+                            ? alarm("sendFail", name + "에게\n보낸 팩스(" + subject + ")가\n전송 실패하였습니다.")
+                            : alarm("sendSuccess", name + "에게\n보낸 팩스(" + subject + ")가\n전송 성공하였습니다."));
+                    }
+                if (InBox(data, fax, "R", userID))
+                    alarms.Add(alarm("recv", User(data, (string)fax["userID"])["userName"] + "님이\n보낸 팩스(" + subject + ")가\n수신되었습니다."));
+            }
+            return alarms;
+        }
+
+        /// <summary>
+        /// The user's alarms after the cursor from (the number of the user's alarms already given), oldest first, and
+        /// the new cursor nextFrom; without from the cursor starts at the user's newest alarm, so a client sees the
+        /// alarms that come after its first check.
+        /// </summary>
+        private object GetAlarmList(JObject req, string userID)
+        {
+            List<JObject> alarms = Alarms(Data(), userID);
+            int from;
+            if (!int.TryParse((string)req["from"], out from))
+                from = alarms.Count;
+            JObject ret = Result("10");
+            ret["nextFrom"] = alarms.Count.ToString();
+            ret["list"] = new JArray(alarms.Skip(from));
             return ret;
         }
 

@@ -217,14 +217,11 @@ namespace ZendaRio.Tests
                 Desktop.Click(tray, 0, 0, "click --repeat 2 --delay 80 1");
                 Suite.WaitFor(shown);
 
-                // Quit from the tray menu, which opens to the upper left of the pointer; 종료 is its last item.
+                // Quit from the tray menu: 종료 is its second item.
                 string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
                 File.WriteAllText(Path.Combine(temp, "page.TIF"), "");
                 File.WriteAllText(Path.Combine(temp, "page.txt"), "");
-                Desktop.Window menu = null;
-                Desktop.Click(tray, 0, 0, "click 3");
-                Suite.WaitFor(() => (menu = Desktop.Find("^$").FirstOrDefault(w => w.Height < 80 && w.Width > 100 && w.Width < 400 && Math.Abs(w.X + w.Width - tray.X) < 20)) != null);
-                Desktop.Click(menu, 55, menu.Height - 11);
+                TrayMenu(tray, 2);
                 Assert.True(_Client.WaitForExit(10000));
                 Assert.False(File.Exists(Path.Combine(temp, "page.TIF")) || File.Exists(Path.Combine(temp, "page.txt")));
             }
@@ -729,6 +726,129 @@ namespace ZendaRio.Tests
             Suite.WaitFor(() => Shows("^2장$"));
             Assert.True(File.Exists(Path.Combine(_Suite.Root, "temp", "ZendaRio", (string)Faxes().Last()["faxKey"] + ".tif")));
             Assert.False(Desktop.Exists("^Welcome to login$"));
+        }
+
+        /// <summary>The tray menu's item of that place (1 is the first), on the display's tray icon; the menu opens to the upper left of the pointer.</summary>
+        private static void TrayMenu(Desktop.Window tray, int item)
+        {
+            Desktop.Window menu = null;
+            Desktop.Click(tray, 0, 0, "click 3");
+            Suite.WaitFor(() => (menu = Desktop.Find("^$").FirstOrDefault(w => w.Height < 80 && w.Width > 100 && w.Width < 400 && Math.Abs(w.X + w.Width - tray.X) < 20)) != null);
+            Desktop.Click(menu, 55, 22 * item - 9);
+        }
+
+        [Fact]
+        public void FavoriteFax_FromTrayMenu_DocumentsAddedDroppedMovedAndRemoved_RegisterStopsAtTheMerge()
+        {
+            string first = Png("a.png"), second = Png("quarterly-order.png");
+            using (Desktop.DisplayWithTray())
+            {
+                LoginAsHong();
+                TrayMenu(Desktop.TrayIcon(), 1);
+                Desktop.Window favor = Desktop.WaitFor("^ZendaRio 인포미$", 700);
+
+                // The list's rows are drawn, not windows: each is known by the pixels of its name.
+                Func<int, string> name = row => Desktop.Pixels(favor, 155, 252 + 27 * row, 330, 20);
+                string blank = name(1);
+                Desktop.Click(favor, 520, 235);
+                ChooseFile(first);
+                Suite.WaitFor(() => name(1) != blank);
+                Desktop.Drop(favor.X + 390, favor.Y + 320, second);
+                Suite.WaitFor(() => name(2) != blank);
+                string a = name(1), b = name(2);
+
+                // The order column's arrows: the second row up, then the first down.
+                Desktop.Click(favor, 605, 317);
+                Suite.WaitFor(() => name(1) == b && name(2) == a);
+                Desktop.Click(favor, 631, 290);
+                Suite.WaitFor(() => name(1) == a && name(2) == b);
+
+                // All ticked by the header's box, the second unticked, then 삭제: the first goes.
+                Desktop.Click(favor, 136, 263);
+                Desktop.Click(favor, 136, 317);
+                Desktop.Click(favor, 569, 235);
+                Suite.WaitFor(() => name(1) == b && name(2) == blank);
+
+                // A subject, then 등록: the merge of the documents stops it (DESIGN.md) before the server is asked.
+                Desktop.Click(favor, 300, 176);
+                Desktop.Type("Weekly order");
+                Desktop.Click(favor, 344, 404);
+                Confirm("오류가 발생하였습니다.\\(TIF\\)$");
+                Assert.Equal(0, ServerCalls("/pc-app/fax addFavorFax"));
+            }
+        }
+
+        /// <summary>The alarm settings in ACCOUNT.ini, as the settings dialog writes them: a check each second.</summary>
+        private void AlarmSettings(string type, string sendOk, string sendFail, string recvOk, string hideTerm)
+        {
+            string account = Path.Combine(_Suite.Install, "ACCOUNT.ini");
+            File.WriteAllText(account, File.ReadAllText(account).Replace("ALARM_TYPE=0", "ALARM_TYPE=" + type).Replace("ALARM_SEND_OK=0", "ALARM_SEND_OK=" + sendOk)
+                .Replace("ALARM_SEND_FAIL=0", "ALARM_SEND_FAIL=" + sendFail).Replace("ALARM_RECV_OK=0", "ALARM_RECV_OK=" + recvOk)
+                .Replace("ALARM_TERM=60000", "ALARM_TERM=1000").Replace("ALARM_HIDETERM=0", "ALARM_HIDETERM=" + hideTerm));
+        }
+
+        /// <summary>The popup (unnamed) that holds the message label.</summary>
+        private static Desktop.Window Popup(string message)
+        {
+            Desktop.Window label = Desktop.WaitFor(message);
+            return Desktop.Find("^$").Where(w => w.X <= label.X && label.X + label.Width <= w.X + w.Width && w.Y <= label.Y && label.Y + label.Height <= w.Y + w.Height)
+                .OrderBy(w => w.Width).Last();
+        }
+
+        [Fact]
+        public void AlarmPopups_AfterASend_TickedKindsAtBottomRight_MessageOpensItsBox_CloseByThemselves_ShownOnce()
+        {
+            // Send success and received ticked, send failure not.
+            AlarmSettings("1", "1", "0", "1", "19");
+            Desktop.Window main = LoginAsHong();
+            // To a number the server's data lists as unreachable, to another and to hong's own line.
+            TypeReceiver(main, "0299990000");
+            TypeReceiver(main, "0311234567");
+            TypeReceiver(main, "0212345678");
+            Desktop.Click(main, 300, 325);
+            Desktop.Type("Alarm check");
+            Desktop.Click(main, 831, 231);
+            Send(main);
+
+            // The received fax's popup, the last shown and so on top, at the screen's bottom right: its message opens
+            // the fax box; closed, the sent fax's below it opens the sent box.
+            Desktop.Window received = Popup("수신되었습니다.$");
+            Assert.Equal(new[] { 1600, 1000 }, new[] { received.X + received.Width, received.Y + received.Height });
+            Assert.Contains("<h1>받은팩스함</h1>", BrowserPageAfterClick(received, received.Width / 2, received.Height * 2 / 3));
+            Assert.True(Desktop.Exists("^0311234567에게\n보낸 팩스\\(Alarm check\\)가\n전송 성공하였습니다.$"));
+            Assert.False(Desktop.Exists("전송 실패"));
+            Desktop.Click(received, received.Width - 19, 19);
+            Assert.Contains("<h1>보낸팩스함</h1>", BrowserPageAfterClick(Popup("0212345678에게"), received.Width / 2, received.Height * 2 / 3));
+
+            // They close by themselves after the hide time (19 + 1 s); the checks after it show none again.
+            Suite.WaitFor(() => !Desktop.Exists("전송 성공"), 30);
+            int checks = ServerCalls("/pc-app/alarm getAlarmList");
+            Suite.WaitFor(() => ServerCalls("/pc-app/alarm getAlarmList") >= checks + 3);
+            Assert.False(Desktop.Exists("전송 성공|수신되었습니다"));
+        }
+
+        [Fact]
+        public void AlarmInTray_IconOfTheRunningWindowTurnsToAlarm_DoubleClickRestoresWindowAndPlainIcon()
+        {
+            AlarmSettings("0", "1", "0", "0", "0");
+            using (Desktop.DisplayWithTray())
+            {
+                Desktop.Window main = LoginAsHong();
+                Desktop.Window tray = Desktop.TrayIcon();
+                Func<string> icon = () => Desktop.Pixels(tray, -8, -8, 16, 16);
+                string plain = icon();
+                TypeReceiver(main, "0311234567");
+                Desktop.Click(main, 831, 231);
+                Send(main);
+                Desktop.WaitFor("^팩스 보내기가 완료되었습니다.$");
+
+                // Hidden to the tray, then the next check turns the icon; a double-click on it restores both.
+                Desktop.Click(main, 1132, 21);
+                Suite.WaitFor(() => icon() != plain);
+                Desktop.Click(tray, 0, 0, "click --repeat 2 --delay 80 1");
+                Suite.WaitFor(() => Desktop.Find("^ZendaRio 인포미$").Any(w => w.Width == 1150 && Desktop.Visible(w)));
+                Suite.WaitFor(() => icon() == plain);
+            }
         }
 
         [Fact]

@@ -74,29 +74,36 @@ namespace ZendaRio.Tests
             Thread.Sleep(600);
         }
 
+        /// <summary>The colours of a place on the screen (x, y in the window, and its size), to compare with another time's.</summary>
+        public static string Pixels(Window window, int x, int y, int width, int height)
+        {
+            return Run("import", "-window root -crop " + width + "x" + height + "+" + (window.X + x) + "+" + (window.Y + y) + " txt:-");
+        }
+
         public static bool Visible(Window window)
         {
             return Run("xwininfo", "-id " + window.Id).Contains("IsViewable");
         }
 
         /// <summary>
-        /// A display of its own with a notification area (trayer), for the test that uses the tray: after another
-        /// client has run on a display, a new client's tray icon did not show there.
+        /// A notification area (trayer) of its own on the display, for a test that uses the tray: after another
+        /// client has run, a new client's tray icon did not show in the same trayer.
         /// </summary>
         public static IDisposable DisplayWithTray()
         {
-            string previous = Environment.GetEnvironmentVariable("DISPLAY");
-            // Xvfb takes a free display and tells its number.
-            Process xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1600x1000x24") { UseShellExecute = false, RedirectStandardOutput = true });
-            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine().Trim());
-            Process tray = Process.Start("trayer", "--edge bottom --align right --widthtype pixel --width 200 --height 32");
-            WaitFor("^panel$");
+            // Started again when it ends at once, as it did now and then right after the one before it.
+            Process tray = null;
+            Suite.WaitFor(() =>
+            {
+                if (tray == null || tray.HasExited)
+                    tray = Process.Start("trayer", "--edge bottom --align right --widthtype pixel --width 200 --height 32");
+                return Exists("^panel$");
+            });
             Thread.Sleep(2000);     // until it owns the display's tray
             return new Session(() =>
             {
                 tray.Kill();
-                xvfb.Kill();
-                Environment.SetEnvironmentVariable("DISPLAY", previous);
+                tray.WaitForExit();
             });
         }
 

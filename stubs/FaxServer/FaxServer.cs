@@ -145,6 +145,14 @@ namespace ZendaRio.FaxServer
             return data[map][key];
         }
 
+        /// <summary>A top-level list of the data file (faxes, favorFaxes), made empty when absent.</summary>
+        private static JArray Listed(JObject data, string name)
+        {
+            if (data[name] == null)
+                data[name] = new JArray();
+            return (JArray)data[name];
+        }
+
         /// <summary>The digits of a fax number, to compare numbers written with or without '-'.</summary>
         private static string Digits(string text)
         {
@@ -388,9 +396,7 @@ namespace ZendaRio.FaxServer
             }
 
             JObject data = Data();
-            if (data["faxes"] == null)
-                data["faxes"] = new JArray();
-            ((JArray)data["faxes"]).Add(new JObject
+            Listed(data, "faxes").Add(new JObject
             {
                 { "faxKey", faxKey },
                 { "userID", userID },
@@ -434,7 +440,7 @@ namespace ZendaRio.FaxServer
             JArray list = new JArray();
             foreach (JToken item in req["reqList"] ?? new JArray())
             {
-                JObject fax = ((JArray)data["faxes"] ?? new JArray()).Children<JObject>().FirstOrDefault(f => (string)f["faxKey"] == (string)item["faxKey"]);
+                JObject fax = Listed(data, "faxes").Children<JObject>().FirstOrDefault(f => (string)f["faxKey"] == (string)item["faxKey"]);
                 if (fax != null && fax["tifFile"].Type == JTokenType.String && InBox(data, fax, (string)item["boxKey"], userID))
                     list.Add(new JObject
                     {
@@ -456,9 +462,7 @@ namespace ZendaRio.FaxServer
             Directory.CreateDirectory(Path.Combine(_DataDir, "favor"));
             File.WriteAllBytes(Path.Combine(_DataDir, "favor", favorKey + ".tif"), Convert.FromBase64String((string)req["tif"] ?? ""));
             JObject data = Data();
-            if (data["favorFaxes"] == null)
-                data["favorFaxes"] = new JArray();
-            ((JArray)data["favorFaxes"]).Add(new JObject { { "favorKey", favorKey }, { "userID", userID }, { "subject", req["subject"] }, { "pageCount", req["pageCount"] } });
+            Listed(data, "favorFaxes").Add(new JObject { { "favorKey", favorKey }, { "userID", userID }, { "subject", req["subject"] }, { "pageCount", req["pageCount"] } });
             Save(data);
             return Result("10");
         }
@@ -492,7 +496,7 @@ namespace ZendaRio.FaxServer
             string title = boxKey == "S" ? "보낸팩스함" : "받은팩스함";
             StringBuilder page = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + title + "</title></head><body><h1>" + title + "</h1>\n<table>\n"
                 + "<tr><th>제목</th><th>받는사람</th><th>장수</th><th>보낸시각</th></tr>\n");
-            foreach (JObject fax in ((JArray)data["faxes"] ?? new JArray()).Children<JObject>().Where(f => InBox(data, f, boxKey, userID)))
+            foreach (JObject fax in Listed(data, "faxes").Children<JObject>().Where(f => InBox(data, f, boxKey, userID)))
             {
                 page.Append("<tr><td>" + WebUtility.HtmlEncode((string)fax["subject"] ?? "") + "</td><td>"
                     + WebUtility.HtmlEncode(string.Join(", ", fax["recvList"].Select(r => (string)r["recvFaxNumber"]))) + "</td><td>" + fax["pageCount"]
@@ -531,7 +535,7 @@ namespace ZendaRio.FaxServer
         {
             List<string> unreachable = (data["unreachableNumbers"] ?? new JArray()).Select(n => Digits((string)n)).ToList();
             List<JObject> alarms = new List<JObject>();
-            foreach (JObject fax in ((JArray)data["faxes"] ?? new JArray()).Children<JObject>())
+            foreach (JObject fax in Listed(data, "faxes").Children<JObject>())
             {
                 string subject = string.IsNullOrEmpty((string)fax["subject"]) ? "제목없음" : (string)fax["subject"];
                 Func<string, string, JObject> alarm = (type, msg) => new JObject

@@ -179,6 +179,13 @@ namespace ZendaRio.Tests
         /// <summary>The folder where the browser's stand-in keeps the pages it was sent to, newest last by name.</summary>
         private static readonly string Pages = Path.Combine(Suite.Out, "..", "stubs", "browser", "pages");
 
+        /// <summary>The page at the address, fetched as the browser does.</summary>
+        private static string Fetch(string address)
+        {
+            using (var web = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return web.DownloadString(address);
+        }
+
         /// <summary>Clicks at x, y in the window and returns the page that the browser's stand-in is then sent to.</summary>
         private static string BrowserPageAfterClick(Desktop.Window window, int x, int y)
         {
@@ -705,8 +712,7 @@ namespace ZendaRio.Tests
             Assert.Contains("<td>Box check</td>", received);
 
             // The same address again: its web token is used.
-            using (var web = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
-                Assert.Contains("로그인이 만료되었습니다.", web.DownloadString(File.ReadAllLines(Path.Combine(Pages, "history")).Last()));
+            Assert.Contains("로그인이 만료되었습니다.", Fetch(File.ReadAllLines(Path.Combine(Pages, "history")).Last()));
         }
 
         [Fact]
@@ -716,9 +722,7 @@ namespace ZendaRio.Tests
             string tif = Convert.ToBase64String(File.ReadAllBytes(FaxTiff("order", 2)));
             Call("/pc-app/fax", "{\"actionType\":\"sendFax\",\"subject\":\"Quarterly order\",\"mdmID\":1001,\"tif\":\"" + tif
                 + "\",\"pageCount\":2,\"recvList\":[{\"recvFaxNumber\":\"0311234567\"}]}", LoginElsewhere());
-            string page;
-            using (var web = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
-                page = web.DownloadString("http://127.0.0.1:" + _Suite.Port + "/bizweb/AppSSO.html?tk=" + Tk(WebToken()) + "&btype=2");
+            string page = Fetch("http://127.0.0.1:" + _Suite.Port + "/bizweb/AppSSO.html?tk=" + Tk(WebToken()) + "&btype=2");
             string link = System.Text.RegularExpressions.Regex.Matches(page, "href=\"(zendariouri://RESENDFAX[^\"]*)\"").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
 
             // The list's rows are drawn, not windows: its page count shows, and the fax's TIFF in the temp folder.

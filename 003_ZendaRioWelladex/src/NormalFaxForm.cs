@@ -779,12 +779,14 @@ namespace ZendaRio.Welladex
                 {
                     frmApprovalSendFaxInfo frm = new frmApprovalSendFaxInfo();
                     frm.selectedSender = cbBox_SendFaxNum.SelectedIndex;
+                    frm.bulkSend = this is BulkFaxForm;
                     frmSend = frm.ShowDialog();
                 }
                 else
                 {
                     frmSendFaxInfo frm = new frmSendFaxInfo();
                     frm.selectedSender = cbBox_SendFaxNum.SelectedIndex;
+                    frm.bulkSend = this is BulkFaxForm;
                     frmSend = frm.ShowDialog();
                 }
                 if (frmSend != DialogResult.OK)

@@ -22,6 +22,11 @@ namespace ZendaRio.Welladex
         /// </summary>
         public int selectedSender { get; set; }
 
+        /// <summary>
+        /// 대량팩스 (BulkFaxForm): the receivers are the groups of ReceiverInfo's bulk list.
+        /// </summary>
+        public bool bulkSend { get; set; }
+
         private bool formMove = false;
         private Point start_point = new Point(0, 0);
 
@@ -40,7 +45,7 @@ namespace ZendaRio.Welladex
             {
                 lbl_Detected.Text = GetDetectedText();
                 lbl_Sender.Text = frmSendFaxInfo.GetSenderText(selectedSender);
-                lbl_ReceiverCnt.Text = frmSendFaxInfo.FillReceiverList(lst_Receiver);
+                lbl_ReceiverCnt.Text = frmSendFaxInfo.FillReceiverList(lst_Receiver, bulkSend);
                 lbl_DocInfo.Text = frmSendFaxInfo.FillDocList(lst_Doc);
             }
             catch (Exception ex)

@@ -20,6 +20,11 @@ namespace ZendaRio.Welladex
         /// </summary>
         public int selectedSender { get; set; }
 
+        /// <summary>
+        /// 대량팩스 (BulkFaxForm): the receivers are the groups of ReceiverInfo's bulk list.
+        /// </summary>
+        public bool bulkSend { get; set; }
+
         private bool formMove = false;
         private Point start_point = new Point(0, 0);
 
@@ -37,7 +42,7 @@ namespace ZendaRio.Welladex
             try
             {
                 lbl_Sender.Text = GetSenderText(selectedSender);
-                lbl_ReceiverCnt.Text = FillReceiverList(lst_Receiver);
+                lbl_ReceiverCnt.Text = FillReceiverList(lst_Receiver, bulkSend);
                 lbl_DocInfo.Text = FillDocList(lst_Doc);
             }
             catch (Exception ex)
@@ -64,14 +69,22 @@ namespace ZendaRio.Welladex
 
         /// <summary>
         /// 받는사람 목록: one line a receiver, the number (with its country code for a global
-        /// fax) and, when known, company and name. Returns the count text ("2건").
+        /// fax) and, when known, company and name. Returns the count text ("2건"). A bulk send
+        /// lists one line a group as BulkFaxForm shows it, and counts all their receivers.
         /// </summary>
-        internal static string FillReceiverList(ListBox list)
+        internal static string FillReceiverList(ListBox list, bool bulkSend)
         {
             List<ReceiverData> receivers = ReceiverInfo.GetReceiverList();
 
             list.BeginUpdate();
             list.Items.Clear();
+            if (bulkSend)
+            {
+                foreach (BulkReceiverData bd in ReceiverInfo.GetBulkReceiverList())
+                    list.Items.Add(bd.fileName + " (" + bd.bulkCount + "건)");
+                list.EndUpdate();
+                return ReceiverInfo.GetTotalBulkReceiverCount() + "건";
+            }
             foreach (ReceiverData rd in receivers)
             {
                 string number;

@@ -95,12 +95,12 @@ namespace ZendaRio.Tests
         /// The document added with 추가 in a view built on the normal one, then 보내기: the send stops at the merge of
         /// the documents (libgdiplus writes no TIFF of several pages, DESIGN.md), before the server is asked.
         /// </summary>
-        private void AddDocumentAndSendToTheMerge(Desktop.Window main, string document, string action)
+        private void AddDocumentAndSendToTheMerge(Desktop.Window main, string document, string action, Action<Desktop.Window> confirmation = null)
         {
             Desktop.Click(main, 640, 617);
             ChooseFile(document);
             Suite.WaitFor(() => Shows("^1장$"));
-            Send(main);
+            Send(main, confirmation);
             Confirm("^오류가 발생하였습니다.\\(TIF\\)$");
             Assert.Equal(0, ServerCalls(action));
         }
@@ -132,13 +132,15 @@ namespace ZendaRio.Tests
             Desktop.XDoTool("key Return");
         }
 
-        /// <summary>In the normal view: hong's line as the sender, then 보내기 and OK in the confirmation.</summary>
-        private static void Send(Desktop.Window main)
+        /// <summary>In the normal view: hong's line as the sender, then 보내기 and, after the check given, OK in the confirmation.</summary>
+        private static void Send(Desktop.Window main, Action<Desktop.Window> confirmation = null)
         {
             Desktop.Click(main, 261, 155);
             Desktop.Click(main, 182, 194);
             Desktop.Click(main, 971, 580);
-            Desktop.Click(Desktop.WaitFor("^팩스 보내기$", 440), 249, 372);
+            Desktop.Window confirm = Desktop.WaitFor("^팩스 보내기$", 440);
+            confirmation?.Invoke(confirm);
+            Desktop.Click(confirm, 249, 372);
         }
 
         /// <summary>The faxes the server stand-in keeps, the last one last.</summary>
@@ -665,7 +667,16 @@ namespace ZendaRio.Tests
             Desktop.Click(groups, 252, 415);
             Suite.WaitFor(() => Shows("^5건$"));
             Assert.Equal(2, ServerCalls("/pc-app/addr/common addRecvList"));
-            AddDocumentAndSendToTheMerge(main, png, "/pc-app/fax sendBulkFax");
+
+            // The confirmation counts the groups' receivers and lists a line a group (rows of 17 pixels, the third blank).
+            AddDocumentAndSendToTheMerge(main, png, "/pc-app/fax sendBulkFax", confirm =>
+            {
+                Assert.Contains(Desktop.Find("^5건$"), w => w.X == confirm.X + 150 && w.Y == confirm.Y + 122);
+                Func<int, string> row = r => Desktop.Pixels(confirm, 32, 150 + 17 * r, 370, 15);
+                Assert.NotEqual(row(3), row(0));
+                Assert.NotEqual(row(3), row(1));
+                Assert.Equal(row(3), row(2));
+            });
         }
 
         [Fact]

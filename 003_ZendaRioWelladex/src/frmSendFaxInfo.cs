@@ -74,8 +74,6 @@ namespace ZendaRio.Welladex
         /// </summary>
         internal static string FillReceiverList(ListBox list, bool bulkSend)
         {
-            List<ReceiverData> receivers = ReceiverInfo.GetReceiverList();
-
             list.BeginUpdate();
             list.Items.Clear();
             if (bulkSend)
@@ -85,6 +83,8 @@ namespace ZendaRio.Welladex
                 list.EndUpdate();
                 return ReceiverInfo.GetTotalBulkReceiverCount() + "건";
             }
+
+            List<ReceiverData> receivers = ReceiverInfo.GetReceiverList();
             foreach (ReceiverData rd in receivers)
             {
                 string number;

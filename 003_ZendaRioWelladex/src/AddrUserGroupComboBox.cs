@@ -46,7 +46,7 @@ namespace ZendaRio.Welladex
                     AlertDialog tokenExpireDialog = new AlertDialog("로그인 만료", "토큰이 만료되었습니다.\n다시 로그인해주세요.", AlertDialog.AlertType.OK);
                     tokenExpireDialog.ShowDialog();
 
-                    LogoutEvent(false);
+                    LogoutEvent?.Invoke(false);
                     return;
                 }
                 else if (retCode == 81)
@@ -54,7 +54,7 @@ namespace ZendaRio.Welladex
                     AlertDialog loginExpireDialog = new AlertDialog("로그인 만료", "다른 기기에서 로그인되었습니다.\n다시 로그인해주세요.", AlertDialog.AlertType.OK);
                     loginExpireDialog.ShowDialog();
 
-                    LogoutEvent(false);
+                    LogoutEvent?.Invoke(false);
                     return;
                 }
 

@@ -109,7 +109,7 @@ namespace ZendaRio.Welladex
                     ret = restClient.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/alarm", AccountConfig.SESSION_PCAPPTOKEN, bodyData, out retBytes, out errorMessage);
                 }
 
-                // A failed call returns null, so the caller leaves the cursor unchanged.
+                // A failed call or a code other than 10 returns null, so the caller leaves the cursor unchanged.
                 if (ret)
                 {
                     // The reply is encrypted like the request and has to be decrypted before it
@@ -122,7 +122,7 @@ namespace ZendaRio.Welladex
                         return retData;
                     }
 
-                    return retData;
+                    return null;
                 }
                 else
                 {

@@ -364,7 +364,8 @@ namespace ZendaRio.Welladex
 
                 if (orgImg != null) orgImg.Dispose();
 
-                return strDestTifFilePath;
+                // A page no branch writes, or a failed rotation or write, leaves no file.
+                return File.Exists(strDestTifFilePath) ? strDestTifFilePath : string.Empty;
             }
             catch (Exception)
             {

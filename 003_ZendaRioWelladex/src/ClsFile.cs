@@ -331,7 +331,7 @@ namespace ZendaRio.Welladex
 
                 if (IsSubDirectory)
                 {
-                    DirectorySubDirectoryFileRemove(DirectoryPath);
+                    return DirectorySubDirectoryFileRemove(DirectoryPath);
                 }
 
                 return true;
@@ -343,9 +343,8 @@ namespace ZendaRio.Welladex
         }
 
         /// <summary>
-        /// Goes one level deep only. Each immediate subdirectory has its files deleted, then is
-        /// removed with a non-recursive Delete, so a subdirectory that holds folders throws and
-        /// stops the loop.
+        /// Each immediate subdirectory has its files deleted, then is removed with everything it
+        /// still holds.
         /// </summary>
         private bool DirectorySubDirectoryFileRemove(string DirectoryPath)
         {
@@ -360,7 +359,7 @@ namespace ZendaRio.Welladex
                         rm.Delete();
                     }
 
-                    subdir.Delete();
+                    subdir.Delete(true);
                 }
 
                 FileInfo[] RemoveFile = DirectoryInfo_.GetFiles();

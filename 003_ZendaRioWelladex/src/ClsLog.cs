@@ -34,8 +34,8 @@ namespace ZendaRio.Welladex
                 StringBuilder LogPath = new StringBuilder();
 
                 // This overload does no LogLevel filtering. The name is built by plain
-                // concatenation onto the startup path.
-                LogPath.Append(Application.StartupPath);
+                // concatenation onto the startup path and its separator.
+                LogPath.Append(Application.StartupPath + "\\");
                 LogPath.Append(ClsUtil.NowDate + "_NORMAL");
                 LogPath.Append(".txt");
 

@@ -789,23 +789,20 @@ namespace ZendaRio.Welladex
                         if (lstData.Count > 0)
                         {
                             frmDetectedInfo2 frmF = new frmDetectedInfo2(lstData, frmDetectedInfo2.InfoType.CanNotAddFavor);
-                            this.BeginInvoke(new Action(() =>
+                            if (frmF.ShowDialog() == DialogResult.Cancel)
                             {
-                                if (frmF.ShowDialog() == DialogResult.Cancel)
-                                {
-                                    File.Delete(biTextPath);
-                                    File.Delete(strFilePath);
-                                    this.ReLoadSendDoc();
+                                File.Delete(biTextPath);
+                                File.Delete(strFilePath);
+                                this.ReLoadSendDoc();
 
-                                    return;
-                                }
+                                return;
+                            }
 
-                                //마스킹할거니?
-                                if (AccountConfig.SESSION_WHENDETECTED_MASKING)
-                                {
-                                    isMask = true;
-                                }
-                            }));
+                            //마스킹할거니?
+                            if (AccountConfig.SESSION_WHENDETECTED_MASKING)
+                            {
+                                isMask = true;
+                            }
                         }
                     }
                     catch (Exception ex)

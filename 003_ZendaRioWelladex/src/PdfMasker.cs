@@ -135,7 +135,7 @@ namespace ZendaRio.Welladex
                 unsafe {
                     // Page indexes passed to the SDK start at 0, while header numbers start at 1.
                     for (int i = 0; i < iPageCount; i++) {
-                        strFormatResult += "Page " + (i + 1).ToString() + ":\r";
+                        strFormatResult = "Page " + (i + 1).ToString() + ":\r";
                         _PDFContents.Add(strFormatResult);
 
                         // Page text is split on '\r' only, so any '\n' stays inside the lines.

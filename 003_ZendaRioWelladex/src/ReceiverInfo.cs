@@ -294,9 +294,9 @@ namespace ZendaRio.Welladex
         }
 
         /// <summary>
-        /// Dashes are stripped first, and anything longer than 12 characters is rejected before the
-        /// patterns run. For example, "02-123-4567" passes as "021234567", while a 13-digit number
-        /// fails. A null number returns false.
+        /// Dashes are stripped first, and anything longer than 16 characters, the longest number
+        /// (01518 and 11 digits), is rejected before the patterns run. For example, "02-123-4567"
+        /// passes as "021234567", while a 17-digit number fails. A null number returns false.
         /// </summary>
         public static bool FaxNumberCheck(string strFaxNumber)
         {
@@ -304,7 +304,7 @@ namespace ZendaRio.Welladex
             try
             {
                 strFaxNumber = strFaxNumber.Replace("-", "");
-                if (strFaxNumber.Length > 12)
+                if (strFaxNumber.Length > 16)
                     return false;
                 string pattern1 = @"^(02)\d{7,8}$";
                 string pattern2 = @"^(0(31|32|33|41|42|43|44|51|52|53|54|55|61|62|63|64))\d{7,8}$";

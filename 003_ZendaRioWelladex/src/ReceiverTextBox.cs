@@ -137,7 +137,7 @@ namespace ZendaRio.Welladex
                 this.Size = new Size(this.Size.Width, this.Size.Height - this._increaseH);
             }
             this._nextX = 5;
-            this.ControlRemove();
+            this.ControlRemove?.Invoke();
         }
 
     }

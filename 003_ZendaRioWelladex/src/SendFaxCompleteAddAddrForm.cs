@@ -348,8 +348,13 @@ namespace ZendaRio.Welladex
                             requestData.addrComName = (cfg_Receiver.Rows[i][2] != null) ? (cfg_Receiver.Rows[i][2]).ToString() : null;
                             requestData.addrUserName = (cfg_Receiver.Rows[i][3] != null) ? (cfg_Receiver.Rows[i][3]).ToString() : null;
 
-                            // Each ticked row is sent as its own request.
-                            CallAddUserAddr(requestData);
+                            // Each ticked row is sent as its own request; a refused one keeps the view open.
+                            if (!CallAddUserAddr(requestData))
+                            {
+                                AlertDialog diag = new AlertDialog("주소록저장", "주소록 저장에 실패했습니다.", AlertDialog.AlertType.OK);
+                                diag.ShowDialog();
+                                return;
+                            }
                         }
                     }
                 }

@@ -404,6 +404,7 @@ namespace ZendaRio.Welladex
                 {
                     SetFormEvent(ClsMisc.MainFormType.eMF_FaxSend, "2", true);
                     this.Dispose();
+                    return true;
                 }
 
                 // 수신자 1건이라도 추가되면 Form 설정
@@ -724,7 +725,7 @@ namespace ZendaRio.Welladex
                     {
                         System.IO.File.Delete(strFilePath);
                         AlertDialog alert = new AlertDialog("ZendaRio 인포미", "파일을 추가할 수 없습니다.\n원인: 프린터 드라이버 설정이 잘못되었습니다.\n해결법: 인포미를 종료하신 후 다시 실행해보시기 바랍니다.", AlertDialog.AlertType.OK);
-                        // Dialogs in this method are posted with BeginInvoke, so the method
+                        // Alerts in this method are posted with BeginInvoke, so the method
                         // returns right away instead of waiting for the user.
                         this.BeginInvoke(new Action(() => alert.ShowDialog()));
                         return;
@@ -775,23 +776,20 @@ namespace ZendaRio.Welladex
                                 frm = new frmDetectedInfo2(lstDetectedData, frmDetectedInfo2.InfoType.CanNotAdd);
                             }
 
-                            this.BeginInvoke(new Action(() =>
+                            // Answered before the file is added: Cancel discards the image and
+                            // its text file and redraws the list.
+                            if (frm.ShowDialog() == DialogResult.Cancel)
                             {
-                                // Cancel discards the image and its text file and redraws the
-                                // list.
-                                if (frm.ShowDialog() == DialogResult.Cancel)
-                                {
-                                    System.IO.File.Delete(biTextPath);
-                                    System.IO.File.Delete(strFilePath);
-                                    ReLoadSendDocListView();
-                                    return;
-                                }
+                                System.IO.File.Delete(biTextPath);
+                                System.IO.File.Delete(strFilePath);
+                                ReLoadSendDocListView();
+                                return;
+                            }
 
-                                if (AccountConfig.SESSION_WHENDETECTED_MASKING)
-                                {
-                                    isMask = true;
-                                }
-                            }));
+                            if (AccountConfig.SESSION_WHENDETECTED_MASKING)
+                            {
+                                isMask = true;
+                            }
                         }
                     }
                     catch (Exception ex)

@@ -933,10 +933,13 @@ namespace ZendaRio.Welladex
                 }
 
                 AddTIFFileToList(strFilePath, orgFileName, arrDetectedData, isMask);
-                ScopedLock.ReleaseMutex();
             }
             catch (Exception ex)
             {
+            }
+            finally
+            {
+                // Every return above, the early ones included, gives the lock back.
                 ScopedLock.ReleaseMutex();
             }
         }

@@ -75,6 +75,9 @@ namespace ZendaRio.Welladex
             set
             {
                 m_ImageStyle = value;
+                this.on = value == ImageStyles.Dark ? Properties.Resources.btn_toggle_on02 : Properties.Resources.btn_toggle_on01;
+                this.off = value == ImageStyles.Dark ? Properties.Resources.btn_toggle_off02 : Properties.Resources.btn_toggle_off01;
+                this.pb_toggle.Image = Checked ? this.on : this.off;
                 this.Invalidate();
             }
         }

@@ -179,9 +179,10 @@ namespace ZendaRio.Welladex
                 // Stream redirection requires UseShellExecute false.
                 startInfo.UseShellExecute = false;
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                startInfo.RedirectStandardOutput = true;
+                // Only the input is redirected: output nobody reads would fill its pipe and stop the child.
+                startInfo.RedirectStandardOutput = false;
                 startInfo.RedirectStandardInput = true;
-                startInfo.RedirectStandardError = true;
+                startInfo.RedirectStandardError = false;
                 startInfo.Arguments = Parameter;
                 //윈도비스타나 윈도7에서 실행시에는 관리자 권환 필요
                 if (RunAsAdmin)

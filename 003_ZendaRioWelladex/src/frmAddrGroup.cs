@@ -165,8 +165,8 @@ namespace ZendaRio.Welladex
         }
 
         /// <summary>
-        /// Fetches the fax recipients of one group. Returns an empty list when the call fails or
-        /// the server does not answer retCode "10", and null if an exception is thrown.
+        /// Fetches the fax recipients of one group. Returns an empty list when the call fails, the
+        /// server does not answer retCode "10" or an exception is thrown.
         /// </summary>
         private List<ReceiverData> GetReceiverData(string groupKey, string groupType, int addrCount)
         {
@@ -219,7 +219,7 @@ namespace ZendaRio.Welladex
             }
             catch (Exception ex)
             {
-                return null;
+                return new List<ReceiverData>();
             }
         }
 
@@ -330,7 +330,7 @@ namespace ZendaRio.Welladex
                         cfg_Addr.Rows[i + 1]["Type"] = GetGroupTypeName(item.groupType);
                         cfg_Addr.Rows[i + 1]["GroupName"] = item.groupName;
                         cfg_Addr.Rows[i + 1]["FaxNumberCount"] = item.addrCount;
-                        cfg_Addr.Rows[i + 1]["Groupkey"] = item.groupKey;
+                        cfg_Addr.Rows[i + 1]["GroupKey"] = item.groupKey;
                     }
                 }
 

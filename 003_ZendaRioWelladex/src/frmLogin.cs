@@ -214,6 +214,11 @@ namespace ZendaRio.Welladex
                         // The password is written only when auto-login is on.
                         AccountConfig.WriteConfig("WEBFAX", "USER_PW", ClsAES256.Encrypt(txtBox_PW.Text));
                     }
+                    else
+                    {
+                        // A password stored by an earlier auto-login is blanked.
+                        AccountConfig.WriteConfig("WEBFAX", "USER_PW", "");
+                    }
 
                     // This runs before DialogResult is set, so listeners run while the dialog is
                     // still open. Setting DialogResult then closes it.
@@ -234,6 +239,8 @@ namespace ZendaRio.Welladex
             }
             catch (Exception ex)
             {
+                EnableLoginControl(true);
+                Cursor.Current = Cursors.Default;
                 MessageBox.Show("오류가 발생하였습니다.(-1)");
             }
         }

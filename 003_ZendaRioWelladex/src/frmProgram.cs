@@ -319,6 +319,7 @@ namespace ZendaRio.Welladex
                         break;
 
                     case ClsMisc.MainFormType.eMF_FavorFax:
+                        _StartForm = ClsMisc.MainFormType.eMF_FavorFax;
                         SetSendFaxForm(ClsMisc.MainFormType.eMF_FavorFax, "3", false);
                         break;
                 }

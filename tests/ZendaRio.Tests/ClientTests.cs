@@ -254,7 +254,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void SaveIdAndAutoLogin_NextStartLogsInByItself()
+        public void SaveIdAndAutoLogin_NextStartLogsInByItself_ALoginWithoutItBlanksThePassword()
         {
             Desktop.Window login = StartClient();
             Desktop.Click(login, 70, 575);
@@ -269,6 +269,13 @@ namespace ZendaRio.Tests
             StartClientWithoutLoginWindow();
             Desktop.WaitFor("^홍길동님$");
             Assert.Equal(2, ServerCalls("/pc-app/auth/login login"));
+            Assert.Matches("(?m)^USER_PW=[^\r\n]+", File.ReadAllText(Path.Combine(_Suite.Install, "ACCOUNT.ini")));
+
+            // Auto-login switched off, as the settings window writes it: the next login keeps no password.
+            string ini = Path.Combine(_Suite.Install, "ACCOUNT.ini");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("USER_AUTOLOGIN=1", "USER_AUTOLOGIN=0"));
+            LoginAsHong();
+            Assert.Matches("(?m)^USER_PW=\\r?$", File.ReadAllText(ini));
         }
 
         [Fact]
@@ -420,6 +427,18 @@ namespace ZendaRio.Tests
             Assert.False(Desktop.Exists("^frmDetectedInfo$"));
         }
 
+        /// <summary>Prints the file with that title to the fax printer, which starts the client with it.</summary>
+        private void Print(string file, string title)
+        {
+            // The driver's settings as the client leaves them, with the client itself as the program it starts.
+            using (Microsoft.Win32.RegistryKey driver = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor\BIPrint"))
+            {
+                driver.SetValue("OutputPath", _Suite.Root + @"\temp\ZendaRio\");
+                driver.SetValue("ExecPath", Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe"));
+            }
+            Process.Start("lp", "-d ZendaRioFax -t \"" + title + "\" \"" + file + "\"").WaitForExit();
+        }
+
         [Fact]
         public void PrintToFaxPrinter_StartsClientWithTheDocument_ListedAfterLogin()
         {
@@ -427,24 +446,14 @@ namespace ZendaRio.Tests
             Directory.CreateDirectory(temp);
             string text = Path.Combine(_Suite.Root, "memo.txt");
             File.WriteAllText(text, "Call 010-2345-6789\n");
-            Action<string, string> print = (file, title) =>
-            {
-                // The driver's settings as the client leaves them, with the client itself as the program it starts.
-                using (Microsoft.Win32.RegistryKey driver = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SoldaNor\BIPrint"))
-                {
-                    driver.SetValue("OutputPath", _Suite.Root + @"\temp\ZendaRio\");
-                    driver.SetValue("ExecPath", Path.Combine(_Suite.Install, "ZendaRio.Welladex.exe"));
-                }
-                Process.Start("lp", "-d ZendaRioFax -t \"" + title + "\" \"" + file + "\"").WaitForExit();
-            };
             try
             {
-                print(DetectionTests.MakePdf(Path.Combine(_Suite.Root, "report.pdf"), new[] { "One" }, new[] { "Two" }), "월간 보고서");
+                Print(DetectionTests.MakePdf(Path.Combine(_Suite.Root, "report.pdf"), new[] { "One" }, new[] { "Two" }), "월간 보고서");
                 Login(Desktop.WaitFor("^ZendaRio 인포미$", 400), "hong", "hong1234");
                 Suite.WaitFor(() => Shows("^2장$"));
                 Process.Start("pkill", "-f ZENDARIO_PRINTERSTART").WaitForExit();
 
-                print(text, "memo.txt");
+                Print(text, "memo.txt");
                 Login(Desktop.WaitFor("^ZendaRio 인포미$", 400), "hong", "hong1234");
                 Suite.WaitFor(() => Shows("^1장$"));
                 // Its BI text, for detection and masking, holds the words where they are on the page.
@@ -457,7 +466,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void FolderWatch_TiffWrittenIntoTempFolder_AddedOnlyWhenMonitoringIsOn()
+        public void FolderWatch_TiffWrittenIntoTempFolder_AddedOnlyWhenMonitoringIsOn_AlsoAfterAPrintedImage()
         {
             string tif = FaxTiff("scan", 1);
             string temp = Path.Combine(_Suite.Root, "temp", "ZendaRio");
@@ -467,9 +476,21 @@ namespace ZendaRio.Tests
                 File.Delete(file);
             string ini = Path.Combine(_Suite.Install, "ZendaRio.ini");
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=0", "MONITORING=1"));
-            LoginAsHong();
-            File.Copy(tif, Path.Combine(temp, "scan.tif"));
-            Suite.WaitFor(() => Shows("^1장$"));
+            // First a document printed under an image's name, which is added as it is: the watch goes on after it.
+            string memo = Path.Combine(_Suite.Root, "note.txt");
+            File.WriteAllText(memo, "Hello\n");
+            try
+            {
+                Print(memo, "photo.png");
+                Login(Desktop.WaitFor("^ZendaRio 인포미$", 400), "hong", "hong1234");
+                Suite.WaitFor(() => Shows("^1장$"));
+                File.Copy(tif, Path.Combine(temp, "scan.tif"));
+                Suite.WaitFor(() => Shows("^2장$"));
+            }
+            finally
+            {
+                Process.Start("pkill", "-f ZENDARIO_PRINTERSTART").WaitForExit();
+            }
 
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("MONITORING=1", "MONITORING=0"));
             LoginAsHong();
@@ -569,6 +590,25 @@ namespace ZendaRio.Tests
             Send(main);
             Suite.WaitFor(() => Faxes().Count == faxes + 2 && Shows("^팩스 보내기가 완료되었습니다.$"));
             Assert.False(Shows("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$"));
+        }
+
+        [Fact]
+        public void AddressSave_Refused_MessageAndTheViewStays()
+        {
+            Desktop.Window main = LoginAsHong();
+            TypeReceiver(main, "0517654321");
+            Desktop.Click(main, 831, 231);
+            Send(main);
+            Desktop.WaitFor("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$");
+
+            // hong logs in elsewhere, so the server refuses the save.
+            LoginElsewhere();
+            Desktop.Click(main, 224, 459);
+            Desktop.Click(main, 588, 594);
+            Desktop.Click(main, 442, 654);
+            Desktop.Click(main, 548, 662);
+            Confirm("^주소록 저장에 실패했습니다.$");
+            Assert.True(Shows("^\\* 주소록에 등록되지 않은 팩스번호가 있습니다.$"));
         }
 
         [Fact]

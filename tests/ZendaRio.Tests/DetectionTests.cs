@@ -117,6 +117,7 @@ namespace ZendaRio.Tests
 
             string error, detected;
             string[] texts = PDFMasker.GetTextinPDF(pdf, out error);
+            Assert.Equal(new[] { "Page 1:\r", "Page 2:\r" }, texts.Where(t => t.StartsWith("Page ")));
             Assert.True(procArgos.FindPDF(texts, out detected, out error), error);
 
             Assert.Equal(new[] { "2:em", "2:pn", "2:rrn" }, Found(detected));

@@ -380,10 +380,8 @@ namespace ZendaRio.DocControl
 
                     if (!string.IsNullOrEmpty(text))
                     {
-                        // Removing the run leaves just the header. Replace removes every
-                        // occurrence, so a run that also appears inside the header would take
-                        // header digits with it.
-                        var value = m.Value.Replace(text, "");
+                        // The header alone, whatever the run holds.
+                        var value = m1.Value;
 
                         DetectedTextCommand command = new DetectedTextCommand();
                         //Rect size
@@ -624,7 +622,7 @@ namespace ZendaRio.DocControl
                         // This extends i over the following marked commands, so a group of
                         // adjacent flagged runs becomes one finding. The group may cross a page
                         // boundary, and it then counts under the page of its first command.
-                        for (int j = 1; j < vCommands.Count; j++)
+                        for (int j = 1; j <= vCommands.Count; j++)
                         {
                             if (i + j >= vCommands.Count)
                             {

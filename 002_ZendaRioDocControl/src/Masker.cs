@@ -104,7 +104,7 @@ namespace ZendaRio.DocControl
                     string strText = matchResult.Value.Replace(M.Value, "");
                     if (String.IsNullOrEmpty(strText) == false)
                     {
-                        string strDrawingInfo = matchResult.Value.Replace(strText, "");
+                        string strDrawingInfo = M.Value;
 
                         DetectedTextCommand drawCMD = new DetectedTextCommand();
 
@@ -457,6 +457,7 @@ namespace ZendaRio.DocControl
                 while (graphic.MeasureString(text, newFont).Width < rect.Width)
                 {
                     newSize += 0.2f;
+                    newFont.Dispose();
                     newFont = new Font(fontName, fontSize + newSize, fs);
                 }
 
@@ -464,6 +465,9 @@ namespace ZendaRio.DocControl
                 // overlapping them.
                 graphic.FillRectangle(Brushes.White, rect);
                 graphic.DrawString(text, newFont, Brushes.Black, rect, format);
+                newFont.Dispose();
+                format.Dispose();
+                graphic.Dispose();
 
                 // The drawing is on a copy (an indexed TIF page takes no Graphics), which takes the image's place.
                 img.Dispose();

@@ -161,7 +161,7 @@ namespace ZendaRio.DocControl
             policy.eMET = ElementType.eET_CARDNUM;
             // Layouts are 4-4-4-4 or 4-6-5 with optional separators. The Luhn callback filters out
             // arbitrary digit runs.
-            policy.regex = "([3456|9])(\\d{3})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(?:(?:(\\d{4})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(\\d{4})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(\\d{4}))|(?:(\\d{6})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(\\d{5})))(?!(?:(?:\\s{0,2}[\\-–]\\s{0,2})?\\d+))";
+            policy.regex = "([34569])(\\d{3})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(?:(?:(\\d{4})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(\\d{4})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(\\d{4}))|(?:(\\d{6})(?:\\s{0,2}[\\-–]\\s{0,2}|\\s)?(\\d{5})))(?!(?:(?:\\s{0,2}[\\-–]\\s{0,2})?\\d+))";
             policy.callback = new VerifyCallback(VerifyCallback_CreditCard);
             policy.nBeginOffset = 0;
             policy.nEndOffset = 0;
@@ -208,7 +208,7 @@ namespace ZendaRio.DocControl
             policy.eMET = ElementType.eET_PASSPORT;
             // The leading non-alphanumeric character is part of the whole match; the number itself
             // is group 1. The number is one letter from M, S, R, O or D, then eight digits.
-            policy.regex = "(?:[^\\da-zA-Z]|^)((?:[m|M|s|S|r|R|o|O|d|D])\\d{8})(?=(?:[^\\d\\-a-zA-Z]))";
+            policy.regex = "(?:[^\\da-zA-Z]|^)((?:[mMsSrRoOdD])\\d{8})(?=(?:[^\\d\\-a-zA-Z]))";
             policy.callback = null;
             policy.nBeginOffset = 0;
             policy.nEndOffset = 0;
@@ -217,7 +217,7 @@ namespace ZendaRio.DocControl
             policy = new PredefinedMaskingPolicy();
             policy.eMET = ElementType.eET_PASSPORT;
             // Two letters, then seven digits, with the same boundary rules as above.
-            policy.regex = "(?:[^\\da-zA-Z]|^)((?:[a-z|A-Z][a-z|A-Z])\\d{7})(?=(?:[^\\d\\-a-zA-Z]))";
+            policy.regex = "(?:[^\\da-zA-Z]|^)((?:[a-zA-Z][a-zA-Z])\\d{7})(?=(?:[^\\d\\-a-zA-Z]))";
             policy.callback = null;
             policy.nBeginOffset = 0;
             policy.nEndOffset = 0;

@@ -40,9 +40,15 @@ namespace ZendaRio.Tests
         }
 
         /// <summary>A printed text run of the BI text file: its box, font and text.</summary>
-        private static string Run(int top, string text)
+        private static string Run(int top, string text, int left = 10, int right = 400)
         {
-            return "[[10," + top + ",400," + (top + 30) + "][12][,,][Arial]]" + text;
+            return "[[" + left + "," + top + "," + right + "," + (top + 30) + "][12][,,][Arial]]" + text;
+        }
+
+        /// <summary>A resident number whose last digit is a run of its own, touching the first, that digit also in its header.</summary>
+        private static string[] SplitNumber(int top)
+        {
+            return new[] { Run(top, "900101-123456", 10, 380), Run(top, "8", 380, 390) };
         }
 
         private static readonly string[] PrintedDocument =
@@ -74,6 +80,9 @@ namespace ZendaRio.Tests
 
             Assert.Equal(new[] { "1:cn", "1:dln", "1:frn", "1:rrn", "2:an", "2:em", "2:pn", "2:ppn" }, Found(detected));
             Assert.Contains("900101-1234568", detected);
+
+            Assert.True(procArgos.Find(new[] { "Page 1:" }.Concat(SplitNumber(10)).ToArray(), out detected, out error));
+            Assert.Equal(new[] { "1:rrn" }, Found(detected));
         }
 
         [Fact]
@@ -149,13 +158,13 @@ namespace ZendaRio.Tests
         {
             Assert.True(procArgos.Init(PolicyList()));
             string tif = Path.Combine(_Dir, "page.tif");
-            using (Bitmap page = new Bitmap(420, 100))
+            using (Bitmap page = new Bitmap(420, 130))
             {
                 using (Graphics g = Graphics.FromImage(page))
                     g.Clear(Color.Black);
                 page.Save(tif, ImageFormat.Tiff);
             }
-            File.WriteAllLines(Path.ChangeExtension(tif, ".txt"), new[] { "Page 1:", Run(10, "주민번호 900101-1234568 "), Run(50, "안내") });
+            File.WriteAllLines(Path.ChangeExtension(tif, ".txt"), new[] { "Page 1:", Run(10, "주민번호 900101-1234568 "), Run(50, "안내") }.Concat(SplitNumber(90)));
 
             Assert.True(procArgos.Redraw(tif));
 
@@ -164,6 +173,7 @@ namespace ZendaRio.Tests
                 Func<int, int, int> white = (top, bottom) => Enumerable.Range(10, 390).Sum(x => Enumerable.Range(top, bottom - top).Count(y => page.GetPixel(x, y).R > 128));
                 Assert.True(white(10, 40) > 390 * 30 / 2);
                 Assert.Equal(0, white(50, 80));
+                Assert.True(white(90, 120) > 390 * 30 / 2);
             }
         }
 

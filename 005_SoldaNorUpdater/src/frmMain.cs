@@ -291,7 +291,8 @@ namespace SoldaNor.Updater
 
                 List<GetFileInfoListItem> arrUpdateFileInfoListItem = getUpdateFile(retFileInfoList);
 
-                if (arrUpdateFileInfoListItem != null && arrUpdateFileInfoListItem.Count > 0)
+                // With nothing to download the update is complete at once, and OK starts the agent.
+                if (arrUpdateFileInfoListItem != null)
                 {
                     downloadUpdateFile(arrUpdateFileInfoListItem);
                 }
@@ -398,7 +399,8 @@ namespace SoldaNor.Updater
                         {
                             case "10":
                                 DownloadFileProgress(90);
-                                copyDownloadFile(arrUpdateFileInfoListItem[i].fileName, retFileData.fileList[0].fileData);
+                                if (!copyDownloadFile(arrUpdateFileInfoListItem[i].fileName, retFileData.fileList[0].fileData))
+                                    return;
                                 DownloadFileProgress(100);
                                 break;
                             case "90":
@@ -420,6 +422,15 @@ namespace SoldaNor.Updater
                                 ShowMessageBox("[ERROR] 서버 오류가 발생했습니다.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
                         }
+
+                        // A file not updated stops here, so the agent is not started on old files.
+                        if (retFileData.retCode != "10")
+                            return;
+                    }
+                    else
+                    {
+                        ShowMessageBox("[ERROR] " + strErrMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
 
@@ -437,7 +448,7 @@ namespace SoldaNor.Updater
         /// <summary>
         /// 다운로드 파일 복사
         /// </summary>
-        private void copyDownloadFile(string fileName, string fileData)
+        private bool copyDownloadFile(string fileName, string fileData)
         {
             try
             {
@@ -450,10 +461,12 @@ namespace SoldaNor.Updater
                 }
 
                 File.WriteAllBytes(targetPath, Convert.FromBase64String(fileData));
+                return true;
             }
             catch (Exception ex)
             {
                 ShowMessageBox("[ERROR] " + ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 

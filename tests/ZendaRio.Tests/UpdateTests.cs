@@ -76,7 +76,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void Updater_ReplacesOutdatedFile_ThenOKStartsClient()
+        public void Updater_ReplacesOutdatedFile_ThenOKStartsClient_AlsoWithNothingLeftToUpdate()
         {
             string installed = Path.Combine(_Suite.Install, "lib.dll");
             File.Copy(Path.Combine(Suite.Out, "RestSharp.dll"), installed, true);
@@ -87,6 +87,12 @@ namespace ZendaRio.Tests
             Suite.WaitFor(() => new FileInfo(installed).Length == new FileInfo(Update("lib.dll")).Length);
             Assert.Equal(File.ReadAllBytes(Update("lib.dll")), File.ReadAllBytes(installed));
             Assert.Equal("u v", _Suite.ClientArgumentsAfterUpdaterOK());
+            Assert.True(updater.WaitForExit(10000));
+
+            // Started again, every file now matches: the update is complete at once and OK starts the client.
+            File.Delete(_Suite.Started);
+            updater = Suite.Mono(Path.Combine(_Suite.Install, "ZendaRio.Updater.exe"), "w");
+            Assert.Equal("w", _Suite.ClientArgumentsAfterUpdaterOK());
             Assert.True(updater.WaitForExit(10000));
         }
     }

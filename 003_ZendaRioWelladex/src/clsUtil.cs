@@ -24,10 +24,11 @@ namespace ZendaRio.Welladex
         {
             get
             {
+                DateTime now = DateTime.Now;
                 StringBuilder sb = new StringBuilder();
-                sb.Append(DateTime.Now.ToString("yyyy"));
-                sb.Append(DateTime.Now.ToString("MM"));
-                sb.Append(DateTime.Now.ToString("dd"));
+                sb.Append(now.ToString("yyyy"));
+                sb.Append(now.ToString("MM"));
+                sb.Append(now.ToString("dd"));
                 return sb.ToString();
             }
         }
@@ -39,14 +40,16 @@ namespace ZendaRio.Welladex
         {
             get
             {
+                // One reading of the clock for every part.
+                DateTime now = DateTime.Now;
                 StringBuilder sb = new StringBuilder();
-                sb.Append(DateTime.Now.ToString("yyyy"));
-                sb.Append(DateTime.Now.ToString("MM"));
-                sb.Append(DateTime.Now.ToString("dd"));
-                sb.Append(DateTime.Now.ToString("HH"));
-                sb.Append(DateTime.Now.ToString("mm"));
-                sb.Append(DateTime.Now.ToString("ss"));
-                sb.Append(DateTime.Now.ToString("fff"));
+                sb.Append(now.ToString("yyyy"));
+                sb.Append(now.ToString("MM"));
+                sb.Append(now.ToString("dd"));
+                sb.Append(now.ToString("HH"));
+                sb.Append(now.ToString("mm"));
+                sb.Append(now.ToString("ss"));
+                sb.Append(now.ToString("fff"));
                 return sb.ToString();
             }
         }

@@ -84,6 +84,7 @@ namespace SoldaNor.Launcher
                 // empty, so it also ends here.
                 Thread.Sleep(3000);
                 Application.Exit();
+                return;
             }
 
             _StatusThread = new Thread(new ThreadStart(this.procStatus));
@@ -226,13 +227,13 @@ namespace SoldaNor.Launcher
         {
             // 프로그램 실행 인수
             var pInfo = "";
-            // Arguments are joined with single spaces, as given, without added quoting.
+            // Arguments are joined with single spaces, each quoted, so one holding a space stays one.
             for (int i = 0; i < _WelladexParam.Length; i++)
             {
                 if (i > 0)
                     pInfo += " ";
 
-                pInfo += (_WelladexParam[i]);
+                pInfo += "\"" + _WelladexParam[i].Replace("\"", "\\\"") + "\"";
             }
 
             // 프로그램 실행
@@ -249,7 +250,7 @@ namespace SoldaNor.Launcher
                 if (i > 0)
                     pInfo += " ";
 
-                pInfo += (_WelladexParam[i]);
+                pInfo += "\"" + _WelladexParam[i].Replace("\"", "\\\"") + "\"";
             }
 
             // 프로그램 실행
@@ -354,7 +355,7 @@ namespace SoldaNor.Launcher
             int borderSize = 1;  // 테두리 두께
             Color cBorder = Color.FromArgb(198, 198, 198);  // 테두리 색상
 
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, cBorder, borderSize, ButtonBorderStyle.Solid, cBorder, borderSize, ButtonBorderStyle.Solid, cBorder, borderSize, ButtonBorderStyle.Solid, cBorder, borderSize, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, pn_rBox.ClientRectangle, cBorder, borderSize, ButtonBorderStyle.Solid, cBorder, borderSize, ButtonBorderStyle.Solid, cBorder, borderSize, ButtonBorderStyle.Solid, cBorder, borderSize, ButtonBorderStyle.Solid);
         }
     }
 }

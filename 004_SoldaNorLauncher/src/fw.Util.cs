@@ -46,10 +46,11 @@ namespace SoldaNor.Launcher
         {
             get
             {
+                DateTime now = DateTime.Now;
                 StringBuilder sb = new StringBuilder();
-                sb.Append(DateTime.Now.ToString("yyyy"));
-                sb.Append(DateTime.Now.ToString("MM"));
-                sb.Append(DateTime.Now.ToString("dd"));
+                sb.Append(now.ToString("yyyy"));
+                sb.Append(now.ToString("MM"));
+                sb.Append(now.ToString("dd"));
 
                 return sb.ToString();
             }
@@ -62,14 +63,16 @@ namespace SoldaNor.Launcher
         {
             get
             {
+                // One reading of the clock for every part.
+                DateTime now = DateTime.Now;
                 StringBuilder sb = new StringBuilder();
-                sb.Append(DateTime.Now.ToString("yyyy"));
-                sb.Append(DateTime.Now.ToString("MM"));
-                sb.Append(DateTime.Now.ToString("dd"));
-                sb.Append(DateTime.Now.ToString("HH"));
-                sb.Append(DateTime.Now.ToString("mm"));
-                sb.Append(DateTime.Now.ToString("ss"));
-                sb.Append(DateTime.Now.ToString("fff"));
+                sb.Append(now.ToString("yyyy"));
+                sb.Append(now.ToString("MM"));
+                sb.Append(now.ToString("dd"));
+                sb.Append(now.ToString("HH"));
+                sb.Append(now.ToString("mm"));
+                sb.Append(now.ToString("ss"));
+                sb.Append(now.ToString("fff"));
                 return sb.ToString();
             }
         }
@@ -84,7 +87,9 @@ namespace SoldaNor.Launcher
         {
             try
             {
-                return Convert.ToString(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(SubKey).GetValue(Name));
+                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                using (RegistryKey key = baseKey.OpenSubKey(SubKey))
+                    return Convert.ToString(key.GetValue(Name));
             }
             catch (System.Exception)
             {

@@ -215,6 +215,7 @@ namespace SoldaNor.Updater
             {
                 Thread.Sleep(3000);
                 Application.Exit();
+                return;
             }
 
             _StatusThread = new Thread(new ThreadStart(procStatus));
@@ -483,7 +484,7 @@ namespace SoldaNor.Updater
                 {
                     pBuilder.Append(" ");
                 }
-                pBuilder.Append(_WelladexParam[i]);
+                pBuilder.Append("\"" + _WelladexParam[i].Replace("\"", "\\\"") + "\"");
             }
 
             System.Diagnostics.Process.Start(_ExecPath, pBuilder.ToString());
@@ -502,7 +503,7 @@ namespace SoldaNor.Updater
 
             ControlPaint.DrawBorder(
                 e.Graphics,
-                e.ClipRectangle,
+                pn_Status.ClientRectangle,
                 borderColor, borderWidth, ButtonBorderStyle.Solid,
                 borderColor, borderWidth, ButtonBorderStyle.Solid,
                 borderColor, borderWidth, ButtonBorderStyle.Solid,
@@ -518,7 +519,7 @@ namespace SoldaNor.Updater
 
             ControlPaint.DrawBorder(
                 e.Graphics,
-                e.ClipRectangle,
+                pn_UpdateInfo.ClientRectangle,
                 borderColor, borderWidth, ButtonBorderStyle.Solid,
                 borderColor, borderWidth, ButtonBorderStyle.Solid,
                 borderColor, borderWidth, ButtonBorderStyle.Solid,

@@ -13,7 +13,7 @@ namespace ZendaRio.Tests
     /// <summary>
     /// One install folder (a copy of out/ with its own ZendaRio.ini), the server stand-in on a free loopback port,
     /// and Mono's registry in a folder of its own, as the client's first run would leave it. The client (ExecPath)
-    /// is a script that writes the arguments it was started with to started.txt.
+    /// is a script that writes the arguments it was started with to started.txt, one a line.
     /// </summary>
     public class Suite : IDisposable
     {
@@ -43,7 +43,7 @@ namespace ZendaRio.Tests
             }
 
             string client = Path.Combine(Root, "client.sh");
-            File.WriteAllText(client, "#!/bin/sh\necho \"$@\" > " + Started + "\n");
+            File.WriteAllText(client, "#!/bin/sh\nprintf '%s\\n' \"$@\" > " + Started + ".part && mv " + Started + ".part " + Started + "\n");
             Process.Start("chmod", "+x " + client).WaitForExit();
 
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
@@ -123,11 +123,11 @@ namespace ZendaRio.Tests
             }
         }
 
-        /// <summary>Waits for the client to be started and returns its arguments.</summary>
+        /// <summary>Waits for the client to be started and returns its arguments, joined with spaces.</summary>
         public string ClientArguments()
         {
-            WaitFor(() => File.Exists(Started) && File.ReadAllText(Started).EndsWith("\n"));
-            return File.ReadAllText(Started).Trim();
+            WaitFor(() => File.Exists(Started));
+            return string.Join(" ", File.ReadAllLines(Started)).Trim();
         }
 
         /// <summary>

@@ -26,9 +26,11 @@ namespace ZendaRio.Tests
         {
             File.Copy(Path.Combine(Suite.Out, "Newtonsoft.Json.dll"), Update("Newtonsoft.Json.dll"));
 
-            var launcher = Suite.Mono(Launcher, "ZENDARIO_PRINTERSTART", "title", "/tmp/doc.grp");
+            var launcher = Suite.Mono(Launcher, "ZENDARIO_PRINTERSTART", "title", "/tmp/my docs/doc.grp");
 
-            Assert.Equal("ZENDARIO_PRINTERSTART title /tmp/doc.grp", _Suite.ClientArguments());
+            Assert.Equal("ZENDARIO_PRINTERSTART title /tmp/my docs/doc.grp", _Suite.ClientArguments());
+            // Each argument as it was given, the path with its space one argument.
+            Assert.Equal(3, File.ReadAllLines(_Suite.Started).Length);
             Assert.True(launcher.WaitForExit(10000));
         }
 
@@ -37,12 +39,13 @@ namespace ZendaRio.Tests
         {
             File.WriteAllText(Update("notice.txt"), "new");
 
-            var launcher = Suite.Mono(Launcher, "zendariouri://SENDFAX");
+            var launcher = Suite.Mono(Launcher, "zendariouri://SENDFAX", "a b");
 
             Suite.WaitFor(() => File.Exists(Path.Combine(_Suite.Install, "notice.txt")));
             Assert.True(launcher.WaitForExit(10000));
             Assert.False(File.Exists(_Suite.Started));
-            Assert.Equal("zendariouri://SENDFAX", _Suite.ClientArgumentsAfterUpdaterOK());
+            Assert.Equal("zendariouri://SENDFAX a b", _Suite.ClientArgumentsAfterUpdaterOK());
+            Assert.Equal(2, File.ReadAllLines(_Suite.Started).Length);
         }
 
         [Fact]

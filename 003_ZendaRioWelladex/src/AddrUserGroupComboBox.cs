@@ -410,6 +410,7 @@ namespace ZendaRio.Welladex
             //항목에 마우스 올렸을때 배경색 변경
             Brush backBrush = new SolidBrush(Color.FromArgb(242, 245, 250));
             e.Graphics.FillRectangle(backBrush, e.Bounds);
+            backBrush.Dispose();
 
             // The focused (hovered) item keeps the light blue-grey fill, and all others are
             // overpainted white.
@@ -418,7 +419,8 @@ namespace ZendaRio.Welladex
                 e.Graphics.FillRectangle(Brushes.White, e.Bounds);
             }
 
-            g.DrawString(itemText, e.Font, new SolidBrush(this.ForeColor), inMargin, e.Bounds.Y + 4);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                g.DrawString(itemText, e.Font, textBrush, inMargin, e.Bounds.Y + 4);
         }
 
         #endregion

@@ -143,7 +143,7 @@ namespace ZendaRio.Welladex
 
         private void pb_Close_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(36, 48, 69)), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(36, 48, 69)), new Rectangle(0, 0, pb_Close.Width - 1, pb_Close.Height - 1));
         }
 
         private void AlarmPopup_Paint(object sender, PaintEventArgs e)

@@ -145,8 +145,8 @@ namespace ZendaRio.Welladex
         {
             // Each side is corrected for unequal resolutions before the compare, except a side of
             // exactly 1728 pixels, which is left as it is. Width is multiplied by
-            // HorizontalResolution / VerticalResolution and height by the inverse, with each
-            // factor capped at 2. Equal sides count as landscape, and so does any exception.
+            // VerticalResolution / HorizontalResolution and height by the inverse, with each
+            // factor capped at 2, so both are in the same dots per inch. Equal sides count as landscape, and so does any exception.
             // Example at 200x200 dpi: 2000x1500 tests 2000 < 1500 and is landscape.
             try
             {
@@ -155,8 +155,8 @@ namespace ZendaRio.Welladex
                 int iActualWidth = img.Width;
                 int iActualHeight = img.Height;
 
-                float fredDPIX = img.VerticalResolution;
-                float fredDPIY = img.HorizontalResolution;
+                float fredDPIX = img.HorizontalResolution;
+                float fredDPIY = img.VerticalResolution;
 
                 if (iActualWidth != DEFAULT_FAX_WIDTH)
                 {

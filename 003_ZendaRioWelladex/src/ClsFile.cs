@@ -433,10 +433,9 @@ namespace ZendaRio.Welladex
                 {
                     DirectoryInfo DestDirectoryInfo = new DirectoryInfo(destDirectory);
 
-                    // This Delete is non-recursive: only an empty destination is removed,
-                    // otherwise it throws and the method returns false.
+                    // The destination goes with everything it holds.
                     if (DestDirectoryInfo.Exists)
-                        DestDirectoryInfo.Delete();
+                        DestDirectoryInfo.Delete(true);
                 }
 
                 DirectoryInfo SrcDirectoryInfo = new DirectoryInfo(srcDirectory);

@@ -697,6 +697,7 @@ namespace ZendaRio.Welladex
             }
             catch (Exception)
             {
+                new AlertDialog("ZendaRio 인포미", "웹에서 선택하신 팩스를 자동으로 추가하지 못했습니다.", AlertDialog.AlertType.OK).ShowDialog();
             }
         }
 

@@ -320,8 +320,9 @@ namespace ZendaRio.Welladex
                                 argosInfoData = new Models.ArgosInfoData();
                             }
                         }
-                        totalPage = totalPage + docFileList[i].pages;
                     }
+                    // Every document's pages count, with detections or without (a cover).
+                    totalPage = totalPage + docFileList[i].pages;
                 }
                 //전체 개인정보가 하나라도 있으면 pageNum을 0으로 설정후 추가
                 if (totalCnt > 0)
@@ -522,7 +523,8 @@ namespace ZendaRio.Welladex
             }
             catch(Exception ex)
             {
-
+                AlertDialog alert = new AlertDialog("ZendaRio 인포미", "팩스 이미지편집기로 수정한 이미지로 변경중 \n오류가 발생하였스니다.", AlertDialog.AlertType.OK);
+                alert.ShowDialog();
             }
         }
 

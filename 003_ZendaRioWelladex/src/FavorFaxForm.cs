@@ -491,9 +491,14 @@ namespace ZendaRio.Welladex
                         alert.ShowDialog();
                     }
                 }
+                else
+                {
+                    new AlertDialog("자주 보내는 팩스 등록", "자주 보내는 팩스 등록 중\n오류가 발생하였습니다.(" + retCode + ")", AlertDialog.AlertType.OK).ShowDialog();
+                }
             }
             catch (Exception)
             {
+                new AlertDialog("자주 보내는 팩스 등록", "자주 보내는 팩스 등록 중\n오류가 발생하였습니다.(-1)", AlertDialog.AlertType.OK).ShowDialog();
             }
         }
 
@@ -628,7 +633,7 @@ namespace ZendaRio.Welladex
 
         /// <summary>
         /// Converts one file to fax pages. Returns true whenever no exception is thrown, even when
-        /// conversion reports failure, and false only on an exception.
+        /// conversion reports failure, and false, after telling the user, only on an exception.
         /// </summary>
         public bool FileUpload(string orgFilePath)
         {
@@ -657,6 +662,9 @@ namespace ZendaRio.Welladex
             }
             catch (Exception)
             {
+                // A conversion that throws ends the upload overlay and is told.
+                pn_Uploading.Visible = false;
+                new AlertDialog("ZendaRio 인포미", "파일을 추가할 수 없습니다.", AlertDialog.AlertType.OK).ShowDialog();
                 return false;
             }
         }

@@ -298,10 +298,12 @@ namespace ZendaRio.Welladex
 			Brush brush = new SolidBrush(Color.FromArgb(242, 245, 250));
 
 			e.Graphics.FillRectangle(brush, e.Bounds);
+			brush.Dispose();
 
             if((e.State & DrawItemState.Focus) == 0)
     			e.Graphics.FillRectangle(Brushes.White, e.Bounds);
-            g.DrawString(fax, e.Font, new SolidBrush(this.ForeColor), inMargin, e.Bounds.Y+4);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                g.DrawString(fax, e.Font, textBrush, inMargin, e.Bounds.Y+4);
 
             // An empty nickname gives "()", which is not drawn. The placeholder row therefore
             // shows only its text.
@@ -309,7 +311,8 @@ namespace ZendaRio.Welladex
                 return;
 
             // The nickname starts right after the measured width of the fax text plus the margin.
-            g.DrawString(nickname, e.Font, new SolidBrush(this.ForeColor), g.MeasureString(fax,this.Font).Width + inMargin, e.Bounds.Y+4);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                g.DrawString(nickname, e.Font, textBrush, g.MeasureString(fax,this.Font).Width + inMargin, e.Bounds.Y+4);
         }
 	}
 }

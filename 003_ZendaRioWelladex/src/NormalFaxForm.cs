@@ -556,7 +556,7 @@ namespace ZendaRio.Welladex
         /// A printed document (TIF with its text beside it): detection, masking and adding are
         /// done by TIFMonitor; the caller reloads the list afterwards.
         /// </summary>
-        public void AddTIFWithArgos(string orgFileName, string strFilePath)
+        public static void AddTIFWithArgos(string orgFileName, string strFilePath)
         {
             try
             {
@@ -589,6 +589,9 @@ namespace ZendaRio.Welladex
             }
             catch (Exception)
             {
+                // A conversion that throws ends the upload overlay and is told.
+                pn_Uploading.Visible = false;
+                new AlertDialog("ZendaRio 인포미", "파일을 추가할 수 없습니다.", AlertDialog.AlertType.OK).ShowDialog();
                 return false;
             }
         }

@@ -48,6 +48,7 @@ namespace ZendaRio.Welladex
                 if (docNumber == 0)
                 {
                     errorMsg = "PDF 문서를 열 수 없습니다. (암호가 설정되어 있는 PDF 문서는 추가할 수 없습니다.)";
+                    pdfhandle.unInit();
                     return false;
                 }
                 for (int i = 0; i < _arrPDFPolicy.Count; i++)
@@ -75,6 +76,7 @@ namespace ZendaRio.Welladex
                 if (docNumber != 0)
                 {
                     errorMsg = "PDF 문서를 닫을 수 없습니다.";
+                    pdfhandle.unInit();
                     return false;
                 }
                 pdfhandle.unInit();
@@ -127,6 +129,7 @@ namespace ZendaRio.Welladex
 
                 if (docNumber == 0) {
                     errorMsg = "PDF 문서를 열 수 없습니다. (암호가 설정되어 있는 PDF 문서는 추가할 수 없습니다.)";
+                    pdfhandle.unInit();
                     return null;
                 }
 
@@ -149,6 +152,7 @@ namespace ZendaRio.Welladex
                 docNumber = pdfhandle.unloadDocument(docNumber);
                 if (docNumber != 0) {
                     errorMsg = "PDF 문서를 닫을 수 없습니다.";
+                    pdfhandle.unInit();
                     return null;
                 }
                 pdfhandle.unInit();

@@ -327,7 +327,7 @@ namespace ZendaRio.Welladex
         }
 
         /// <summary>
-        /// Relaunches this executable elevated with the arguments rejoined by spaces, then exits
+        /// Relaunches this executable elevated with the arguments rejoined, quoted, then exits
         /// this process. If the UAC prompt is declined, Start throws, the exception is swallowed,
         /// and Main returns.
         /// </summary>
@@ -337,12 +337,13 @@ namespace ZendaRio.Welladex
             {
                 string argStr = string.Empty;
 
+                // Each argument quoted, so a path holding a space stays one argument.
                 for (int i = 0; i < args.Length; i++)
                 {
                     if (i == 0)
-                        argStr = args[i];
+                        argStr = "\"" + args[i].Replace("\"", "\\\"") + "\"";
                     else
-                        argStr = argStr + " " + args[i];
+                        argStr = argStr + " \"" + args[i].Replace("\"", "\\\"") + "\"";
                 }
 
                 System.Diagnostics.Process rusac = new System.Diagnostics.Process();

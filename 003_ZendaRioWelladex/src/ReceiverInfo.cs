@@ -354,8 +354,8 @@ namespace ZendaRio.Welladex
             string pattern1 = @"^(02)\d{7,8}";
             string pattern2 = @"^(0(31|32|33|41|42|43|44|51|52|53|54|55|61|62|63|64))\d{7,8}";
             string pattern3 = @"^0(30|50)\d{8,9}";
-            string pattern4 = @"^(070)\d{8}";
-            string pattern5 = @"^(1588|1577|1899|1544|1644|1661|1566|1600|1670|1688|1666|1599|1877|1855|1800)\d{4}";
+            string pattern4 = @"^(070)\d{8}$";
+            string pattern5 = @"^(1588|1577|1899|1544|1644|1661|1566|1600|1670|1688|1666|1599|1877|1855|1800)\d{4}$";
             string pattern6 = @"^(01518)\d{10,11}";
             // Fallback for other numbers starting with 0 and 10 or 11 digits long. For example,
             // "01012345678" gives "010-1234-5678".

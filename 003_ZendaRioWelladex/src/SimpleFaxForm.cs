@@ -156,7 +156,9 @@ namespace ZendaRio.Welladex
                     }
                 }
 
-                txtBox_Receiver.Controls.RemoveByKey("ReceiverLabel");
+                // RemoveByKey takes the first label of that name only, so it runs until none is left.
+                while (txtBox_Receiver.Controls.ContainsKey("ReceiverLabel"))
+                    txtBox_Receiver.Controls.RemoveByKey("ReceiverLabel");
 
                 // Reset before the labels are re-added below, so the rebuilt row starts from the
                 // same offset.
@@ -470,6 +472,9 @@ namespace ZendaRio.Welladex
             }
             catch (Exception ex)
             {
+                // A conversion that throws ends the upload overlay and is told.
+                pn_Uploading.Visible = false;
+                new AlertDialog("ZendaRio 인포미", "파일을 추가할 수 없습니다.", AlertDialog.AlertType.OK).ShowDialog();
                 return false;
             }
         }

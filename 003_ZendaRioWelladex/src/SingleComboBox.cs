@@ -244,11 +244,13 @@ namespace ZendaRio.Welladex
 			SolidBrush bgBrush = new SolidBrush(Color.FromArgb(242, 245, 250));
 
             e.Graphics.FillRectangle(bgBrush, e.Bounds);
+            bgBrush.Dispose();
             // Only the focused entry keeps the light blue fill; the others are painted white.
             if ((e.State & DrawItemState.Focus) == 0)
 				e.Graphics.FillRectangle(Brushes.White, e.Bounds);
 
-            g.DrawString(((DataRowView)Items[e.Index])[showKey].ToString(), e.Font, new SolidBrush(this.ForeColor), inMargin, e.Bounds.Y+4);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                g.DrawString(((DataRowView)Items[e.Index])[showKey].ToString(), e.Font, textBrush, inMargin, e.Bounds.Y+4);
 
         }
 	}

@@ -118,7 +118,7 @@ namespace ZendaRio.Welladex
 
                 Font f = this.lv_Subject.Font;
                 e.DrawBackground();
-                e.Graphics.DrawString(e.SubItem.Text, f, new SolidBrush(Color.Black), e.Bounds.X, e.Bounds.Y + 4);
+                e.Graphics.DrawString(e.SubItem.Text, f, Brushes.Black, e.Bounds.X, e.Bounds.Y + 4);
             }
             catch (Exception) { }
         }

@@ -629,15 +629,21 @@ namespace ZendaRio.Welladex
                     ScopedLock.WaitOne();
                     if (form == null || form.IsDisposed)
                     {
+                        ScopedLock.ReleaseMutex();
                         return;
                     }
                     Thread.Sleep(300);
 
-                    if (!Directory.Exists(_MonitoringFolderPath)) return;
+                    if (!Directory.Exists(_MonitoringFolderPath))
+                    {
+                        ScopedLock.ReleaseMutex();
+                        return;
+                    }
 
                     files = FindFirstFile(_MonitoringFolderPath, ".tif");
 
-                    if (files.Count > 0)
+                    // A folder that can't be read this pass is read again on the next.
+                    if (files != null && files.Count > 0)
                     {
                         foreach (string file in files)
                         {
@@ -655,6 +661,9 @@ namespace ZendaRio.Welladex
                             {
                                 string UniquePath = string.Empty;
                                 FileInfo fileInfo = new FileInfo(newFilePath);
+                                // A file gone since the folder was read is passed over.
+                                if (!fileInfo.Exists)
+                                    continue;
                                 UniquePath = string.Format("{0}|{1}", newFilePath, fileInfo.Length);
                                 if (!_map.ContainsKey(UniquePath))
                                 {
@@ -967,7 +976,8 @@ namespace ZendaRio.Welladex
                         // 파일 추가시 TIF사이즈 체크
                         if ((DocFileInfo.GetTotalPages(true) + framecount) > 120)
                         {
-                            // A rejected file is deleted and taken off the ignore list.
+                            // A rejected file is closed, deleted and taken off the ignore list.
+                            imgSrc.Dispose();
                             File.Delete(filePath);
                             RemoveIgnoreListByFilePath(filePath);
                             AlertDialog alert = new AlertDialog("문서추가", "최대 120장까지 추가할 수 있습니다.", AlertDialog.AlertType.OK);

@@ -176,11 +176,12 @@ namespace ZendaRio.Welladex
             get { return this.intDropDownItemHeight; }
             set
             {
-                // The raw value is stored even when zero, while the image list falls back to 20
-                // pixels. Add and AddRange later reuse the stored value.
+                // Zero falls back to 20 pixels, for the image list and for the stored value that Add
+                // and AddRange later reuse.
                 this.intDropDownItemHeight = value;
                 if (value == 0)
                 {
+                    this.intDropDownItemHeight = 20;
                     this.imageList1.ImageSize = new Size(1, 20);
                 }
                 else
@@ -585,6 +586,7 @@ namespace ZendaRio.Welladex
                 int height = this.Height - 1;
                 Pen borderPen = new Pen(Color.FromArgb(180, 180, 180), 1);
                 e.Graphics.DrawRectangle(borderPen, 0, 0, width, height);
+                borderPen.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -599,6 +601,7 @@ namespace ZendaRio.Welladex
                 int height = this.Height - 1;
                 Pen borderPen = new Pen(Color.FromArgb(180, 180, 180), 1);
                 e.Graphics.DrawRectangle(borderPen, 0, 0, width, height);
+                borderPen.Dispose();
             }
             catch (System.Exception ex)
             {

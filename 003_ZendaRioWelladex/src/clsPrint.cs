@@ -224,7 +224,7 @@ namespace ZendaRio.Welladex
         }
         /// <summary>
         /// Reads the user's chosen ProgId for the extension under HKCU, then requires a non-empty
-        /// value named "command" under HKCR\&lt;ProgId&gt;\shell\Print\command. FileExt is a
+        /// default value (the command) under HKCR\&lt;ProgId&gt;\shell\Print\command. FileExt is a
         /// FileExts key name, so it includes the leading dot. ClsReg.Read returns null for a
         /// missing key or value, which yields false.
         /// </summary>
@@ -242,7 +242,7 @@ namespace ZendaRio.Welladex
                     {
                         Reg.BaseRegistryHive = Microsoft.Win32.RegistryHive.ClassesRoot;
                         Reg.SubKey = string.Format(@"{0}\shell\Print\command", Path);
-                        if (!string.IsNullOrEmpty(Reg.Read("command")))
+                        if (!string.IsNullOrEmpty(Reg.Read(string.Empty)))
                         {
                             result = true;
                         }
@@ -256,7 +256,7 @@ namespace ZendaRio.Welladex
             }
         }
         /// <summary>
-        /// Same lookup as IsAvailablePrint, but it reads the key's default value. Registry key
+        /// Same lookup as IsAvailablePrint, for the PrintTo verb. Registry key
         /// names are case-insensitive, so "Printto" also matches a key named "PrintTo".
         /// </summary>
         public bool IsAvailablePrintTo(string FileExt)

@@ -237,7 +237,8 @@ namespace ZendaRio.Welladex
             try
             {
                 //외곽선
-                e.Graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(36, 48, 69)), new System.Drawing.Rectangle(0, 0, this.Width - 1, this.Height - 1));
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(36, 48, 69)))
+                    e.Graphics.DrawRectangle(pen, new System.Drawing.Rectangle(0, 0, this.Width - 1, this.Height - 1));
             }
             catch (Exception)
             {

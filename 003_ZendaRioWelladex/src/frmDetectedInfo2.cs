@@ -540,7 +540,8 @@ namespace ZendaRio.Welladex
         /// </summary>
         private void frmDetectedInfo_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(36, 48, 69)), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+            using (Pen pen = new Pen(Color.FromArgb(36, 48, 69)))
+                e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
         }
 
         private void label_All_Click(object sender, EventArgs e)

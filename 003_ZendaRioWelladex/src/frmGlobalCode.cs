@@ -63,7 +63,8 @@ namespace ZendaRio.Welladex
         {
             // The form has no border style, so this draws a 1px frame. Width - 1 keeps the right
             // and bottom edges inside the client area.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(36, 48, 69)), new Rectangle(0, 0, Width - 1, Height - 1));
+            using (Pen pen = new Pen(Color.FromArgb(36, 48, 69)))
+                e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, Width - 1, Height - 1));
         }
 
         private void pn_Top_MouseDown(object sender, MouseEventArgs e)

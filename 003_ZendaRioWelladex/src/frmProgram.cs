@@ -1215,6 +1215,7 @@ namespace ZendaRio.Welladex
                             string strErr = "가상 프린터(ZendaRio)로부터 받은 인자가 올바르지 않습니다. \n인자 : " + sTemp;
                             AlertDialog alert = new AlertDialog("", strErr, AlertDialog.AlertType.OK);
                             alert.ShowDialog();
+                            return;
                         }
 
                         string gtifPath = recvArgs[1];
@@ -1252,8 +1253,8 @@ namespace ZendaRio.Welladex
                         }
 
                         // Routing checks the favourites view first, then the mode. "1" goes to the
-                        // simple view, and anything else, international and bulk included, goes to
-                        // the normal view.
+                        // simple view, and anything else, international and bulk included, or a
+                        // simple view never built, goes to the list the normal view shows.
                         if (this._StartForm == ClsMisc.MainFormType.eMF_FavorFax)
                         {
                             this.frmFavor.AddTIFWithArgos(recvArgs[0], gtifPath);
@@ -1261,15 +1262,16 @@ namespace ZendaRio.Welladex
 
 
                         }
-                        else if (AccountConfig.WEBFAX_FAX_SENDTYPE.Equals("1"))
+                        else if (AccountConfig.WEBFAX_FAX_SENDTYPE.Equals("1") && this.frmSimple != null)
                         {
                             this.frmSimple.AddTIFWithArgos(recvArgs[0], gtifPath);
                             this.frmSimple.ReLoadSendDocListView();
                         }
                         else
                         {
-                            this.frmNormal.AddTIFWithArgos(recvArgs[0], gtifPath);
-                            this.frmNormal.ReLoadSendDoc();
+                            // Without a normal view yet, the document waits in the list until a view shows it.
+                            NormalFaxForm.AddTIFWithArgos(recvArgs[0], gtifPath);
+                            this.frmNormal?.ReLoadSendDoc();
                         }
                     }
                     catch (Exception ex)

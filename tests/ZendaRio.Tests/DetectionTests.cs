@@ -178,6 +178,27 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
+        public void GetSendFaxArgosList_PageNumbersCountFromTheFaxsFirstPage_CoverIncluded()
+        {
+            DocFileInfo.RemoveAll();
+            try
+            {
+                DocFileInfo.AddDocFile(new DocFileData { isCover = true, pages = 1 });
+                DocFileInfo.AddDocFile(new DocFileData { pages = 2, arrDetectedData = new List<ZendaRio.Welladex.Models.DetectedData>
+                {
+                    new ZendaRio.Welladex.Models.DetectedData { pageNumber = 2, detailData = new List<ZendaRio.Welladex.Models.DetectedDetailData> { new ZendaRio.Welladex.Models.DetectedDetailData { type = "rrn" } } },
+                } });
+
+                // The totals first (page 0), then the document's second page, the fax's third.
+                Assert.Equal(new[] { 0, 3 }, DocFileInfo.GetSendFaxArgosList().Select(a => a.pageNumber));
+            }
+            finally
+            {
+                DocFileInfo.RemoveAll();
+            }
+        }
+
+        [Fact]
         public void IsNeedApproval_OnlyASetLimitReachedByTheDocumentsAsksForApproval()
         {
             // A limit the server leaves unset (-1) is 0 in the session; the resident number limit is 2, the passport limit 1.

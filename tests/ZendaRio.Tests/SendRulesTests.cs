@@ -43,6 +43,16 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
+        public void IsVerticalDoc_ComparesTheSidesInInches()
+        {
+            // A standard fax page: 1728 dots at 204 dpi across (8.5 in), 1100 lines at 98 dpi down (11.2 in).
+            Bitmap standard = Page(1728, 1100);
+            standard.SetResolution(204, 98);
+            Assert.True(ClsFaxImage.IsVerticalDoc(standard));
+            Assert.False(ClsFaxImage.IsVerticalDoc(Page(2000, 1500)));
+        }
+
+        [Fact]
         public void MakeFineDoc_ReturnsThePathOnlyWhereItWroteTheTiff()
         {
             string letter = ClsFaxImage.MakeFineDoc(Page(800, 1000), Path.Combine(_Dir, "letter.TIF"));

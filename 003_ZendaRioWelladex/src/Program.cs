@@ -341,9 +341,9 @@ namespace ZendaRio.Welladex
                 for (int i = 0; i < args.Length; i++)
                 {
                     if (i == 0)
-                        argStr = "\"" + args[i].Replace("\"", "\\\"") + "\"";
+                        argStr = SoldaNor.Launcher.fwUtil.QuoteArgument(args[i]);
                     else
-                        argStr = argStr + " \"" + args[i].Replace("\"", "\\\"") + "\"";
+                        argStr = argStr + " " + SoldaNor.Launcher.fwUtil.QuoteArgument(args[i]);
                 }
 
                 System.Diagnostics.Process rusac = new System.Diagnostics.Process();

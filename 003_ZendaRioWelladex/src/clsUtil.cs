@@ -22,15 +22,8 @@ namespace ZendaRio.Welladex
         /// </summary>
         public static string NowDate
         {
-            get
-            {
-                DateTime now = DateTime.Now;
-                StringBuilder sb = new StringBuilder();
-                sb.Append(now.ToString("yyyy"));
-                sb.Append(now.ToString("MM"));
-                sb.Append(now.ToString("dd"));
-                return sb.ToString();
-            }
+            // The launcher's fwUtil, linked into the client, reads the clock once for every part.
+            get { return SoldaNor.Launcher.fwUtil.NowDate; }
         }
 
         /// <summary>
@@ -38,20 +31,7 @@ namespace ZendaRio.Welladex
         /// </summary>
         public static string NowDateTimeMillisecond
         {
-            get
-            {
-                // One reading of the clock for every part.
-                DateTime now = DateTime.Now;
-                StringBuilder sb = new StringBuilder();
-                sb.Append(now.ToString("yyyy"));
-                sb.Append(now.ToString("MM"));
-                sb.Append(now.ToString("dd"));
-                sb.Append(now.ToString("HH"));
-                sb.Append(now.ToString("mm"));
-                sb.Append(now.ToString("ss"));
-                sb.Append(now.ToString("fff"));
-                return sb.ToString();
-            }
+            get { return SoldaNor.Launcher.fwUtil.NowDateTimeMillisecond; }
         }
         #endregion [* 환경변수 *]
 

@@ -233,7 +233,7 @@ namespace SoldaNor.Launcher
                 if (i > 0)
                     pInfo += " ";
 
-                pInfo += "\"" + _WelladexParam[i].Replace("\"", "\\\"") + "\"";
+                pInfo += fwUtil.QuoteArgument(_WelladexParam[i]);
             }
 
             // 프로그램 실행
@@ -250,7 +250,7 @@ namespace SoldaNor.Launcher
                 if (i > 0)
                     pInfo += " ";
 
-                pInfo += "\"" + _WelladexParam[i].Replace("\"", "\\\"") + "\"";
+                pInfo += fwUtil.QuoteArgument(_WelladexParam[i]);
             }
 
             // 프로그램 실행

@@ -78,6 +78,15 @@ namespace SoldaNor.Launcher
         }
 
         /// <summary>
+        /// An argument as a program's command line takes it: quoted, inner quotes escaped, so one
+        /// holding a space stays one argument.
+        /// </summary>
+        public static string QuoteArgument(string arg)
+        {
+            return "\"" + arg.Replace("\"", "\\\"") + "\"";
+        }
+
+        /// <summary>
         /// 레지스트리 값을 읽는다.
         /// </summary>
         /// <param name="SubKey"></param>

@@ -484,7 +484,7 @@ namespace SoldaNor.Updater
                 {
                     pBuilder.Append(" ");
                 }
-                pBuilder.Append("\"" + _WelladexParam[i].Replace("\"", "\\\"") + "\"");
+                pBuilder.Append(fwUtil.QuoteArgument(_WelladexParam[i]));
             }
 
             System.Diagnostics.Process.Start(_ExecPath, pBuilder.ToString());

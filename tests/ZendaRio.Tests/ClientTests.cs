@@ -269,10 +269,10 @@ namespace ZendaRio.Tests
             StartClientWithoutLoginWindow();
             Desktop.WaitFor("^홍길동님$");
             Assert.Equal(2, ServerCalls("/pc-app/auth/login login"));
-            Assert.Matches("(?m)^USER_PW=[^\r\n]+", File.ReadAllText(Path.Combine(_Suite.Install, "ACCOUNT.ini")));
+            string ini = Path.Combine(_Suite.Install, "ACCOUNT.ini");
+            Assert.Matches("(?m)^USER_PW=[^\r\n]+", File.ReadAllText(ini));
 
             // Auto-login switched off, as the settings window writes it: the next login keeps no password.
-            string ini = Path.Combine(_Suite.Install, "ACCOUNT.ini");
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("USER_AUTOLOGIN=1", "USER_AUTOLOGIN=0"));
             LoginAsHong();
             Assert.Matches("(?m)^USER_PW=\\r?$", File.ReadAllText(ini));

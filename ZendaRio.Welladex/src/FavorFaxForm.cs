@@ -251,7 +251,7 @@ namespace ZendaRio.Welladex
 
                 if (rMouse == 0 && cMouse == 0)
                 {
-                    if (((C1FlexGrid)cfg_SendDoc).GetCellCheck(0, 0) == CheckEnum.Checked)
+                    if (cfg_SendDoc.GetCellCheck(0, 0) == CheckEnum.Checked)
                     {
                         for (int i = 1; i < this.cfg_SendDoc.Rows.Count; i++)
                         {
@@ -276,7 +276,7 @@ namespace ZendaRio.Welladex
                     // Unchecking any row clears the header box.
                     if (this.cfg_SendDoc.Rows[rMouse][cMouse].ToString().Equals("False"))
                     {
-                        ((C1FlexGrid)cfg_SendDoc).SetCellCheck(0, 0, CheckEnum.Unchecked);
+                        cfg_SendDoc.SetCellCheck(0, 0, CheckEnum.Unchecked);
                     }
                     else
                     {
@@ -293,7 +293,7 @@ namespace ZendaRio.Welladex
                         // The header box is set again only when every row below it reads True.
                         if (checkCnt == this.cfg_SendDoc.Rows.Count - 1)
                         {
-                            ((C1FlexGrid)cfg_SendDoc).SetCellCheck(0, 0, CheckEnum.Checked);
+                            cfg_SendDoc.SetCellCheck(0, 0, CheckEnum.Checked);
                         }
                     }
                 }
@@ -372,7 +372,7 @@ namespace ZendaRio.Welladex
                 // to the grid.
                 if (rMouse == 0 && cMouse == 0)
                 {
-                    if (((C1FlexGrid)cfg_SendDoc).GetCellCheck(0, 0) == CheckEnum.Checked)
+                    if (cfg_SendDoc.GetCellCheck(0, 0) == CheckEnum.Checked)
                     {
                         for (int i = 1; i < this.cfg_SendDoc.Rows.Count; i++)
                         {
@@ -394,7 +394,7 @@ namespace ZendaRio.Welladex
                 {
                     if (this.cfg_SendDoc.Rows[rMouse][cMouse].ToString().Equals("False"))
                     {
-                        ((C1FlexGrid)cfg_SendDoc).SetCellCheck(0, 0, CheckEnum.Unchecked);
+                        cfg_SendDoc.SetCellCheck(0, 0, CheckEnum.Unchecked);
                     }
                     else
                     {
@@ -410,7 +410,7 @@ namespace ZendaRio.Welladex
                         }
                         if (checkCnt == this.cfg_SendDoc.Rows.Count - 1)
                         {
-                            ((C1FlexGrid)cfg_SendDoc).SetCellCheck(0, 0, CheckEnum.Checked);
+                            cfg_SendDoc.SetCellCheck(0, 0, CheckEnum.Checked);
                         }
                     }
                 }
@@ -524,7 +524,7 @@ namespace ZendaRio.Welladex
                 // One fixed header row. Every loop starts at row 1, and ReLoadSendDoc removes only
                 // rows from this count on.
                 this.cfg_SendDoc.Rows.Fixed = 1;
-                ((C1FlexGrid)cfg_SendDoc).SetCellCheck(0, 0, CheckEnum.Unchecked);
+                cfg_SendDoc.SetCellCheck(0, 0, CheckEnum.Unchecked);
                 CellStyle fixedStyle = this.cfg_SendDoc.Styles.Fixed;
                 fixedStyle.BackColor = Color.FromArgb(240, 240, 240);
                 fixedStyle.Border.Color = Color.FromArgb(200, 200, 200);
@@ -564,7 +564,7 @@ namespace ZendaRio.Welladex
                     cfg_SendDoc.Rows.RemoveRange(fixRow, row - fixRow);
                 }
 
-                ((C1FlexGrid)cfg_SendDoc).SetCellCheck(0, 0, CheckEnum.Unchecked);
+                cfg_SendDoc.SetCellCheck(0, 0, CheckEnum.Unchecked);
                 int i = 0;
                 List<DocFileData> lstDocFileData = DocFileInfo.GetDocFileList();
                 foreach (DocFileData docFileData in lstDocFileData)

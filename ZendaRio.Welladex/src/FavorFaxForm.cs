@@ -450,13 +450,11 @@ namespace ZendaRio.Welladex
                 // response is decrypted and read as UTF-8 JSON.
                 byte[] request = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(reqData));
                 byte[] response = null;
-                string retCode = string.Empty;
+                string errMsg = string.Empty;
                 bool bResult = true;
 
-                string resPonse = string.Empty;
-
                 using(ClsRestAPI reqApi = new ClsRestAPI())
-                    bResult = reqApi.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/fax", AccountConfig.SESSION_PCAPPTOKEN, request, out response, out retCode);
+                    bResult = reqApi.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/fax", AccountConfig.SESSION_PCAPPTOKEN, request, out response, out errMsg);
 
                 if (bResult)
                 {
@@ -493,7 +491,7 @@ namespace ZendaRio.Welladex
                 }
                 else
                 {
-                    new AlertDialog("자주 보내는 팩스 등록", "자주 보내는 팩스 등록 중\n오류가 발생하였습니다.(" + retCode + ")", AlertDialog.AlertType.OK).ShowDialog();
+                    new AlertDialog("자주 보내는 팩스 등록", "자주 보내는 팩스 등록 중\n오류가 발생하였습니다.(" + errMsg + ")", AlertDialog.AlertType.OK).ShowDialog();
                 }
             }
             catch (Exception)
@@ -558,7 +556,6 @@ namespace ZendaRio.Welladex
 
                 int fixRow = cfg_SendDoc.Rows.Fixed;
                 int row = cfg_SendDoc.Rows.Count;
-                int col = cfg_SendDoc.Cols.Count;
                 if (row > fixRow)
                 {
                     cfg_SendDoc.Rows.RemoveRange(fixRow, row - fixRow);
@@ -639,7 +636,6 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                string retTifString = string.Empty;
                 bool bAdd = false;
 
                 using (TIFConvert tifConvert = new TIFConvert(orgFilePath, ClsMisc.MainFormType.eMF_FavorFax))
@@ -745,7 +741,7 @@ namespace ZendaRio.Welladex
                         // once, so the method exits without waiting for the dialog.
                         this.BeginInvoke(new Action(() =>
                         {
-                            var reAlert = formAlert.ShowDialog();
+                            formAlert.ShowDialog();
                             return;
                         }));
 
@@ -765,7 +761,7 @@ namespace ZendaRio.Welladex
                         var formAlert = new AlertDialog("ZendaRio 인포미", notiText, AlertDialog.AlertType.OK);
                         this.BeginInvoke(new Action(() =>
                         {
-                            var reAlert = formAlert.ShowDialog();
+                            formAlert.ShowDialog();
                             return;
                         }));
                         return;
@@ -783,7 +779,7 @@ namespace ZendaRio.Welladex
                             var formAlert = new AlertDialog("ZendaRio 인포미", "개인/기밀정보 검출에 실패했습니다.\n(" + errDetail + ")", AlertDialog.AlertType.OK);
                             this.BeginInvoke(new Action(() =>
                             {
-                                var reAlert = formAlert.ShowDialog();
+                                formAlert.ShowDialog();
                                 return;
                             }));
 
@@ -823,7 +819,7 @@ namespace ZendaRio.Welladex
                         var formAlert = new AlertDialog("ZendaRio 인포미", "개인/기밀정보 마스킹에 실패했습니다.\n원인: " + ex.ToString(), AlertDialog.AlertType.OK);
                         this.BeginInvoke(new Action(() =>
                         {
-                            var reAlert = formAlert.ShowDialog();
+                            formAlert.ShowDialog();
                             return;
                         }));
 

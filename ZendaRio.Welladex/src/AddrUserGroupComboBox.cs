@@ -349,15 +349,15 @@ namespace ZendaRio.Welladex
                     hdc = m.WParam;
                 }
                 //Combobox Border
-                IntPtr dc2 = CreateRectRgn(innerBorder.Left, innerBorder.Top, innerBorder.Right, innerBorder.Bottom);
+                IntPtr innerRegion = CreateRectRgn(innerBorder.Left, innerBorder.Top, innerBorder.Right, innerBorder.Bottom);
                 // The region can be deleted right after selection because SelectClipRgn keeps its
                 // own copy.
-                SelectClipRgn(hdc, dc2);
+                SelectClipRgn(hdc, innerRegion);
                 this.DefWndProc(ref m);
-                DeleteObject(dc2);
+                DeleteObject(innerRegion);
 
-                IntPtr dc1 = CreateRectRgn(rc1.Left, rc1.Top, rc1.Right, rc1.Bottom);
-                SelectClipRgn(hdc, dc1);
+                IntPtr clientRegion = CreateRectRgn(rc1.Left, rc1.Top, rc1.Right, rc1.Bottom);
+                SelectClipRgn(hdc, clientRegion);
 
                 using (Graphics graphics = Graphics.FromHdc(hdc))
                 {
@@ -378,7 +378,7 @@ namespace ZendaRio.Welladex
                 }
                 if (hasEndPaint)
                     EndPaint(this.Handle, ref ps);
-                DeleteObject(dc1);
+                DeleteObject(clientRegion);
             }
             else
                 base.WndProc(ref m);

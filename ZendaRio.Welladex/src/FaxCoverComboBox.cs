@@ -30,8 +30,6 @@ namespace ZendaRio.Welladex
         }
         public string GetSelectedTif()
         {
-            string tif = string.Empty;
-
             // Requires DataSource to be the table built by SetCombobox and a selection to exist.
             // With SelectedIndex at -1, or no table bound, this throws to the caller.
             DataTable dt = (DataTable)DataSource;
@@ -39,15 +37,11 @@ namespace ZendaRio.Welladex
         }
         public string GetSelectedCoverName()
         {
-            string coverName = string.Empty;
-
             DataTable dt = (DataTable)DataSource;
             return dt.Rows[this.SelectedIndex]["coverName"].ToString();
         }
         public string GetSelectedCoverKey()
         {
-            string coverKey = string.Empty;
-
             DataTable dt = (DataTable)DataSource;
             return dt.Rows[this.SelectedIndex]["coverKey"].ToString();
         }
@@ -342,15 +336,15 @@ namespace ZendaRio.Welladex
                     hdc = m.WParam;
                 }
                 //Combobox Border
-                IntPtr dc2 = CreateRectRgn(innerBorder.Left, innerBorder.Top, innerBorder.Right, innerBorder.Bottom);
-                SelectClipRgn(hdc, dc2);
+                IntPtr innerRegion = CreateRectRgn(innerBorder.Left, innerBorder.Top, innerBorder.Right, innerBorder.Bottom);
+                SelectClipRgn(hdc, innerRegion);
                 this.DefWndProc(ref m);
-                DeleteObject(dc2);
+                DeleteObject(innerRegion);
 
                 // Widens the clip back to the whole client area before the custom pieces are
                 // drawn.
-                IntPtr dc1 = CreateRectRgn(rc1.Left, rc1.Top, rc1.Right, rc1.Bottom);
-                SelectClipRgn(hdc, dc1);
+                IntPtr clientRegion = CreateRectRgn(rc1.Left, rc1.Top, rc1.Right, rc1.Bottom);
+                SelectClipRgn(hdc, clientRegion);
 
                 using (Graphics graphics = Graphics.FromHdc(hdc))
                 {
@@ -374,7 +368,7 @@ namespace ZendaRio.Welladex
                 }
                 if (hasEndPaint)
                     EndPaint(this.Handle, ref ps);
-                DeleteObject(dc1);
+                DeleteObject(clientRegion);
             }
             else
                 base.WndProc(ref m);

@@ -36,7 +36,7 @@ namespace ZendaRio.Welladex
 
 		#endregion
 
-		#region Enum
+		#region Structures
 		// We use a struct to describe a rectangle. 
 		// You could use the Rectangle structure from the Framework but this is provided as an example of simpler usage.
 		public struct RECT

@@ -32,8 +32,7 @@ namespace ZendaRio.Welladex
                 ClearReceiverLabels();
                 foreach (BulkReceiverData bd in ReceiverInfo.GetBulkReceiverList())
                 {
-                    BulkReceiverData data = bd;
-                    AddReceiverLabel(bd.fileName + " (" + bd.bulkCount + "건)", () => ReceiverInfo.GetBulkReceiverList().Remove(data));
+                    AddReceiverLabel(bd.fileName + " (" + bd.bulkCount + "건)", () => ReceiverInfo.GetBulkReceiverList().Remove(bd));
                 }
                 lbl_ReceiverCnt.Text = ReceiverInfo.GetTotalBulkReceiverCount() + "건";
             }

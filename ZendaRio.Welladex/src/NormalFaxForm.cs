@@ -104,9 +104,8 @@ namespace ZendaRio.Welladex
                 ClearReceiverLabels();
                 foreach (ReceiverData rd in ReceiverInfo.GetReceiverList())
                 {
-                    ReceiverData data = rd;
                     string text = string.IsNullOrEmpty(rd.globalCode) ? ReceiverInfo.AddDash(rd.faxNumber) : "+" + rd.globalCode + " " + rd.faxNumber;
-                    AddReceiverLabel(text, () => ReceiverInfo.GetReceiverList().Remove(data));
+                    AddReceiverLabel(text, () => ReceiverInfo.GetReceiverList().Remove(rd));
                 }
                 lbl_ReceiverCnt.Text = ReceiverInfo.GetTotalReceiverCount() + "건";
             }
@@ -674,11 +673,11 @@ namespace ZendaRio.Welladex
                     Alert("미리보기", "팩스 이미지편집기가 실행중입니다.");
                     return;
                 }
-                string MegedPath = DocFileInfo.MergeTif();
-                if (!string.IsNullOrEmpty(MegedPath))
+                string mergedPath = DocFileInfo.MergeTif();
+                if (!string.IsNullOrEmpty(mergedPath))
                 {
-                    AccountConfig.SESSION_IMAGE_EDITPATH = MegedPath;
-                    ClsUtil.WinExecute(FaxConfig.WEBFAX_MODULEFILEPATH + FaxConfig.WEBFAX_PREVIEWFILENAME, "\"" + MegedPath + "\" \"0\"", true, false);
+                    AccountConfig.SESSION_IMAGE_EDITPATH = mergedPath;
+                    ClsUtil.WinExecute(FaxConfig.WEBFAX_MODULEFILEPATH + FaxConfig.WEBFAX_PREVIEWFILENAME, "\"" + mergedPath + "\" \"0\"", true, false);
                 }
             }
             catch (Exception) { }
@@ -797,9 +796,9 @@ namespace ZendaRio.Welladex
 
                 string subject = txtBox_Subject.text;
                 string reserve = chk_Reserve.Checked ? GetReserveTime().ToString("yyyyMMddHHmm") : string.Empty;
-                List<NotInAddrData> lstNotIdAddrData = null;
+                List<NotInAddrData> lstNotInAddrData = null;
                 int status = 0;
-                if (SendFax(subject, cbBox_SendFaxNum.GetSelectedMDMID(), reserve, argosAll, out lstNotIdAddrData, out status))
+                if (SendFax(subject, cbBox_SendFaxNum.GetSelectedMDMID(), reserve, argosAll, out lstNotInAddrData, out status))
                 {
                     // 최근보낸팩스번호 추가 (해외번호는 제외)
                     foreach (ReceiverData rd in ReceiverInfo.GetReceiverList().Where(x => string.IsNullOrEmpty(x.globalCode)))
@@ -810,10 +809,10 @@ namespace ZendaRio.Welladex
 
                     ResetControls();
 
-                    if (lstNotIdAddrData != null && lstNotIdAddrData.Count > 0)
+                    if (lstNotInAddrData != null && lstNotInAddrData.Count > 0)
                     {
                         // 주소록 등록창 띄우기
-                        ReceiverInfo.AddNotInAddrReceiverList(lstNotIdAddrData);
+                        ReceiverInfo.AddNotInAddrReceiverList(lstNotInAddrData);
                         SetFormEvent?.Invoke(ClsMisc.MainFormType.eMF_CompleteAndAddr, "2", false);
                     }
                     else

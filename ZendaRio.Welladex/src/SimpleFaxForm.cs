@@ -231,11 +231,11 @@ namespace ZendaRio.Welladex
                 {
                     filePath = _ofd.FileName;
 
-                    FileInfo File = new FileInfo(filePath);
+                    FileInfo fileInfo = new FileInfo(filePath);
 
                     // The filter does not stop the user typing any file name, so the extension is
                     // checked again. FileInfo.Extension includes the leading dot.
-                    if (ClsMisc.AcceptFileExt(File.Extension))
+                    if (ClsMisc.AcceptFileExt(fileInfo.Extension))
                     {
                         // FileUpload runs synchronously on the UI thread. The overlay is hidden by
                         // ReLoadSendDocListView on success, or directly when Convert returns
@@ -297,13 +297,13 @@ namespace ZendaRio.Welladex
                         return;
                     }
                     // An empty merge result launches nothing and shows no message.
-                    string MegedPath = DocFileInfo.MergeTif();
-                    if (!string.IsNullOrEmpty(MegedPath))
+                    string mergedPath = DocFileInfo.MergeTif();
+                    if (!string.IsNullOrEmpty(mergedPath))
                     {
                         // The merged path is stored in the session before the editor is started
                         // with it.
-                        AccountConfig.SESSION_IMAGE_EDITPATH = MegedPath;
-                        ClsUtil.WinExecute(FaxConfig.WEBFAX_MODULEFILEPATH + FaxConfig.WEBFAX_PREVIEWFILENAME, "\"" + MegedPath + "\" \"0\"", true, false);
+                        AccountConfig.SESSION_IMAGE_EDITPATH = mergedPath;
+                        ClsUtil.WinExecute(FaxConfig.WEBFAX_MODULEFILEPATH + FaxConfig.WEBFAX_PREVIEWFILENAME, "\"" + mergedPath + "\" \"0\"", true, false);
                     }
 
                 }
@@ -534,11 +534,11 @@ namespace ZendaRio.Welladex
 
                 if (frmSend == DialogResult.OK)
                 {
-                    List<NotInAddrData> lstNotIdAddrData = null;
+                    List<NotInAddrData> lstNotInAddrData = null;
                     // status is passed out of SendFax and checked below for the session codes even
                     // when SendFax reports failure.
                     int status = 0;
-                    if (ClsMisc.SendFax(string.Empty, cbBox_SendFaxNum.GetSelectedMDMID(), string.Empty, string.Empty, string.Empty, argosAll, out lstNotIdAddrData, out status))
+                    if (ClsMisc.SendFax(string.Empty, cbBox_SendFaxNum.GetSelectedMDMID(), string.Empty, string.Empty, string.Empty, argosAll, out lstNotInAddrData, out status))
                     {
                         // 최근보낸팩스번호 추가
                         var list = ReceiverInfo.GetReceiverList();
@@ -558,10 +558,10 @@ namespace ZendaRio.Welladex
 
                         // This runs after ResetControls, so the unregistered numbers handed to
                         // ReceiverInfo are not wiped by its RemoveAll.
-                        if (lstNotIdAddrData.Count > 0)
+                        if (lstNotInAddrData.Count > 0)
                         {
                             // 주소록 등록창 띄우기
-                            ReceiverInfo.AddNotInAddrReceiverList(lstNotIdAddrData);
+                            ReceiverInfo.AddNotInAddrReceiverList(lstNotInAddrData);
 
                             SetFormEvent(ClsMisc.MainFormType.eMF_CompleteAndAddr, "2", true);
                         }
@@ -689,8 +689,7 @@ namespace ZendaRio.Welladex
         {
             if (lv_SendDoc.InvokeRequired)
             {
-                DelegateDataLoad delegateReceiveDataLoad = new DelegateDataLoad(SetSendDoc);
-                this.Invoke(delegateReceiveDataLoad);
+                this.Invoke(new DelegateDataLoad(SetSendDoc));
                 return;
             }
             ReLoadSendDocListView();
@@ -706,11 +705,11 @@ namespace ZendaRio.Welladex
             {
                 string biTextPath = System.IO.Path.GetDirectoryName(strFilePath) + "\\" + System.IO.Path.GetFileNameWithoutExtension(strFilePath) + ".txt";
                 // Upper-cased so the ".PDF" comparison below is case-insensitive.
-                var extention = Path.GetExtension(orgFileName).ToUpper();
+                var extension = Path.GetExtension(orgFileName).ToUpper();
 
                 // TIFF and image files skip detection. Their text file is removed, and File.Delete
                 // does not throw when the file is absent.
-                if (ClsMisc.IsTIFFormat(extention) || ClsMisc.IsSupportedImageFormat(extention))
+                if (ClsMisc.IsTIFFormat(extension) || ClsMisc.IsSupportedImageFormat(extension))
                 {
                     System.IO.File.Delete(biTextPath);
                     using (TIFMonitor tm = new TIFMonitor())
@@ -738,7 +737,7 @@ namespace ZendaRio.Welladex
 
                     // With detection on, PDFs cannot come in through this path. Both the image and
                     // its text file are removed, and the user is told to use the add button.
-                    if (extention.Equals(".PDF"))
+                    if (extension.Equals(".PDF"))
                     {
                         System.IO.File.Delete(strFilePath);
                         string addMsg = "PDF 문서는 다음과 같은 방법으로 추가하셔야 합니다.\n방법1) 인포미에서 추가 버튼을 눌러서 PDF 문서를 선택합니다.\n";

@@ -205,7 +205,7 @@ namespace ZendaRio.Welladex
             this.Controls.Add(this.label1);
             this.Name = "SendFaxCompleteAddAddrForm";
             this.Size = new System.Drawing.Size(1150, 638);
-            this.Load += new System.EventHandler(this.SendFaxCompleteForm_Load);
+            this.Load += new System.EventHandler(this.SendFaxCompleteAddAddrForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pb_GoSendFax)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pb_GoSendBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cfg_Receiver)).EndInit();

@@ -79,7 +79,7 @@ namespace ZendaRio.Welladex
                 return;
             }
         }
-        private void SendFaxCompleteForm_Load(object sender, EventArgs e)
+        private void SendFaxCompleteAddAddrForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -144,12 +144,11 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                int cfg_Rows = cfg_Receiver.Rows.Fixed;
-                int cfg_Row = cfg_Receiver.Rows.Count;
-                int cfg_Col = cfg_Receiver.Cols.Count;
+                int fixedRows = cfg_Receiver.Rows.Fixed;
+                int rowCount = cfg_Receiver.Rows.Count;
                 // Data rows are removed first, then the grid is padded back to five rows (one
                 // header plus four blank rows), so a short list still shows four empty lines.
-                if (cfg_Row > cfg_Rows) { cfg_Receiver.Rows.RemoveRange(cfg_Rows, cfg_Row - cfg_Rows); }
+                if (rowCount > fixedRows) { cfg_Receiver.Rows.RemoveRange(fixedRows, rowCount - fixedRows); }
                 cfg_Receiver.Rows.Add(5 - cfg_Receiver.Rows.Count);
 
                 List<NotInAddrData> receivNotAddrList = ReceiverInfo.GetNotInAddrReceiverList();
@@ -175,7 +174,7 @@ namespace ZendaRio.Welladex
                     nCount++;
                 }
                 CellStyle style2 = cfg_Receiver.Styles.Add("new");
-                style2.Font = new Font("NotoSans", (float)9);
+                style2.Font = new Font("NotoSans", 9);
                 style2.ForeColor = Color.Black;
 
                 // The font style covers every data row, including blank padding rows, across
@@ -379,13 +378,12 @@ namespace ZendaRio.Welladex
                 string sJson = JsonConvert.SerializeObject(requestData);
                 byte[] encryptedBytes = ClsAES256.EncryptToBytes(sJson);
                 byte[] resData = null;
-                string jsonResponse = string.Empty;
                 bool bRet;
                 string sResMsg = string.Empty;
 
                 using (ClsRestAPI RestAPI = new ClsRestAPI())
                 {
-                    bRet = RestAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/addr/user", AccountConfig.SESSION_PCAPPTOKEN, encryptedBytes, out resData, out jsonResponse);
+                    bRet = RestAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/addr/user", AccountConfig.SESSION_PCAPPTOKEN, encryptedBytes, out resData, out sResMsg);
                 }
 
                 if (bRet)

@@ -31,8 +31,8 @@ namespace ZendaRio.Welladex
             this.txtBox_IN.Name = "txtBox_IN";
             this.txtBox_IN.Size = new System.Drawing.Size(245, 185);
             this.txtBox_IN.TabIndex = 0;
-            this.txtBox_IN.Enter += new System.EventHandler(this.txtBox_Receiver_Enter);
-            this.txtBox_IN.Leave += new System.EventHandler(this.txtBox_Receiver_Leave);
+            this.txtBox_IN.Enter += new System.EventHandler(this.txtBox_IN_Enter);
+            this.txtBox_IN.Leave += new System.EventHandler(this.txtBox_IN_Leave);
             // 
             // MultiTextBox
             // 

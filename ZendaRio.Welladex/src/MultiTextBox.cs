@@ -25,7 +25,7 @@ namespace ZendaRio.Welladex
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.FromArgb(234, 234, 234), ButtonBorderStyle.Solid);
         }
 
-        private void txtBox_Receiver_Enter(object sender, EventArgs e)
+        private void txtBox_IN_Enter(object sender, EventArgs e)
         {
             // Clearing only while the hint shows keeps typed text on later focus.
             if (this.txtBox_IN.Text == this.hint)
@@ -34,7 +34,7 @@ namespace ZendaRio.Welladex
                 this.txtBox_IN.ForeColor = Color.Black;
             }
         }
-        private void txtBox_Receiver_Leave(object sender, EventArgs e)
+        private void txtBox_IN_Leave(object sender, EventArgs e)
         {
             // An emptied box gets the hint back in grey.
             if (this.txtBox_IN.Text.Length == 0)

@@ -137,11 +137,11 @@ namespace ZendaRio.Welladex
             this.lv_Recent.SmallImageList = this.imageList1;
             this.lv_Recent.TabIndex = 5;
             this.lv_Recent.UseCompatibleStateImageBehavior = false;
-            this.lv_Recent.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.lv_Favor_DrawColumnHeader);
-            this.lv_Recent.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.lv_Favor_DrawSubItem);
-            this.lv_Recent.ItemActivate += new System.EventHandler(this.lv_Favor_ItemActivate);
-            this.lv_Recent.Click += new System.EventHandler(this.lv_Favor_Click);
-            this.lv_Recent.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lv_Favor_MouseClick);
+            this.lv_Recent.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.lv_Recent_DrawColumnHeader);
+            this.lv_Recent.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.lv_Recent_DrawSubItem);
+            this.lv_Recent.ItemActivate += new System.EventHandler(this.lv_Recent_ItemActivate);
+            this.lv_Recent.Click += new System.EventHandler(this.lv_Recent_Click);
+            this.lv_Recent.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lv_Recent_MouseClick);
             // 
             // FaxNo
             // 

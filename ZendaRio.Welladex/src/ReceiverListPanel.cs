@@ -125,7 +125,7 @@ namespace ZendaRio.Welladex
             }
             catch (Exception) { }
         }
-        private void lv_Favor_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
+        private void lv_Recent_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
         {
             try { e.DrawDefault = true; } catch (Exception) { }
         }
@@ -134,7 +134,7 @@ namespace ZendaRio.Welladex
         /// Owner-drawn cells: the selected row is light blue, other rows are white, and text is
         /// always black, inset 2 px right and 4 px down.
         /// </summary>
-        private void lv_Favor_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
+        private void lv_Recent_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
             try
             {
@@ -157,7 +157,7 @@ namespace ZendaRio.Welladex
         /// A mouse click on the list raises FavorClick from Click and ItemClick from MouseClick.
         /// Activation raises ItemClick again, so handlers may see several events for one gesture.
         /// </summary>
-        private void lv_Favor_Click(object sender, EventArgs e)
+        private void lv_Recent_Click(object sender, EventArgs e)
         {
             try
             {
@@ -179,7 +179,7 @@ namespace ZendaRio.Welladex
             catch (Exception) { }
         }
 
-        private void lv_Favor_ItemActivate(object sender, EventArgs e)
+        private void lv_Recent_ItemActivate(object sender, EventArgs e)
         {
             try
             {
@@ -204,7 +204,7 @@ namespace ZendaRio.Welladex
             catch (Exception) { }
         }
 
-        private void lv_Favor_MouseClick(object sender, MouseEventArgs e)
+        private void lv_Recent_MouseClick(object sender, MouseEventArgs e)
         {
             try
             {

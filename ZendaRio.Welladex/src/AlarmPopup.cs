@@ -115,15 +115,15 @@ namespace ZendaRio.Welladex
                 // before Chrome is started.
                 if (check_token == 80)
                 {
-                    AlertDialog lagout_alert = new AlertDialog("로그인 만료", "토큰이 만료되었습니다.\n다시 로그인해주세요.", AlertDialog.AlertType.OK);
-                    lagout_alert.ShowDialog();
+                    AlertDialog logoutAlert = new AlertDialog("로그인 만료", "토큰이 만료되었습니다.\n다시 로그인해주세요.", AlertDialog.AlertType.OK);
+                    logoutAlert.ShowDialog();
 
                     return;
                 }
                 else if (check_token == 81)
                 {
-                    AlertDialog lagout_alert = new AlertDialog("로그인 만료", "다른 기기에서 로그인되었습니다.\n다시 로그인해주세요.", AlertDialog.AlertType.OK);
-                    lagout_alert.ShowDialog();
+                    AlertDialog logoutAlert = new AlertDialog("로그인 만료", "다른 기기에서 로그인되었습니다.\n다시 로그인해주세요.", AlertDialog.AlertType.OK);
+                    logoutAlert.ShowDialog();
 
                     return;
                 }

@@ -430,7 +430,6 @@ namespace ZendaRio.Welladex
                     e.SubItem.BackColor = Color.White;
                 }
                 e.DrawBackground();
-                Font itemFont = this.lv_Items.Font;
                 e.DrawText();
             }
             catch (System.Exception ex)

@@ -16,7 +16,7 @@ namespace SoldaNor.Launcher
     {
         private Thread _StatusThread = null;
         private bool _IsApplicationStart = false;
-        private Point _frmMain_MousePoint;
+        private Point _MouseDownPoint;
         private string[] _WelladexParam = null;
         private string _WebIP = String.Empty;
         private string _Version = String.Empty;
@@ -298,7 +298,7 @@ namespace SoldaNor.Launcher
 
         private void pn_Top_MouseDown(object sender, MouseEventArgs e)
         {
-            _frmMain_MousePoint = new Point(e.X, e.Y);
+            _MouseDownPoint = new Point(e.X, e.Y);
         }
 
         private void pn_Top_MouseMove(object sender, MouseEventArgs e)
@@ -308,20 +308,20 @@ namespace SoldaNor.Launcher
                 // Moves the window by how far the pointer has moved from where it was pressed. For
                 // example, pressing at (10,10) and moving to (15,12) shifts the window 5 right and
                 // 2 down.
-                Location = new Point(this.Left - (_frmMain_MousePoint.X - e.X), this.Top - (_frmMain_MousePoint.Y - e.Y));
+                Location = new Point(this.Left - (_MouseDownPoint.X - e.X), this.Top - (_MouseDownPoint.Y - e.Y));
             }
         }
 
         private void pb_Logo_MouseDown(object sender, MouseEventArgs e)
         {
-            _frmMain_MousePoint = new Point(e.X, e.Y);
+            _MouseDownPoint = new Point(e.X, e.Y);
         }
 
         private void pb_Logo_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
-                Location = new Point(this.Left - (_frmMain_MousePoint.X - e.X), this.Top - (_frmMain_MousePoint.Y - e.Y));
+                Location = new Point(this.Left - (_MouseDownPoint.X - e.X), this.Top - (_MouseDownPoint.Y - e.Y));
             }
         }
 

@@ -75,7 +75,7 @@ namespace SoldaNor.Launcher
             this.rBox1.Size = new System.Drawing.Size(274, 113);
             this.rBox1.TabIndex = 2;
             this.rBox1.TabStop = false;
-            this.rBox1.ReadOnlyChanged += new System.EventHandler(this.rBox1_ReadOnlyChanged_1);
+            this.rBox1.ReadOnlyChanged += new System.EventHandler(this.rBox1_ReadOnlyChanged);
             // 
             // pn_rBox
             // 

@@ -335,7 +335,7 @@ namespace SoldaNor.Launcher
             _IsApplicationStart = true;
         }
 
-        private void rBox1_ReadOnlyChanged_1(object sender, EventArgs e)
+        private void rBox1_ReadOnlyChanged(object sender, EventArgs e)
         {
             if (rBox1.ReadOnly)
             {

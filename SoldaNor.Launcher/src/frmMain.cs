@@ -60,8 +60,8 @@ namespace SoldaNor.Launcher
                 IniFile ini = new IniFile();
                 ini.Load(Application.StartupPath + @"\ZendaRio.ini", false);
 
-                _WebIP = ini["WEBFAX"]["WEB_IP"].ToString();
-                _Version = ini["WEBFAX"]["VER"].ToString();
+                _WebIP = ini["WEBFAX"]["WEB_IP"];
+                _Version = ini["WEBFAX"]["VER"];
             }
             catch(Exception ex)
             {

@@ -31,7 +31,7 @@ namespace SoldaNor.Launcher
                     }
                 }
 
-                return new string(patternData); ;
+                return new string(patternData);
             }
             catch
             {

@@ -24,7 +24,7 @@ namespace SoldaNor.Updater
         private Thread _StatusThread;
         private string[] _WelladexParam;
         private bool _IsApplicationStart;
-        private Point _frmMain_MousePoint;
+        private Point _MouseDownPoint;
 
         private delegate void UpdateInfoCallback(string updateInfo);
         private delegate void StatusTextCallback(string statusText);
@@ -545,21 +545,21 @@ namespace SoldaNor.Updater
             Application.Exit();
         }
 
-        private void pn_Top_MouseDown(object sender, MouseEventArgs e) => _frmMain_MousePoint = new Point(e.X, e.Y);
+        private void pn_Top_MouseDown(object sender, MouseEventArgs e) => _MouseDownPoint = new Point(e.X, e.Y);
         private void pn_Top_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
-                Location = new Point(this.Left - (this._frmMain_MousePoint.X - e.X), this.Top - (this._frmMain_MousePoint.Y - e.Y));
+                Location = new Point(this.Left - (this._MouseDownPoint.X - e.X), this.Top - (this._MouseDownPoint.Y - e.Y));
             }
         }
 
-        private void pb_Logo_MouseDown(object sender, MouseEventArgs e) => _frmMain_MousePoint = new Point(e.X, e.Y);
+        private void pb_Logo_MouseDown(object sender, MouseEventArgs e) => _MouseDownPoint = new Point(e.X, e.Y);
         private void pb_Logo_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
-                Location = new Point(this.Left - (this._frmMain_MousePoint.X - e.X), this.Top - (this._frmMain_MousePoint.Y - e.Y));
+                Location = new Point(this.Left - (this._MouseDownPoint.X - e.X), this.Top - (this._MouseDownPoint.Y - e.Y));
             }
         }
 

@@ -379,9 +379,9 @@ namespace SoldaNor.Updater
                     DownloadFileProgress(60);
                     DownloadFileNameText(arrUpdateFileInfoListItem[i].fileName);
 
-                    reqDownloadFiles donwloadFiles = new reqDownloadFiles();
-                    donwloadFiles.actionType = "downloadFiles";
-                    donwloadFiles.fileKeyList = new List<string> { arrUpdateFileInfoListItem[i].fileKey };
+                    reqDownloadFiles downloadFiles = new reqDownloadFiles();
+                    downloadFiles.actionType = "downloadFiles";
+                    downloadFiles.fileKeyList = new List<string> { arrUpdateFileInfoListItem[i].fileKey };
 
                     byte[] result = null;
                     string strErrMsg = string.Empty;
@@ -389,7 +389,7 @@ namespace SoldaNor.Updater
 
                     using (ClsRestAPI restAPI = new ClsRestAPI())
                     {
-                        resultRequest = restAPI.UpdateFile_PostRequest(_WebIP + "/pc-app/update", donwloadFiles, string.Empty, out result, out strErrMsg);
+                        resultRequest = restAPI.UpdateFile_PostRequest(_WebIP + "/pc-app/update", downloadFiles, string.Empty, out result, out strErrMsg);
                     }
 
                     if (resultRequest)

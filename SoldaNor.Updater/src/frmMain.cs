@@ -80,8 +80,8 @@ namespace SoldaNor.Updater
             {
                 IniFile objIni = new IniFile();
                 objIni.Load(Application.StartupPath + @"\ZendaRio.ini", false);
-                _WebIP = objIni["WEBFAX"]["WEB_IP"].ToString();
-                _Version = objIni["WEBFAX"]["VER"].ToString();
+                _WebIP = objIni["WEBFAX"]["WEB_IP"];
+                _Version = objIni["WEBFAX"]["VER"];
             }
             catch
             {

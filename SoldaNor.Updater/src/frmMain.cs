@@ -239,8 +239,6 @@ namespace SoldaNor.Updater
             reqUpdateHistory updateHistory = new reqUpdateHistory();
             updateHistory.actionType = "getUpdateHistory";
 
-            fwAES256.EncryptToBytes(JsonConvert.SerializeObject(updateHistory));
-
             using (ClsRestAPI restAPI = new ClsRestAPI())
             {
                 resultRequest = restAPI.UpdateHistory_PostRequest(_WebIP + "/pc-app/update", updateHistory, string.Empty, out result, out strErrMsg);
@@ -278,8 +276,6 @@ namespace SoldaNor.Updater
 
             reqGetFileInfoList fileInfoList = new reqGetFileInfoList();
             fileInfoList.actionType = "getFileInfoList";
-
-            fwAES256.EncryptToBytes(JsonConvert.SerializeObject(fileInfoList));
 
             using (ClsRestAPI restAPI = new ClsRestAPI())
             {

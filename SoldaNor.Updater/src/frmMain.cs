@@ -308,7 +308,7 @@ namespace SoldaNor.Updater
         {
             try
             {
-                List<GetFileInfoListItem> getFileInfoListItem = new List<GetFileInfoListItem>();
+                List<GetFileInfoListItem> filesToUpdate = new List<GetFileInfoListItem>();
 
                 DirectoryInfo dir = new DirectoryInfo(_InstallPath);
 
@@ -333,17 +333,17 @@ namespace SoldaNor.Updater
 
                             if (pBuilder.ToString() != updateFileInfoList.fileInfoList[i].version)
                             {
-                                getFileInfoListItem.Add(updateFileInfoList.fileInfoList[i]);
+                                filesToUpdate.Add(updateFileInfoList.fileInfoList[i]);
                             }
                         }
                     }
                     else
                     {
-                        getFileInfoListItem.Add(updateFileInfoList.fileInfoList[i]);
+                        filesToUpdate.Add(updateFileInfoList.fileInfoList[i]);
                     }
                 }
 
-                return getFileInfoListItem;
+                return filesToUpdate;
             }
             catch
             {

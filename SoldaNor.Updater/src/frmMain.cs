@@ -246,20 +246,20 @@ namespace SoldaNor.Updater
 
             if (resultRequest)
             {
-                retUpdateHistory retUhsItem = JsonConvert.DeserializeObject<retUpdateHistory>(System.Text.Encoding.UTF8.GetString(result));
+                retUpdateHistory retHistory = JsonConvert.DeserializeObject<retUpdateHistory>(System.Text.Encoding.UTF8.GetString(result));
 
-                for (int i = 0; i < retUhsItem.historyList.Count; i++)
+                for (int i = 0; i < retHistory.historyList.Count; i++)
                 {
                     StringBuilder strBuilder = new StringBuilder();
                     strBuilder.Append("■ ");
-                    strBuilder.Append(fwUtil.GetPatternString(retUhsItem.historyList[i].distDate, "####-##-##"));
+                    strBuilder.Append(fwUtil.GetPatternString(retHistory.historyList[i].distDate, "####-##-##"));
                     strBuilder.Append(" ");
                     strBuilder.Append("업데이트 내역");
                     strBuilder.Append("(V");
-                    strBuilder.Append(retUhsItem.historyList[i].version);
+                    strBuilder.Append(retHistory.historyList[i].version);
                     strBuilder.Append(")");
                     strBuilder.Append(Environment.NewLine);
-                    strBuilder.Append(retUhsItem.historyList[i].history);
+                    strBuilder.Append(retHistory.historyList[i].history);
                     strBuilder.Append(Environment.NewLine);
 
                     UpdateInfoText(strBuilder.ToString());

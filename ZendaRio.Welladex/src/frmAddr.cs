@@ -387,7 +387,7 @@ namespace ZendaRio.Welladex
                                 comName = _list[i].addrComName.ToString(),
                                 userName = _list[i].addrName.ToString(),
                                 faxNumber = _list[i].addrFaxNumber.ToString(),
-                                needApproval = (_list[i].isApproval ? 0 : 1) == 1
+                                needApproval = !_list[i].isApproval
                             }
                        );
                 }
@@ -564,25 +564,25 @@ namespace ZendaRio.Welladex
             {
                 AddrData list = null;
 
-                switch ((int)type)
+                switch (type)
                 {
-                    case (int)AddrType.Favor:
+                    case AddrType.Favor:
                         if (!CallFavorAddr(out list))
                             return;
                         break;
-                    case (int)AddrType.Recent:
+                    case AddrType.Recent:
                         if (!CallRecentAddr(out list))
                             return;
                         break;
-                    case (int)AddrType.Confirm:
+                    case AddrType.Confirm:
                         if (!CallConfirmAddr(out list))
                             return;
                         break;
-                    case (int)AddrType.Dept:
+                    case AddrType.Dept:
                         if (!CallDeptAddr(out list))
                             return;
                         break;
-                    case (int)AddrType.User:
+                    case AddrType.User:
                         if (!CallUserAddr(out list))
                             return;
                         break;
@@ -1023,7 +1023,7 @@ namespace ZendaRio.Welladex
 
                 // 스타일
                 C1.Win.C1FlexGrid.CellStyle style1 = this.cfg_Addr.Styles.Add("new");
-                style1.Font = new System.Drawing.Font("NotoSans", (float)9);
+                style1.Font = new System.Drawing.Font("NotoSans", 9F);
                 style1.ForeColor = System.Drawing.Color.Black;
 
                 //스타일을 적용수반집합을 선언
@@ -1090,7 +1090,7 @@ namespace ZendaRio.Welladex
 
                 // 스타일
                 C1.Win.C1FlexGrid.CellStyle style1 = this.cfg_AddList.Styles.Add("new");
-                style1.Font = new System.Drawing.Font("NotoSans", (float)9);
+                style1.Font = new System.Drawing.Font("NotoSans", 9F);
                 style1.ForeColor = System.Drawing.Color.Black;
 
                 //스타일을 적용수반집합을 선언
@@ -1494,13 +1494,13 @@ namespace ZendaRio.Welladex
                 }
 
                 AddrData list = null;
-                switch ((int)_type)
+                switch (_type)
                 {
-                    case (int)AddrType.Confirm:
+                    case AddrType.Confirm:
                         if (!CallConfirmAddr(out list))
                             return;
                         break;
-                    case (int)AddrType.Dept:
+                    case AddrType.Dept:
                         if (!CallDeptAddr(out list))
                             return;
                         break;

@@ -334,8 +334,8 @@ namespace ZendaRio.Welladex
             this.pn_AddrConfirm.Name = "pn_AddrConfirm";
             this.pn_AddrConfirm.Size = new System.Drawing.Size(60, 29);
             this.pn_AddrConfirm.TabIndex = 20;
-            this.pn_AddrConfirm.Click += new System.EventHandler(this.pn_AddrConfrim_Click);
-            this.pn_AddrConfirm.Paint += new System.Windows.Forms.PaintEventHandler(this.pn_AddrConfrim_Paint);
+            this.pn_AddrConfirm.Click += new System.EventHandler(this.pn_AddrConfirm_Click);
+            this.pn_AddrConfirm.Paint += new System.Windows.Forms.PaintEventHandler(this.pn_AddrConfirm_Paint);
             // 
             // lbl_AddrConfirm
             // 

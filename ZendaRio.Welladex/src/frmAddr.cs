@@ -334,18 +334,18 @@ namespace ZendaRio.Welladex
             try
             {
                 // 중복체크
-                int overlabCount = 0;
+                int overlapCount = 0;
                 for(int i=0; i<_list.Count; i++)
                 {
                     if(_list[i].addrFaxNumber != null && ReceiverInfo.IsFaxNumberOverlap(_list[i].addrFaxNumber))
                     {
-                        overlabCount++;
+                        overlapCount++;
                     }
                 }
 
-                if (overlabCount != 0)
+                if (overlapCount != 0)
                 {
-                    AlertDialog frmInfo = new AlertDialog("주소록", "이미 추가된 번호가 " + overlabCount + "개 있습니다.\n중복된 번호를 제외하고 추가하시겠습니까?", AlertDialog.AlertType.OKCANCLE);
+                    AlertDialog frmInfo = new AlertDialog("주소록", "이미 추가된 번호가 " + overlapCount + "개 있습니다.\n중복된 번호를 제외하고 추가하시겠습니까?", AlertDialog.AlertType.OKCANCLE);
 
                     if (DialogResult.OK != frmInfo.ShowDialog())
                         return;
@@ -1136,17 +1136,17 @@ namespace ZendaRio.Welladex
                 {
                     if ( cfg_Addr.Rows[i][0] != null && cfg_Addr.Rows[i][0].ToString().Equals("True"))
                     {
-                        bool overlab = false;
+                        bool overlap = false;
                         for(int j=0; j<_list.Count; j++)
                         {
                             // The grid cell holds the number after ReceiverInfo.AddDash, and
                             // entries added here store that same cell text. Pending numbers are
                             // therefore compared in the dashed form.
                             if (_list[j].addrFaxNumber.Equals(cfg_Addr.Rows[i][1]))
-                                overlab = true;
+                                overlap = true;
                         }
 
-                        if (cfg_Addr.Rows[i][1] != null && !string.IsNullOrEmpty(cfg_Addr.Rows[i][1].ToString()) && !overlab)
+                        if (cfg_Addr.Rows[i][1] != null && !string.IsNullOrEmpty(cfg_Addr.Rows[i][1].ToString()) && !overlap)
                         {
                             AddrList item = new AddrList();
                             item.addrFaxNumber = cfg_Addr.Rows[i][1] == null ? string.Empty : cfg_Addr.Rows[i][1].ToString();
@@ -1417,7 +1417,7 @@ namespace ZendaRio.Welladex
             }
         }
 
-        private void pn_AddrConfrim_Paint(object sender, PaintEventArgs e)
+        private void pn_AddrConfirm_Paint(object sender, PaintEventArgs e)
         {
             try
             {
@@ -1466,7 +1466,7 @@ namespace ZendaRio.Welladex
             }
         }
 
-        private void pn_AddrConfrim_Click(object sender, EventArgs e)
+        private void pn_AddrConfirm_Click(object sender, EventArgs e)
         {
             try
             {

@@ -49,9 +49,6 @@ namespace ZendaRio.Welladex
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
         }
 
-        #region Local Methods
-        
-
         /// <summary>
         /// Switches the left-hand tab. _type must be set before LoadData, because ReloadAddr uses
         /// it to choose how many padding rows to add.
@@ -295,12 +292,6 @@ namespace ZendaRio.Welladex
             {
             }
         }
-
-
-
-        #endregion Local Methods
-
-        #region Event
 
         private void pb_Close_Click(object sender, EventArgs e)
         {
@@ -1216,8 +1207,6 @@ namespace ZendaRio.Welladex
                 frmInfo.ShowDialog();
             }
         }
-
-        #endregion
 
         /// <summary>
         /// Mirrors the select-all checkbox in header cell (0,0) and the per-row checkboxes in

@@ -974,7 +974,6 @@ namespace ZendaRio.Welladex
             {
                 int fixedRow = cfg_Addr.Rows.Fixed;
                 int rowCount = cfg_Addr.Rows.Count;
-                int col = cfg_Addr.Cols.Count;
 
                 if (rowCount > fixedRow)
                     cfg_Addr.Rows.RemoveRange(fixedRow, rowCount - fixedRow);
@@ -1052,7 +1051,6 @@ namespace ZendaRio.Welladex
             {
                 int fixedRow = cfg_AddList.Rows.Fixed;
                 int rowCount = cfg_AddList.Rows.Count;
-                int col = cfg_AddList.Cols.Count;
 
                 if (rowCount > fixedRow)
                     cfg_AddList.Rows.RemoveRange(fixedRow, rowCount - fixedRow);
@@ -1214,9 +1212,6 @@ namespace ZendaRio.Welladex
         /// </summary>
         private void cfg_Addr_Click(object sender, EventArgs e)
         {
-            string selectValue = string.Empty;
-            string mouseValue = string.Empty;
-            string tagValue = string.Empty;
             int checkCount = 0;
 
             try
@@ -1291,9 +1286,6 @@ namespace ZendaRio.Welladex
 
         private void cfg_AddList_Click(object sender, EventArgs e)
         {
-            string selectValue = string.Empty;
-            string mouseValue = string.Empty;
-            string tagValue = string.Empty;
             int checkCount = 0;
 
             try

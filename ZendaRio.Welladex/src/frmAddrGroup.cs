@@ -189,7 +189,6 @@ namespace ZendaRio.Welladex
                 string reason = string.Empty;
 
                 bool b_RetAPI = true;
-                string str_ErrMesg = string.Empty;
 
                 using (ClsRestAPI restAPI = new ClsRestAPI())
                 {
@@ -243,7 +242,6 @@ namespace ZendaRio.Welladex
                 string strReasonGroup = string.Empty;
 
                 bool b_RetAPIGroup = true;
-                string str_ErrMesgGroup = string.Empty;
 
                 using (ClsRestAPI restAPI = new ClsRestAPI())
                 {
@@ -312,7 +310,6 @@ namespace ZendaRio.Welladex
             {
                 int fixCnt = cfg_Addr.Rows.Fixed;
                 int rowCnt = cfg_Addr.Rows.Count;
-                int colCnt = cfg_Addr.Cols.Count;
 
                 if (rowCnt > fixCnt)
                 {
@@ -373,10 +370,6 @@ namespace ZendaRio.Welladex
 
         private void cfg_Addr_Click(object sender, EventArgs e)
         {
-            string str_Key = string.Empty;
-            string str_Data = string.Empty;
-            string str_Name = string.Empty;
-
             int n_Click_Count = 0;    // 클릭된 체크박스 카운트
 
             try

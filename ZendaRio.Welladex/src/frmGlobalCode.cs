@@ -121,7 +121,6 @@ namespace ZendaRio.Welladex
             {
                 int _fixed = cfg_Global.Rows.Fixed;
                 int _row = cfg_Global.Rows.Count;
-                int _col = cfg_Global.Cols.Count;
 
                 // Each load starts from the header alone, so a filtered list replaces the previous
                 // rows rather than adding to them.
@@ -224,7 +223,6 @@ namespace ZendaRio.Welladex
                 int ColSel = ((C1FlexGrid)sender).ColSel;
 
                 int row = ((C1FlexGrid)sender).MouseRow;
-                int col = ((C1FlexGrid)sender).MouseCol;
 
                 Rectangle rect = ((C1FlexGrid)sender).GetCellRect(RowSel, ColSel);
 
@@ -256,10 +254,8 @@ namespace ZendaRio.Welladex
             try
             {
                 int RowSel = ((C1FlexGrid)sender).RowSel;
-                int ColSel = ((C1FlexGrid)sender).ColSel;
 
                 int row = ((C1FlexGrid)sender).MouseRow;
-                int col = ((C1FlexGrid)sender).MouseCol;
 
                 if (row == 0)
                     return;

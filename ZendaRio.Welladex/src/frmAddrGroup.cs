@@ -183,7 +183,7 @@ namespace ZendaRio.Welladex
 
                 // Requests and responses on this endpoint are AES-encrypted JSON; the reply is
                 // decrypted and then read as UTF-8.
-                byte[] i_plain = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(req));
+                byte[] bytesRequest = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(req));
 
                 byte[] bytesResponse = null;
                 string reason = string.Empty;
@@ -192,7 +192,7 @@ namespace ZendaRio.Welladex
 
                 using (ClsRestAPI restAPI = new ClsRestAPI())
                 {
-                    b_RetAPI = restAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/addr/common", AccountConfig.SESSION_PCAPPTOKEN, i_plain, out bytesResponse, out reason);
+                    b_RetAPI = restAPI.RestExecute(FaxConfig.WEBFAX_WEB_IP, "/pc-app/addr/common", AccountConfig.SESSION_PCAPPTOKEN, bytesRequest, out bytesResponse, out reason);
                 }
 
                 if (b_RetAPI)
@@ -235,9 +235,7 @@ namespace ZendaRio.Welladex
                 CommonReqData reqGroup = new CommonReqData();
                 reqGroup.actionType = "getGroupList";
 
-                byte[] i_plainGroup = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reqGroup));
-
-                byte[] bytesRequestGroup = ClsAES256.EncryptToBytes(Encoding.UTF8.GetString(i_plainGroup));
+                byte[] bytesRequestGroup = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(reqGroup));
                 byte[] bytesResponseGroup = null;
                 string strReasonGroup = string.Empty;
 

@@ -157,7 +157,7 @@ namespace ZendaRio.Welladex
 
                 // Above 10 rows the vertical scroll bar can show, so the columns total 401 instead
                 // of 416.
-                if(cfg_Global.Rows.Count > 10)
+                if(cfg_Global.Rows.Count > defaultRowCount)
                 {
                     cfg_Global.Cols[0].Width = 201;
                     cfg_Global.Cols[1].Width = 200;
@@ -195,17 +195,17 @@ namespace ZendaRio.Welladex
                 }
                 else
                 {
-                    List<globalList> _serach = new List<globalList>();
+                    List<globalList> searchList = new List<globalList>();
                     for (int i = 0; i < _globalList.Count; i++)
                     {
                         // Contains is case-sensitive. A null name or code throws here, and the
                         // catch leaves the grid as it was.
                         if (_globalList[i].nationalName.Contains(textbox_Search.text) || _globalList[i].nationalCode.Contains(textbox_Search.text))
                         {
-                            _serach.Add(_globalList[i]);
+                            searchList.Add(_globalList[i]);
                         }
                     }
-                    LoadGlobalCode(_serach);
+                    LoadGlobalCode(searchList);
                 }
             }
             catch (Exception ex)

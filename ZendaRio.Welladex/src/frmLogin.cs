@@ -14,8 +14,8 @@ namespace ZendaRio.Welladex
     /// </summary>
     public partial class frmLogin : Form
     {
-        private bool On;
-        private Point Pos;
+        private bool formMove;
+        private Point start_point;
 
         /// <summary>
         /// 기본 생성자 입니다.
@@ -33,24 +33,24 @@ namespace ZendaRio.Welladex
             // Form 드래그 이동                
             this.MouseDown += (o, e) =>
             {
-                // Pos is the grab point in client coordinates. It stays valid because the form
+                // start_point is the grab point in client coordinates. It stays valid because the form
                 // moves along with the cursor.
-                if (e.Button == MouseButtons.Left) { On = true; Pos = e.Location; }
+                if (e.Button == MouseButtons.Left) { formMove = true; start_point = e.Location; }
             };
 
             this.MouseMove += (o, e) =>
             {
-                if (On)
+                if (formMove)
                 {
                     // The form moves by the offset from the grab point. For example, grab at
                     // (10,5) and move to (14,9), and the form shifts by (4,4).
-                    this.Location = new Point(Location.X + e.X - Pos.X, Location.Y + e.Y - Pos.Y);
+                    this.Location = new Point(Location.X + e.X - start_point.X, Location.Y + e.Y - start_point.Y);
                 }
             };
 
             this.MouseUp += (o, e) =>
             {
-                if (e.Button == MouseButtons.Left) { On = false; Pos = e.Location; }
+                if (e.Button == MouseButtons.Left) { formMove = false; start_point = e.Location; }
             };
 
             // Double buffering keeps the painted divider from flickering while the form is

@@ -11,8 +11,6 @@ using ZendaRio.Welladex.Models;
 
 namespace ZendaRio.Welladex
 {
-    #region frmProgram class
-
     /// <summary>
     /// 프로그램을 구동하는 클래스 폼
     /// </summary>
@@ -152,9 +150,6 @@ namespace ZendaRio.Welladex
 
         #region Constructor
 
-        /// <summary>
-        /// 공개 생성자
-        /// </summary>
         public frmProgram(ClsMisc.MainFormType startForm)
         {
             // Has to run first, because the lines below use timer_Alarm, which it creates.
@@ -174,8 +169,6 @@ namespace ZendaRio.Welladex
         }
 
         #endregion
-
-        #region Event Methods
 
         /// <summary>
         /// Control Display Size 결정
@@ -955,7 +948,6 @@ namespace ZendaRio.Welladex
                 pb_FaxBox_MouseLeave(pb_FaxBox, null);
 
                 // 웹페이지로 로그인처리
-                #region .. Launch Web Enhanced(Temp)
                 int errorCode = 0;
                 // The token string is the current time in milliseconds followed by the web token,
                 // encrypted as one value. errorCode is filled only by this same call, so it can be
@@ -981,7 +973,6 @@ namespace ZendaRio.Welladex
                 // Process.Start needs chrome.exe to be resolvable. If it cannot start, the
                 // exception is swallowed below and nothing opens.
                 Process.Start("chrome.exe", FaxConfig.WEBFAX_WEB_IP + "/bizweb/AppSSO.html" + param);
-                #endregion
             }
             catch (Exception ex)
             {
@@ -998,8 +989,6 @@ namespace ZendaRio.Welladex
                 pb_SendFaxBox_MouseLeave(pb_SendFaxBox, null);
 
                 // 웹페이지로 로그인처리
-                #region .. Launch Web Enhanced(Temp)
-
                 int errorCode = 0;
 
                 // Same as the fax-box button, but with btype=2.
@@ -1020,7 +1009,6 @@ namespace ZendaRio.Welladex
 
 
                 Process.Start("chrome.exe", FaxConfig.WEBFAX_WEB_IP + "/bizweb/AppSSO.html" + param);
-                #endregion
             }
             catch (Exception ex)
             {
@@ -1672,8 +1660,6 @@ namespace ZendaRio.Welladex
             }
         }
 
-        #region
-
         /// <summary>
         /// 트레이 로그아웃 메뉴
         /// </summary>
@@ -1794,7 +1780,6 @@ namespace ZendaRio.Welladex
             {
             }
         }
-        #endregion
 
         private void frmProgram_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1951,7 +1936,5 @@ namespace ZendaRio.Welladex
 
             }
         }
-        #endregion
     }
-    #endregion
 }

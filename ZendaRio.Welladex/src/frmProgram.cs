@@ -182,10 +182,10 @@ namespace ZendaRio.Welladex
                 this.lbl_UserName.Text = AccountConfig.SESSION_USERNAME + "님";
 
                 // Gap between buttons: none in simple mode, 2 px otherwise.
-                int i = 0;
+                int gap = 0;
                 if (AccountConfig.WEBFAX_FAX_SENDTYPE.Equals("1"))
                 {
-                    i = 0;
+                    gap = 0;
                     this.pb_SendFax.Location = new Point(0, 0);
                     this.pb_SendType.Image = ZendaRio.Welladex.Properties.Resources.btn_sendtype_simple;
                     // The content panel sits below the title bar (36) and the simple-mode menu
@@ -194,7 +194,7 @@ namespace ZendaRio.Welladex
                 }
                 else
                 {
-                    i = 2;
+                    gap = 2;
                     this.pb_SendFax.Location = new Point(35, 0);
                     this.pb_SendType.Image = ZendaRio.Welladex.Properties.Resources.btn_sendtype_normal;
                     // Normal mode has the 64-high menu: 36 + 64 = 100.
@@ -204,12 +204,12 @@ namespace ZendaRio.Welladex
                 // Example in normal mode: send starts at x 35 and is 80 wide, plus a gap of 2, so
                 // the next button starts at 117. With international shown (96 wide), bulk starts
                 // at 215.
-                int posX = this.pb_SendFax.Location.X + this.pb_SendFax.Size.Width + i;
+                int posX = this.pb_SendFax.Location.X + this.pb_SendFax.Size.Width + gap;
 
                 if (AccountConfig.SESSION_USING_GLOBALFAX == true)
                 {
                     this.pb_GlobalFax.Location = new Point(posX, 0);
-                    posX = this.pb_GlobalFax.Location.X + this.pb_GlobalFax.Size.Width + i;
+                    posX = this.pb_GlobalFax.Location.X + this.pb_GlobalFax.Size.Width + gap;
                 }
                 else
                 {
@@ -220,7 +220,7 @@ namespace ZendaRio.Welladex
                 if (AccountConfig.SESSION_USING_BULKFAX == true)
                 {
                     this.pb_BulkFax.Location = new Point(posX, 0);
-                    posX = this.pb_BulkFax.Location.X + this.pb_BulkFax.Size.Width + i;
+                    posX = this.pb_BulkFax.Location.X + this.pb_BulkFax.Size.Width + gap;
                 }
                 else
                 {
@@ -228,7 +228,7 @@ namespace ZendaRio.Welladex
                 }
 
                 this.pb_FaxBox.Location = new Point(posX, 0);
-                posX = this.pb_FaxBox.Location.X + this.pb_FaxBox.Size.Width + i;
+                posX = this.pb_FaxBox.Location.X + this.pb_FaxBox.Size.Width + gap;
 
                 this.pb_SendFaxBox.Location = new Point(posX, 0);
                 posX = this.pb_SendFaxBox.Location.X + this.pb_SendFaxBox.Size.Width;
@@ -1805,7 +1805,7 @@ namespace ZendaRio.Welladex
             this.WindowState = FormWindowState.Minimized;
         }
 
-        public void test(AlarmPopup.AlarmType type, string msg)
+        public void ShowAlarmPopup(AlarmPopup.AlarmType type, string msg)
         {
             try
             {

@@ -357,7 +357,7 @@ namespace ZendaRio.Welladex
                 {
                     if(string.IsNullOrEmpty(registry.Read("ZendaRio.Welladex")))
                     {
-                        registry.Write("ZendaRio.Welladex", Application.ExecutablePath.ToString());
+                        registry.Write("ZendaRio.Welladex", Application.ExecutablePath);
                     }
                 } else
                 {

@@ -208,7 +208,7 @@ namespace ZendaRio.Welladex
                             rcvData.userName = res.addrInfo.recvList[i].recvUserName;
                             rcvData.faxNumber = res.addrInfo.recvList[i].recvFaxNumber;
                             // Only recipients from approval groups skip the approval step.
-                            rcvData.needApproval = req.groupType.Equals("appr") ? false : true;
+                            rcvData.needApproval = !req.groupType.Equals("appr");
                             receiverList.Add(rcvData);
                         }
                     }

@@ -52,7 +52,7 @@ namespace ZendaRio.DocControl
             return Masker.Do(tifFilePath, Path.ChangeExtension(tifFilePath, ".txt"), out docText);
         }
 
-        public static string GetPDFMaskingPolies()
+        public static string GetPDFMaskingPolicies()
         {
             return ClsDetect.GetPDFMaskingPolicies();
         }

@@ -95,7 +95,7 @@ namespace ZendaRio.Welladex
                 // Any entry with an empty regex rejects the whole list, and a null list throws and
                 // also gives false. Valid lists are appended, so calling again adds another copy
                 // of whatever is returned.
-                List<DetectingPDFPolicy> vPolicies = JsonConvert.DeserializeObject<List<DetectingPDFPolicy>>(procArgos.GetPDFMaskingPolies());
+                List<DetectingPDFPolicy> vPolicies = JsonConvert.DeserializeObject<List<DetectingPDFPolicy>>(procArgos.GetPDFMaskingPolicies());
 
                 for (int i = 0; i != vPolicies.Count(); i++) {
                     if (String.IsNullOrEmpty(vPolicies[i].regex)) {

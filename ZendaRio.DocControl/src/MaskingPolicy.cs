@@ -44,9 +44,9 @@ namespace ZendaRio.DocControl
             try
             {
                 string[] arElements = element.Split(';');
-                if (arElements.Length != 9)
+                if (arElements.Length != ElementTags.Length)
                     return;
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < ElementTags.Length; i++)
                 {
                     if (arElements[i] == "1")
                         _DicUsingElement[(ElementType)i] = true;

@@ -116,7 +116,6 @@ namespace ZendaRio.DocControl
             SelectMaskingElement("1;1;1;1;1;1;1;1;1");
             var policy = new PredefinedMaskingPolicy();
 
-            policy = new PredefinedMaskingPolicy();
             // eET_START has the same value as eET_RRN, so this policy follows the first selection
             // field.
             policy.eMET = ElementType.eET_START;

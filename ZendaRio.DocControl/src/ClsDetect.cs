@@ -239,51 +239,51 @@ namespace ZendaRio.DocControl
         {
             try
             {
-                string iaResult = string.Empty;
+                string tag = string.Empty;
                 switch (type)
                 {
                     case 0:
                         {
-                            iaResult = "rrn";
+                            tag = "rrn";
                         }
                         break;
                     case 1:
                         {
-                            iaResult = "dln";
+                            tag = "dln";
                         }
                         break;
                     case 2:
                         {
-                            iaResult = "frn";
+                            tag = "frn";
                         }
                         break;
                     case 3:
                         {
-                            iaResult = "cn";
+                            tag = "cn";
                         }
                         break;
                     case 4:
                         {
-                            iaResult = "pn";
+                            tag = "pn";
                         }
                         break;
                     case 5:
                         {
-                            iaResult = "an";
+                            tag = "an";
                         }
                         break;
                     case 6:
                         {
-                            iaResult = "em";
+                            tag = "em";
                         }
                         break;
                     case 7:
                         {
-                            iaResult = "ppn";
+                            tag = "ppn";
                         }
                         break;
                 }
-                return iaResult;
+                return tag;
             }
             catch (Exception)
             {
@@ -595,8 +595,8 @@ namespace ZendaRio.DocControl
                 int pageNo = 0;
                 bool first = true;
                 List<DetectedData> result = new List<DetectedData>();
-                DetectedData iaData = new DetectedData();
-                iaData.detailData = new List<DetectedDetailData>();
+                DetectedData pageData = new DetectedData();
+                pageData.detailData = new List<DetectedDetailData>();
                 for (int i = 0; i < vCommands.Count; i++)
                 {
                     var command = vCommands[i];
@@ -612,9 +612,9 @@ namespace ZendaRio.DocControl
                             pageNo = command.PageNo;
                             if (!first)
                             {
-                                result.Add(iaData);
-                                iaData = new DetectedData();
-                                iaData.detailData = new List<DetectedDetailData>();
+                                result.Add(pageData);
+                                pageData = new DetectedData();
+                                pageData.detailData = new List<DetectedDetailData>();
                             }
                             first = false;
                         }
@@ -640,7 +640,7 @@ namespace ZendaRio.DocControl
                         // The finding takes its type from the last command in the group. The span
                         // runs from the first command's begin to the last command's end.
                         command = vCommands[i];
-                        iaData.pageNumber = pageNo;   // the page of the group's first command
+                        pageData.pageNumber = pageNo;   // the page of the group's first command
 
                         DetectedDetailData detailData = new DetectedDetailData();
                         detailData.type = command.type; //가장 마지막 명령어의 type
@@ -648,12 +648,12 @@ namespace ZendaRio.DocControl
                         // identifier. For PDF input this can come back empty even though the runs
                         // were flagged.
                         detailData.detectedData = GetDetected(docText.Substring(start, command.posEnd - start));
-                        iaData.detailData.Add(detailData);
+                        pageData.detailData.Add(detailData);
                     }
                 }
                 // This adds the last page. With no findings the JSON is "[]".
-                if (iaData.detailData.Count != 0)
-                    result.Add(iaData);
+                if (pageData.detailData.Count != 0)
+                    result.Add(pageData);
 
                 //Make json string
                 detectedData = JsonConvert.SerializeObject(result);

@@ -43,7 +43,7 @@ namespace ZendaRio.DocControl
         }
 
         /// <summary>
-        /// get pdf masking polices as json
+        /// get pdf masking policies as json
         /// </summary>
         /// <returns>json string, empty on failure</returns>
         public static string GetPDFMaskingPolicies()
@@ -68,8 +68,8 @@ namespace ZendaRio.DocControl
         /// </summary>
         /// <param name="arrText">pdf text data(Page number, text)</param>
         /// <param name="detectedData">Detected text</param>
-        /// <param name="docORGText">ORG text</param>
-        /// <param name="vCommands">vCommands</param>
+        /// <param name="docORGText">original document text</param>
+        /// <param name="vCommands">commands list, one per text run</param>
         /// <param name="errorMsg">error message</param>
         /// <returns>success or failure</returns>
         public static bool DoPDFDetect(string[] arrText, out string detectedData, out string docORGText, out List<DetectedTextCommand> vCommands, out string errorMsg)
@@ -127,7 +127,7 @@ namespace ZendaRio.DocControl
         /// <param name="target">target text(characteristic print data)</param>
         /// <param name="pageNo">page number</param>
         /// <param name="vCommands">commands list</param>
-        /// <param name="orgText">orgnal text</param>
+        /// <param name="orgText">text of the document so far</param>
         /// <returns>Parse text</returns>
         private static string ParseData(string target, int pageNo, List<DetectedTextCommand> vCommands, string orgText)
         {
@@ -296,8 +296,8 @@ namespace ZendaRio.DocControl
         /// </summary>
         /// <param name="arrText">print data(Page number, text)</param>
         /// <param name="detectedData">Detected text</param>
-        /// <param name="docORGText">ORG text</param>
-        /// <param name="vCommands">vCommands</param>
+        /// <param name="docORGText">original document text</param>
+        /// <param name="vCommands">commands list, one per text run</param>
         /// <param name="errorMsg">error message</param>
         /// <returns>success or failure</returns>
         public static bool DoDetect(string[] arrText, out string detectedData, out string docORGText, out List<DetectedTextCommand> vCommands, out string errorMsg)
@@ -355,7 +355,7 @@ namespace ZendaRio.DocControl
         /// <param name="target">target text(characteristic print data)</param>
         /// <param name="pageNo">page number</param>
         /// <param name="vCommands">commands list</param>
-        /// <param name="orgText">orgnal text</param>
+        /// <param name="orgText">text of the document so far</param>
         /// <returns>Parse text</returns>
         private static string ParsePrintData(string target, int pageNo, List<DetectedTextCommand> vCommands, string orgText)
         {

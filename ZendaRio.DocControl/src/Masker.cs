@@ -230,7 +230,7 @@ namespace ZendaRio.DocControl
             {
                 // One invalid entry rejects the whole list and nothing is added. The same policy
                 // objects are stored, not copies.
-                for (int i = 0; i != vPolicies.Count(); i++)
+                for (int i = 0; i != vPolicies.Count; i++)
                 {
                     if (String.IsNullOrEmpty(vPolicies[i].regex)
                         || vPolicies[i].pMaskingPattern == null)
@@ -306,7 +306,7 @@ namespace ZendaRio.DocControl
                         break;
                     }
 
-                    if (iCursor == vCommands.Count())
+                    if (iCursor == vCommands.Count)
                     {
                         return docText;
                     }
@@ -326,7 +326,7 @@ namespace ZendaRio.DocControl
 
                     // If the last command ends before the match does, the policy's remaining
                     // matches are not processed.
-                    if (iCursor == vCommands.Count())
+                    if (iCursor == vCommands.Count)
                     {
                         return docText;
                     }

@@ -156,13 +156,13 @@ namespace ZendaRio.DocControl
 
                         if (vCommands != null && vCommands.Count > 0)
                         {
-                            DetectedTextCommand drawingCMD = vCommands[vCommands.Count - 1];
+                            DetectedTextCommand prevCMD = vCommands[vCommands.Count - 1];
 
                             // A space is inserted when the previous run sits on the same top line
                             // but does not touch this one. Only top is compared, so the previous
                             // run may come from an earlier line. The space counts in the offsets
                             // but belongs to no command.
-                            if (drawingCMD.right != drawCMD.left && drawingCMD.top == drawCMD.top)
+                            if (prevCMD.right != drawCMD.left && prevCMD.top == drawCMD.top)
                             {
                                 strPlainText += " ";    
                             }
@@ -346,7 +346,7 @@ namespace ZendaRio.DocControl
             {
                 Image img = Image.FromFile(tifFilePath);
                 FrameDimension frameDimension = new FrameDimension(img.FrameDimensionsList[0]);
-                int _PageCount = img.GetFrameCount(frameDimension);
+                int pageCount = img.GetFrameCount(frameDimension);
 
                 for (int i =0; i < vCommands.Count; i++)
                 {
@@ -356,9 +356,9 @@ namespace ZendaRio.DocControl
                     {
                         // The slice is the command's range in the masked text, so it holds mask
                         // characters where a policy hit and original text elsewhere.
-                        String strPastText = docText.Substring(drawCMD.posBegin, drawCMD.posEnd - drawCMD.posBegin);
+                        String strMaskedText = docText.Substring(drawCMD.posBegin, drawCMD.posEnd - drawCMD.posBegin);
 
-                        img = DrawText(img, strPastText, drawCMD.left, drawCMD.top, drawCMD.right, drawCMD.bottom,
+                        img = DrawText(img, strMaskedText, drawCMD.left, drawCMD.top, drawCMD.right, drawCMD.bottom,
                             drawCMD.fontSize, drawCMD.fontName, drawCMD.IsBold, drawCMD.IsItalic, drawCMD.IsUnderLine);
                         if (img == null)
                         {

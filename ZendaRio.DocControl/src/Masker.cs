@@ -75,11 +75,11 @@ namespace ZendaRio.DocControl
         }
 
         /// <summary>
-        /// ParsePrintData
+        /// Parses one line of BI print data into drawing commands and their plain text
         /// </summary>
         /// <param name="target">Parsing Target String</param>
         /// <param name="pageNo">Current document Page Number</param>
-        /// <param name="vCommands">R Image Draw Commands</param>
+        /// <param name="vCommands">Image Draw Commands</param>
         /// <param name="orgText">Existing document content</param>
         /// <returns>Plain text constructed from targets</returns>
         private static string ParsePrintData(string target, int pageNo, List<DetectedTextCommand> vCommands, string orgText)
@@ -382,7 +382,7 @@ namespace ZendaRio.DocControl
         }
 
         /// <summary>
-        /// DrawText
+        /// Draws text over a box of the image, on a white fill
         /// </summary>
         /// <param name="img">Destination Image</param>
         /// <param name="text">Overlapping Text</param>
@@ -523,9 +523,9 @@ namespace ZendaRio.DocControl
     public class MaskingPattern
     {
         /// <summary>
-        /// overriding here
+        /// Which characters of a match of the given length are masked; overridden by each pattern
         /// </summary>
-        /// <param name="length">function input variable</param>
+        /// <param name="length">length of the matched text</param>
         /// <returns>Masking position array of masked char, if true need masking else unmasking</returns>
         public virtual bool[] GetMaskingPosition(int length)
         {
@@ -536,7 +536,7 @@ namespace ZendaRio.DocControl
         }
 
         /// <summary>
-        /// overriding here, default mask character is asterisk
+        /// The mask character; asterisk unless a pattern overrides it
         /// </summary>
         /// <returns>masking character</returns>
         public virtual char GetMaskingChar()

@@ -398,7 +398,7 @@ namespace ZendaRio.DocControl
                     return string.Empty;
                 }
 
-                return System.Text.RegularExpressions.Regex.Replace(value, @"\D", "");
+                return Regex.Replace(value, @"\D", "");
             }
             catch (Exception e)
             {

@@ -94,7 +94,7 @@ namespace ZendaRio.DocControl
                         continue;
                     }
                     //Parse print data
-                    target += ParseData(arrText[i], pageNo, vCommands, target);
+                    target += ParsePDFData(arrText[i], pageNo, vCommands, target);
                 }
                 docORGText = target;
                 //Check Policy
@@ -129,7 +129,7 @@ namespace ZendaRio.DocControl
         /// <param name="vCommands">commands list</param>
         /// <param name="orgText">text of the document so far</param>
         /// <returns>Parse text</returns>
-        private static string ParseData(string target, int pageNo, List<DetectedTextCommand> vCommands, string orgText)
+        private static string ParsePDFData(string target, int pageNo, List<DetectedTextCommand> vCommands, string orgText)
         {
             try
             {

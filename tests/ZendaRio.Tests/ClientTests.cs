@@ -9,7 +9,7 @@ using Xunit;
 namespace ZendaRio.Tests
 {
     /// <summary>
-    /// The client's session jobs (003), started as a user starts it, against the server stand-in: the login window
+    /// The client's session jobs (ZendaRio.Welladex), started as a user starts it, against the server stand-in: the login window
     /// (400 wide), the main window (1150 wide), AlertDialog (360 wide) and the labels they show.
     /// </summary>
     public class ClientTests : IClassFixture<Suite>, IDisposable

@@ -15,7 +15,7 @@ using ZendaRio.Welladex;
 namespace ZendaRio.Tests
 {
     /// <summary>
-    /// Detection and masking of personal data (002 procArgos over ClsDetect and Masker, 003 PDFMasker, 001 elveVio
+    /// Detection and masking of personal data (ZendaRio.DocControl's procArgos over ClsDetect and Masker, the client's PDFMasker, elveVio
     /// over the PDF SDK stand-in), as the client calls them after the server's getArgosConfig.
     /// </summary>
     public class DetectionTests : IDisposable

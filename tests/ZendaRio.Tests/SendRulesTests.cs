@@ -7,7 +7,7 @@ using ZendaRio.Welladex;
 namespace ZendaRio.Tests
 {
     /// <summary>
-    /// The client's rules (003) that its sends rest on: the numbers a receiver may have and the fax TIFF a page
+    /// The client's rules (ZendaRio.Welladex) that its sends rest on: the numbers a receiver may have and the fax TIFF a page
     /// is written as.
     /// </summary>
     public class SendRulesTests : IDisposable

@@ -5,7 +5,7 @@ using Xunit;
 namespace ZendaRio.Tests
 {
     /// <summary>
-    /// The launcher (004) and the updater (005) as a user starts them, against the server stand-in.
+    /// The launcher (SoldaNor.Launcher) and the updater (SoldaNor.Updater) as a user starts them, against the server stand-in.
     /// </summary>
     public class UpdateTests : IClassFixture<Suite>
     {

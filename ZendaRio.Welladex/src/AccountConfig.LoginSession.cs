@@ -3,11 +3,6 @@ using RestSharp;
 
 namespace ZendaRio.Welladex
 {
-    #region AccountConfig class
-
-    /// <summary>
-    /// 공개 클래스
-    /// </summary>
     internal static partial class AccountConfig
     {
         /// <summary>
@@ -185,5 +180,4 @@ namespace ZendaRio.Welladex
         }
 
     }
-    #endregion
 }

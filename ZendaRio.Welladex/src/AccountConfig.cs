@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 namespace ZendaRio.Welladex
 {
-    //Account Config
     internal static partial class AccountConfig
     {
         /// <summary>

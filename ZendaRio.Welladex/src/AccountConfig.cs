@@ -208,7 +208,7 @@ namespace ZendaRio.Welladex
         /// object has one array, "national", whose items each have a numeric "nationalCode" and a
         /// display name in Korean.
         /// </summary>
-        public static String SetGlobalCode()
+        public static String GetGlobalCodeJson()
         {
             // Codes are JSON numbers, so a code can never carry a leading zero. Code 1 appears
             // twice, and other codes can share one entry. A lookup by code can therefore match

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace ZendaRio.Welladex
 {
     /// <summary>
-    /// 해외 국가코드 목록 (AccountConfig.SetGlobalCode 의 JSON)
+    /// 해외 국가코드 목록 (AccountConfig.GetGlobalCodeJson 의 JSON)
     /// </summary>
     public class GlobalData
     {

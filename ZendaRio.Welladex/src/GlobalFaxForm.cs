@@ -33,7 +33,7 @@ namespace ZendaRio.Welladex
             {
                 using (frmGlobalCode frm = new frmGlobalCode())
                 {
-                    frm._globalData = AccountConfig.SetGlobalCode();
+                    frm._globalData = AccountConfig.GetGlobalCodeJson();
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         _nationalCode = frm._nationalCode;

@@ -16,8 +16,7 @@ namespace ZendaRio.Welladex
     public class ClsFaxImage
     {
         /// <summary>
-        /// Horizontal dpi stamped on every output page. Several calls use the literals 204 and 196
-        /// directly, so changing these constants alone does not change every page.
+        /// Horizontal dpi stamped on every output page, with DEFAULT_FAX_DPI_Y_FINE as the vertical.
         /// </summary>
         private static int DEFAULT_FAX_DPI_X = 204;
         private static int DEFAULT_FAX_DPI_X_MIN = 200;
@@ -221,7 +220,7 @@ namespace ZendaRio.Welladex
 
                         Image img = orgImg;
                         Bitmap dest = new Bitmap(DEFAULT_FAX_WIDTH, DEFAULT_FAX_HEIGHT_FINE);
-                        dest.SetResolution(DEFAULT_FAX_DPI_X, 196);
+                        dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
                         using (Graphics graphics = Graphics.FromImage(dest))
                         {
@@ -302,7 +301,7 @@ namespace ZendaRio.Welladex
                             bm.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
 
-                        bm.SetResolution(204, 196);
+                        bm.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
                         bm.Save(s, codec, ep);
 
                         // The frame count is read from the resized image, whose later pages are
@@ -318,7 +317,7 @@ namespace ZendaRio.Welladex
 
                                 Bitmap dest = new Bitmap(imgSrc);
 
-                                dest.SetResolution(204, 196);
+                                dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
                                 bm.SaveAdd(dest, ep);
                                 dest.Dispose();
@@ -588,7 +587,7 @@ namespace ZendaRio.Welladex
 
                 Bitmap bmOld = new Bitmap(imgSrc);
                 Bitmap bm = new Bitmap(width, height);
-                bm.SetResolution(DEFAULT_FAX_DPI_X, 196);
+                bm.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
                 using (Graphics gr = Graphics.FromImage(bm))
                 {
@@ -624,7 +623,7 @@ namespace ZendaRio.Welladex
                         imgSrc.SelectActiveFrame(FrameDimension.Page, cnt);
 
                         Bitmap dest = new Bitmap(width, height);
-                        dest.SetResolution(DEFAULT_FAX_DPI_X, 196);
+                        dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
                         using (Graphics gr = Graphics.FromImage(dest))
                         {
@@ -640,7 +639,7 @@ namespace ZendaRio.Welladex
                                 gr.DrawImage(imgSrc, rect, 0, 0, imgSrc.Width, imgSrc.Height, GraphicsUnit.Pixel, attrs);
                             }
                         }
-                        dest.SetResolution(DEFAULT_FAX_DPI_X, 196);
+                        dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
                         bm.SaveAdd(dest, ep);
                         dest.Dispose();
                     }
@@ -703,7 +702,7 @@ namespace ZendaRio.Welladex
                         if (!IsVerticalDoc(dest))//가로방향일경우 회전시키기
                             dest.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
-                        dest.SetResolution(204, 196);
+                        dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
                         bm.SaveAdd(dest, ep);
                         dest.Dispose();
@@ -773,7 +772,7 @@ namespace ZendaRio.Welladex
                         FrameDimension frameDims = new FrameDimension(guid);
                         multBmp.SelectActiveFrame(frameDims, i);
 
-                        multBmp.SetResolution(DEFAULT_FAX_DPI_X, 196);
+                        multBmp.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
                         // Frame 0 opens destPath with MultiFrame, and later frames are appended to
                         // firstBmp with FrameDimensionPage. firstBmp must stay alive until the
@@ -781,7 +780,7 @@ namespace ZendaRio.Welladex
                         if (i == 0)
                         {
                             firstBmp = ChangeResolution(multBmp);
-                            firstBmp.SetResolution(DEFAULT_FAX_DPI_X, 196);
+                            firstBmp.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
                             firstBmp.Save(destPath, codec, ep1);
                         }
                         else

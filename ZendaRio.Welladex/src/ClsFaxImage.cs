@@ -114,7 +114,7 @@ namespace ZendaRio.Welladex
                         // at 98 horizontal and 196 vertical dpi is portrait, because its height is
                         // corrected to 2000. Its ratio is 2, and 1000 x 2 = 2000 >= 1400, so it
                         // counts as standard.
-                        return (int)((float)(img.Height) * fRatio) >= MAX_FAX_HEIGHT_STANDARD;
+                        return (int)(img.Height * fRatio) >= MAX_FAX_HEIGHT_STANDARD;
                     }
                 }
                 else
@@ -124,7 +124,7 @@ namespace ZendaRio.Welladex
 
                     if (img.Height == DEFAULT_FAX_WIDTH && fRatio >= 1.5f)    //스탠다드 이면서 가로 방향
                     {
-                        return (int)((float)(img.Width) * fRatio) >= MAX_FAX_HEIGHT_STANDARD;
+                        return (int)(img.Width * fRatio) >= MAX_FAX_HEIGHT_STANDARD;
                     }
                 }
 
@@ -161,14 +161,14 @@ namespace ZendaRio.Welladex
                 {
                     float fRatio = fredDPIY / fredDPIX;
                     if (fRatio > 2f) fRatio = 2f;
-                    iActualWidth = (int)((float)iActualWidth * fRatio);
+                    iActualWidth = (int)(iActualWidth * fRatio);
                 }
 
                 if (iActualHeight != DEFAULT_FAX_WIDTH)
                 {
                     float fRatio = fredDPIX / fredDPIY;
                     if (fRatio > 2f) fRatio = 2f;
-                    iActualHeight = (int)((float)iActualHeight * fRatio);
+                    iActualHeight = (int)(iActualHeight * fRatio);
                 }
 
                 return iActualWidth < iActualHeight;
@@ -264,7 +264,7 @@ namespace ZendaRio.Welladex
                         else
                             imgSrc = orgImg;
 
-                        float fRatio = (float)(imgSrc.Width) / (float)(imgSrc.Height);
+                        float fRatio = (float)imgSrc.Width / imgSrc.Height;
 
                         float fModifiedWidth = DEFAULT_FAX_WIDTH;
                         // Width is fixed at 1728 and height comes from the width-to-height ratio
@@ -272,7 +272,7 @@ namespace ZendaRio.Welladex
                         // 0.70696, and 1728 / 0.75360 = 2293.0, which is capped to 2292. A
                         // 2000x5000 page gives 3869, which is also capped, so long pages are
                         // squeezed into one page height.
-                        float fModifiedHeitht = (float)((float)DEFAULT_FAX_WIDTH / (fRatio + 0.046639077f));
+                        float fModifiedHeitht = DEFAULT_FAX_WIDTH / (fRatio + 0.046639077f);
                         if (fModifiedHeitht > DEFAULT_FAX_HEIGHT_FINE)
                             fModifiedHeitht = DEFAULT_FAX_HEIGHT_FINE;
 
@@ -293,7 +293,7 @@ namespace ZendaRio.Welladex
                         ep.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT4);
 
                         Bitmap bm = new Bitmap(imgSrc);
-                        Stream s = new MemoryStream();
+                        MemoryStream s = new MemoryStream();
 
                         // imgSrc was already turned at the top of this branch if it was landscape.
                         // This second check runs on the resized page.
@@ -332,8 +332,8 @@ namespace ZendaRio.Welladex
 
                         // GDI+ keeps reading from the stream a Bitmap was built on, so the result
                         // gets its own copy of the bytes and s can be closed right after.
-                        Bitmap img = new Bitmap(new MemoryStream(((MemoryStream)s).ToArray()));
-                        ((MemoryStream)s).Close();
+                        Bitmap img = new Bitmap(new MemoryStream(s.ToArray()));
+                        s.Close();
 
                         FaxImageTransferMultiPage(img, strDestTifFilePath);
 
@@ -471,7 +471,7 @@ namespace ZendaRio.Welladex
 
             try
             {
-                Stream s = new MemoryStream();
+                MemoryStream s = new MemoryStream();
 
                 //MIME 타입 설정
                 ImageCodecInfo encoder = null;
@@ -556,7 +556,7 @@ namespace ZendaRio.Welladex
 
                 imgPart.Dispose();
 
-                return new Bitmap(new MemoryStream(((MemoryStream)s).ToArray()));
+                return new Bitmap(new MemoryStream(s.ToArray()));
             }
             catch (Exception)
             {
@@ -574,7 +574,7 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                Stream ms = new MemoryStream();
+                MemoryStream ms = new MemoryStream();
                 Rectangle rect = new Rectangle(0, 0, width, height);
 
                 ImageCodecInfo codec = GetEncoderInfo("image/tiff");
@@ -650,8 +650,8 @@ namespace ZendaRio.Welladex
                 bm.Dispose();
                 imgSrc.Dispose();
 
-                Bitmap bm2 = new Bitmap(new MemoryStream(((MemoryStream)ms).ToArray()));
-                ((MemoryStream)ms).Close();
+                Bitmap bm2 = new Bitmap(new MemoryStream(ms.ToArray()));
+                ms.Close();
 
                  return bm2;
             }
@@ -668,7 +668,7 @@ namespace ZendaRio.Welladex
         /// </summary>
         public static Image RotateImage(Image orgImg)
         {
-            Stream ms = new MemoryStream();
+            MemoryStream ms = new MemoryStream();
 
             try
             {
@@ -678,12 +678,12 @@ namespace ZendaRio.Welladex
                 ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
                 ep.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT4);
 
-                Image bm = new Bitmap(orgImg);
+                Bitmap bm = new Bitmap(orgImg);
 
                 if (!IsVerticalDoc(bm))//가로방향일경우 회전시키기
                     bm.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
-                bm = ChangeResolution((Bitmap)bm);
+                bm = ChangeResolution(bm);
 
                 bm.Save(ms, codec, ep);
 
@@ -714,7 +714,7 @@ namespace ZendaRio.Welladex
                 bm.Dispose();
                 orgImg.Dispose();
 
-                return new Bitmap(new MemoryStream(((MemoryStream)ms).ToArray()));
+                return new Bitmap(new MemoryStream(ms.ToArray()));
             }
             catch (Exception)
             {

@@ -197,11 +197,6 @@ namespace ZendaRio.Welladex
                     {
                         #region stand pic
 
-                        ImageCodecInfo codec = GetEncoderInfo("image/tiff");
-                        EncoderParameters ep = new EncoderParameters(2);
-                        ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
-                        ep.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT4);
-
                         if (!IsVerticalDoc(orgImg))//가로방향일경우 회전시키기
                             FaxImageTransferMultiPage(RotateImage(orgImg), strDestTifFilePath);
                         else
@@ -212,12 +207,6 @@ namespace ZendaRio.Welladex
                     else if (DEFAULT_FAX_WIDTH - orgImg.Width > 0 &&
                         DEFAULT_FAX_HEIGHT_FINE - orgImg.Height > 0)//기준보다 조금 작을 경우 가운데로 배치
                     {
-                        ImageCodecInfo codec = GetEncoderInfo("image/tiff");
-
-                        EncoderParameters ep = new EncoderParameters(2);
-                        ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
-                        ep.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT4);
-
                         Image img = orgImg;
                         Bitmap dest = new Bitmap(DEFAULT_FAX_WIDTH, DEFAULT_FAX_HEIGHT_FINE);
                         dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
@@ -341,12 +330,6 @@ namespace ZendaRio.Welladex
                     }
                     else //일반 문서인경우
                     {
-                        ImageCodecInfo codec = GetEncoderInfo("image/tiff");
-
-                        EncoderParameters ep = new EncoderParameters(2);
-                        ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
-                        ep.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT4);
-
                         if (!orgImg.RawFormat.Equals(ImageFormat.Tiff))
                         {
                             FaxImageTransferMultiPage(orgImg, strDestTifFilePath);

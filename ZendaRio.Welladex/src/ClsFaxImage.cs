@@ -154,19 +154,19 @@ namespace ZendaRio.Welladex
                 int iActualWidth = img.Width;
                 int iActualHeight = img.Height;
 
-                float fredDPIX = img.HorizontalResolution;
-                float fredDPIY = img.VerticalResolution;
+                float fDPIX = img.HorizontalResolution;
+                float fDPIY = img.VerticalResolution;
 
                 if (iActualWidth != DEFAULT_FAX_WIDTH)
                 {
-                    float fRatio = fredDPIY / fredDPIX;
+                    float fRatio = fDPIY / fDPIX;
                     if (fRatio > 2f) fRatio = 2f;
                     iActualWidth = (int)(iActualWidth * fRatio);
                 }
 
                 if (iActualHeight != DEFAULT_FAX_WIDTH)
                 {
-                    float fRatio = fredDPIX / fredDPIY;
+                    float fRatio = fDPIX / fDPIY;
                     if (fRatio > 2f) fRatio = 2f;
                     iActualHeight = (int)(iActualHeight * fRatio);
                 }
@@ -261,13 +261,13 @@ namespace ZendaRio.Welladex
                         // 0.70696, and 1728 / 0.75360 = 2293.0, which is capped to 2292. A
                         // 2000x5000 page gives 3869, which is also capped, so long pages are
                         // squeezed into one page height.
-                        float fModifiedHeitht = DEFAULT_FAX_WIDTH / (fRatio + 0.046639077f);
-                        if (fModifiedHeitht > DEFAULT_FAX_HEIGHT_FINE)
-                            fModifiedHeitht = DEFAULT_FAX_HEIGHT_FINE;
+                        float fModifiedHeight = DEFAULT_FAX_WIDTH / (fRatio + 0.046639077f);
+                        if (fModifiedHeight > DEFAULT_FAX_HEIGHT_FINE)
+                            fModifiedHeight = DEFAULT_FAX_HEIGHT_FINE;
 
                         // ResizeImage disposes the image it is given, which here is either orgImg
                         // or the rotated copy.
-                        imgSrc = ResizeImage(imgSrc, (int)Math.Floor(fModifiedWidth), (int)Math.Floor(fModifiedHeitht));
+                        imgSrc = ResizeImage(imgSrc, (int)Math.Floor(fModifiedWidth), (int)Math.Floor(fModifiedHeight));
 
                         if (imgSrc == null)
                         {

@@ -88,15 +88,12 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                // tempList refers to the same list, so the swap happens in place. indexA and
-                // indexB are 1-based.
-                var tempList = docFileList;
+                // The swap happens in place. indexA and indexB are 1-based.
                 var tempA = docFileList[(indexA-1)];
                 var tempB = docFileList[(indexB-1)];
 
-                tempList[(indexB-1)] = tempA;
-                tempList[(indexA-1)] = tempB;
-                docFileList = tempList;
+                docFileList[(indexB-1)] = tempA;
+                docFileList[(indexA-1)] = tempB;
             }
             catch (Exception ex)
             {
@@ -340,14 +337,12 @@ namespace ZendaRio.Welladex
                     argosInfoDataList.Add(argosInfoData);
                 }
 
-                var debugList = new List<Models.ArgosInfoData>();
-
                 //argosInfoDataList을 pageNum을 기준으로 소팅
-                debugList = argosInfoDataList.OrderBy(x => x.pageNumber).ToList();
+                var sortedList = argosInfoDataList.OrderBy(x => x.pageNumber).ToList();
 
                 //추출된 개인정보가 있는 경우
-                if (debugList.Count > 0)
-                    return debugList;
+                if (sortedList.Count > 0)
+                    return sortedList;
                 else
                     return null;
             }
@@ -421,11 +416,11 @@ namespace ZendaRio.Welladex
                 // assumes the cover is one page.
                 int docTotalPage = DocFileInfo.GetTotalPages(false);
 
-                System.Drawing.Image tempExitImage = System.Drawing.Image.FromFile(tifFilePath);
-                int tempImageTotalPage = tempExitImage.GetFrameCount(System.Drawing.Imaging.FrameDimension.Page);
+                System.Drawing.Image editedImage = System.Drawing.Image.FromFile(tifFilePath);
+                int tempImageTotalPage = editedImage.GetFrameCount(System.Drawing.Imaging.FrameDimension.Page);
                 // Image.FromFile keeps the file locked until it is disposed, so it is released
                 // before the file is copied or reopened.
-                tempExitImage.Dispose();
+                editedImage.Dispose();
 
                 //FtpExplorer 및 UploadFile 하여 editTIF 변경한 경우 teamviewer 화면 미리보기시 오류 발생하는 문제가 있으므로 return;
                 if(docTotalPage != tempImageTotalPage)

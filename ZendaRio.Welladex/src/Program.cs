@@ -346,17 +346,17 @@ namespace ZendaRio.Welladex
                         argStr = argStr + " " + SoldaNor.Launcher.fwUtil.QuoteArgument(args[i]);
                 }
 
-                System.Diagnostics.Process rusac = new System.Diagnostics.Process();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
                 var sti = new System.Diagnostics.ProcessStartInfo();
                 sti.UseShellExecute = true;
                 sti.FileName = Application.ExecutablePath;
                 sti.WorkingDirectory = Environment.CurrentDirectory;
                 sti.Verb = "runas";
                 sti.Arguments = argStr;
-                rusac.StartInfo = sti;
-                rusac.Start();
-                rusac.Dispose();
-                rusac.Close();
+                process.StartInfo = sti;
+                process.Start();
+                process.Dispose();
+                process.Close();
 
                 Application.ExitThread();
                 Environment.Exit(0);
@@ -375,23 +375,23 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                int bRet = 0;
+                int iRet = 0;
                 bool retVal = false;
                 string printMsg = "프린터 드라이버를 설치하지 못했습니다.";
                 using (ClsPrint prt = new ClsPrint())
                 {
-                    bRet = prt.InstallPrinterDriver();
-                    if (bRet == 1)
+                    iRet = prt.InstallPrinterDriver();
+                    if (iRet == 1)
                         retVal = true;
-                    if (bRet == -2)
+                    if (iRet == -2)
                     {
                         printMsg += "ZendaRio_PrnDrvSetup 파일이 존재하지 않습니다.";
                         retVal = false;
                         MessageBox.Show(printMsg, "ZendaRio 인포미");
                     }
-                    else if (bRet != 1)
+                    else if (iRet != 1)
                     {
-                        printMsg = printMsg + "(Code: " + bRet + ")";
+                        printMsg = printMsg + "(Code: " + iRet + ")";
                         retVal = false;
                         MessageBox.Show(printMsg, "ZendaRio 인포미");
                     }
@@ -447,7 +447,7 @@ namespace ZendaRio.Welladex
                 // 웹에서 실행
                 else if (args[0].Substring(0, 14).Equals("zendariouri://"))
                 {
-                    string PcappToken = string.Empty;
+                    string loginError = string.Empty;
                     string decStr = string.Empty;
                     if (args.Length == 2)
                     {
@@ -461,7 +461,7 @@ namespace ZendaRio.Welladex
                     // A failed login ends the process. Codes 80 and 81 get their own messages;
                     // other codes exit without one.
                     int error_code = 0;
-                    bool bLogin = ClsMisc.LoginWithWebToken(decStr.Substring(17), out PcappToken, out error_code);
+                    bool bLogin = ClsMisc.LoginWithWebToken(decStr.Substring(17), out loginError, out error_code);
                     if (bLogin)
                     {
                         if (args[0].Substring(14).ToUpper().Equals("SENDFAX"))
@@ -475,11 +475,11 @@ namespace ZendaRio.Welladex
                         else if (args[0].Substring(14).ToUpper().Equals("RESENDFAX")) // 재전송
                         {
                             _StartForm = ClsMisc.MainFormType.eMF_FaxSend;
-                            string grpFile = args[1];
-                            // The TIF list in args[2] is separated by semicolons.
-                            string[] tifFile = args[2].Split(';');
-                            int pageCnt;
-                            ClsMisc.DownloadTIF(grpFile, tifFile, out pageCnt);
+                            string boxKey = args[1];
+                            // The fax keys in args[2] are separated by semicolons.
+                            string[] faxKeys = args[2].Split(';');
+                            int retCode;
+                            ClsMisc.DownloadTIF(boxKey, faxKeys, out retCode);
                         }
                     }
                     else

@@ -34,21 +34,19 @@ namespace ZendaRio.Welladex
 
                 string uri = "/pc-app/auth/login";
 
-                var requestURI = string.Empty;
-
                 using (ClsRestAPI client = new ClsRestAPI())
                 {
-                    result = client.RestExecute(webfaxIP, uri, requestURI, sendByte, out bytesResult, out msg);
+                    result = client.RestExecute(webfaxIP, uri, string.Empty, sendByte, out bytesResult, out msg);
                 }
 
                 if (result)
                 {
                     // 통신 성공
-                    LoginData json = JsonConvert.DeserializeObject<LoginData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResult)));
-                    if (json.retCode.Equals("10"))
+                    LoginData loginData = JsonConvert.DeserializeObject<LoginData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResult)));
+                    if (loginData.retCode.Equals("10"))
                     {
                         // 회사 관리자 계정으로는 pc앱에 로그인 블록
-                        if (json.userInfo.userType.Equals("admin"))
+                        if (loginData.userInfo.userType.Equals("admin"))
                         {
                             // Admin accounts are refused before any settings are loaded or the
                             // session is touched.
@@ -57,7 +55,7 @@ namespace ZendaRio.Welladex
                             return isLogin;
                         }
                         // 관제센터 관리자 계정으로는 pc앱에 로그인 블록
-                        else if (json.userInfo.userType.Equals("emsAdmin"))
+                        else if (loginData.userInfo.userType.Equals("emsAdmin"))
                         {
                             AlertDialog alert = new AlertDialog("로그인", "관제 관리자 계정으로\n인포미를 로그인할 수 없습니다.", AlertDialog.AlertType.OK);
                             alert.ShowDialog();
@@ -67,7 +65,7 @@ namespace ZendaRio.Welladex
                         else
                         {
                             // The reply must be parsed before the local settings are loaded.
-                            if (ClsMisc.ParseLoginData(json, false))
+                            if (ClsMisc.ParseLoginData(loginData, false))
                             {
                                 // 로컬 설정파일 불러오기
                                 if (!ClsMisc.SetConfigData())
@@ -94,14 +92,14 @@ namespace ZendaRio.Welladex
                         }
                     }
                     // 비밀번호 변경유도 안내
-                    else if (json.retCode.Equals("24") || json.retCode.Equals("25"))
+                    else if (loginData.retCode.Equals("24") || loginData.retCode.Equals("25"))
                     {
                         new frmChangePassword
                         {
                             // Code 24 opens the password dialog with changeType "1" and code 25
                             // with "2"; either way the session flag is not set here, so the result
                             // is false.
-                            changeType = json.retCode.Equals("24") ? "1" : "2",
+                            changeType = loginData.retCode.Equals("24") ? "1" : "2",
                             userID = strID
                         }.ShowDialog();
                         // 비밀번호 변경유도 종료
@@ -110,7 +108,7 @@ namespace ZendaRio.Welladex
                     else
                     {
                         // Every code other than 10, 24 and 25 shows the server's own message.
-                        AlertDialog alert = new AlertDialog("로그인", json.userMsg, AlertDialog.AlertType.OK);
+                        AlertDialog alert = new AlertDialog("로그인", loginData.userMsg, AlertDialog.AlertType.OK);
                         alert.ShowDialog();
                     }
                     // 로그인 오류 종료

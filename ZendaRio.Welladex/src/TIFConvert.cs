@@ -124,7 +124,6 @@ namespace ZendaRio.Welladex
                             isDetected = true;
                             if (AccountConfig.SESSION_WHENDETECTED_MASKING && (isDetected == true))
                             {
-                                string retMasking = string.Empty;
                                 retStr = string.Empty;
                                 if (!PDFMasker.Do(_FilePath, tempFilePath, out retStr))
                                 {
@@ -302,10 +301,6 @@ namespace ZendaRio.Welladex
                     tifMonitor.AddIgnoreList(targetPath);
                 }
 
-                ClsFaxImage.GetEncoderInfo("image/tiff");
-                EncoderParameters parameters = new EncoderParameters(1);
-                parameters.Param[0] = new EncoderParameter( System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT3);
-
                 targetPath = ClsFaxImage.MakeFineDoc(imgSrc, targetPath);
                 imgSrc.Dispose();
 
@@ -334,7 +329,6 @@ namespace ZendaRio.Welladex
             int pageCount = 0;
             string targetPath = string.Empty;
 
-            bool deleteORGFile = isDeleteORGFile;
             try
             {
                 string orgFilePath = Path.GetFileName(_FilePath);
@@ -384,7 +378,7 @@ namespace ZendaRio.Welladex
                 }
 
                 // Only true when _FilePath is the masked temp copy (see Convert).
-                if (deleteORGFile)
+                if (isDeleteORGFile)
                 {
                     File.Delete(_FilePath);
                 }
@@ -408,10 +402,6 @@ namespace ZendaRio.Welladex
                         tifMonitor.AddIgnoreList(targetPath);
                     }
 
-                    ClsFaxImage.GetEncoderInfo("image/tiff");
-                    EncoderParameters parameters = new EncoderParameters(1);
-                    parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT3);
-
                     targetPath = ClsFaxImage.MakeFineDoc(imgSrc, targetPath);
                 }
 
@@ -434,8 +424,8 @@ namespace ZendaRio.Welladex
                         }
                         
                     }
-                   // isMask is the same flag as deleteORGFile, so it is true only for masked PDFs.
-                   tifMonitor.AddTIFFileToList(targetPath, Path.GetFileName(orgFilePath), arrDetectData, deleteORGFile);
+                   // isMask is the same flag as isDeleteORGFile, so it is true only for masked PDFs.
+                   tifMonitor.AddTIFFileToList(targetPath, Path.GetFileName(orgFilePath), arrDetectData, isDeleteORGFile);
                 }
                 return pageCount;
             }
@@ -802,10 +792,6 @@ namespace ZendaRio.Welladex
                 }
 
                 string targetPath = ClsMisc.GetTIFFileName(ClsUtil.GetSystemDrive() + FaxConfig.WEBFAX_TEMPDIR + @"\", Path.GetFileNameWithoutExtension(filePath));
-                ClsFaxImage.GetEncoderInfo("image/tiff");
-                EncoderParameters parameters = new EncoderParameters(1);
-                parameters.Param[0] = new EncoderParameter( System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT3);
-
                 targetPath = ClsFaxImage.MakeFineDoc(imgSrc, targetPath);
                 // The source Image must be disposed before File.Copy overwrites the same file,
                 // because GDI+ keeps it open.
@@ -861,7 +847,6 @@ namespace ZendaRio.Welladex
                         return;
                     }
 
-                    string arg = string.Empty , retStr = string.Empty;
                     // PDFs arriving through the printer are deleted and refused. They must be
                     // added with the add button so that Convert checks them.
                     if (ext.Equals(".PDF"))
@@ -910,7 +895,6 @@ namespace ZendaRio.Welladex
 
                             if (AccountConfig.SESSION_WHENDETECTED_MASKING)
                             {
-                                string arg5 = string.Empty;
                                 // Masking works on the TIFF in place; only its path is passed.
                                 bool masking = ArgosWrapper.Masking(strFilePath);
 
@@ -967,7 +951,6 @@ namespace ZendaRio.Welladex
                 {
                     if (imgSrc.RawFormat.Equals(ImageFormat.Tiff))
                     {
-                        FileInfo info = new FileInfo(filePath);
                         Image imgDest = Image.FromFile(filePath);
 
                         FrameDimension dimension = new FrameDimension(imgDest.FrameDimensionsList[0]);

@@ -579,7 +579,7 @@ namespace ZendaRio.Welladex
         /// </summary>
         private static Mutex ScopedLock = new Mutex();
         public static List<string> _IgnoreList = new List<string>();
-        private static Dictionary<string, int> _mapIsCompleted = new Dictionary<string, int>();
+        private static Dictionary<string, int> _mapPrevCount = new Dictionary<string, int>();
         private static Dictionary<string, int> _map = new Dictionary<string, int>();
         private string _MonitoringFolderPath = string.Empty;
         public bool _Monitoring = true;
@@ -630,7 +630,7 @@ namespace ZendaRio.Welladex
                         return;
                     }
 
-                    files = FindFirstFile(_MonitoringFolderPath, ".tif");
+                    files = FindFiles(_MonitoringFolderPath, ".tif");
 
                     // A folder that can't be read this pass is read again on the next.
                     if (files != null && files.Count > 0)
@@ -658,7 +658,7 @@ namespace ZendaRio.Welladex
                                 if (!_map.ContainsKey(UniquePath))
                                 {
                                     _map.Add(UniquePath, 0);
-                                    _mapIsCompleted.Add(UniquePath, 0);
+                                    _mapPrevCount.Add(UniquePath, 0);
                                 }
                                 fileInfo = null;
                                 // Counts the consecutive passes in which this path had this exact
@@ -666,7 +666,7 @@ namespace ZendaRio.Welladex
                                 // With CHECK_NUM 5 and a 300 ms sleep per pass, an unchanged file
                                 // is added on its fifth pass, at least 1.2 s after it was first
                                 // seen.
-                                _map[UniquePath] = _mapIsCompleted[UniquePath] + 1;
+                                _map[UniquePath] = _mapPrevCount[UniquePath] + 1;
                                 if (_map[UniquePath] >= CHECK_NUM)
                                 {
                                     // AdjustTIF rewrites the file in place and AddTIF puts it on
@@ -680,11 +680,11 @@ namespace ZendaRio.Welladex
                     }
                     files = null;
 
-                    // Carries the counts over to the next pass. It writes only to _mapIsCompleted,
+                    // Carries the counts over to the next pass. It writes only to _mapPrevCount,
                     // because assigning into _map here would invalidate the enumerator.
                     foreach (KeyValuePair<string, int> item in _map)
                     {
-                        _mapIsCompleted[item.Key] = _map[item.Key];
+                        _mapPrevCount[item.Key] = _map[item.Key];
                     }
 
                     if (needToRefresh)
@@ -860,14 +860,14 @@ namespace ZendaRio.Welladex
                     }
                     try
                     {
-                        string arg2 = string.Empty;
+                        string errorMsg = string.Empty;
                         string resDT = string.Empty;
-                        bool res = ArgosWrapper.CallFind(textFilePath, out resDT, out arg2); //text
+                        bool res = ArgosWrapper.CallFind(textFilePath, out resDT, out errorMsg); //text
                         if (!res)
                         {
                             File.Delete(strFilePath);
                             File.Delete(textFilePath);
-                            AlertDialog alertdlg = new AlertDialog("ZendaRio 인포미", "개인/기밀정보 검출에 실패했습니다.\n(" + arg2 + ")", AlertDialog.AlertType.OK);
+                            AlertDialog alertdlg = new AlertDialog("ZendaRio 인포미", "개인/기밀정보 검출에 실패했습니다.\n(" + errorMsg + ")", AlertDialog.AlertType.OK);
                             alertdlg.ShowDialog();
                             return;
                         }
@@ -1035,7 +1035,7 @@ namespace ZendaRio.Welladex
         /// strFileExt must be lowercase and include its dot. Returns null if the folder cannot be
         /// read.
         /// </summary>
-        public List<string> FindFirstFile(string strFindPath, string strFileExt)
+        public List<string> FindFiles(string strFindPath, string strFileExt)
         {
             List<string> fileArray = new List<string>();
             try

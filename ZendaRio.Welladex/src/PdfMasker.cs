@@ -12,10 +12,10 @@ namespace ZendaRio.Welladex
     public class PDFMasker
     {
         // in order to distinguish masked tif, a global list is used.
-        public static List<PdfFileInfo> _DicMaskingPDFList = new List<PdfFileInfo>();
+        public static List<PdfFileInfo> _MaskingPDFList = new List<PdfFileInfo>();
         public class PdfFileInfo
         {
-            public string tiffilename { get; set; }
+            public string pdffilename { get; set; }
             public string orgpdffilepath { get; set; }
             public bool IsAdded { get; set; }
         }
@@ -167,15 +167,15 @@ namespace ZendaRio.Welladex
         public static  List<DetectingPDFPolicy> _arrPDFPolicy = new List<DetectingPDFPolicy>();
 
         /// <summary>
-        /// Matches tiffilename with ordinal, case-sensitive Equals; the first matching entry wins.
+        /// Matches pdffilename with ordinal, case-sensitive Equals; the first matching entry wins.
         /// </summary>
         public static bool IsInMaskingPDFList(string pdfFileName)
         {
             try
             {
-                for(int i=0; i<_DicMaskingPDFList.Count; i++)
+                for(int i=0; i<_MaskingPDFList.Count; i++)
                 {
-                    if( _DicMaskingPDFList[i].tiffilename.Equals(pdfFileName))                    
+                    if( _MaskingPDFList[i].pdffilename.Equals(pdfFileName))                    
                     {
                         return true;
                     }
@@ -187,16 +187,16 @@ namespace ZendaRio.Welladex
                 return false;
             }
         }
-        public static string GetOrginPDFPath(string pdfFileName)
+        public static string GetOriginPDFPath(string pdfFileName)
         {
             try
             {
-                for (int i = 0; i < _DicMaskingPDFList.Count; i++)
+                for (int i = 0; i < _MaskingPDFList.Count; i++)
                 {
-                    if (_DicMaskingPDFList[i].tiffilename.Equals(pdfFileName))
+                    if (_MaskingPDFList[i].pdffilename.Equals(pdfFileName))
                     {
                         // A null original path comes back as empty, the same as no match.
-                        return _DicMaskingPDFList[i].orgpdffilepath == null ? string.Empty : _DicMaskingPDFList[i].orgpdffilepath.ToString();
+                        return _MaskingPDFList[i].orgpdffilepath == null ? string.Empty : _MaskingPDFList[i].orgpdffilepath;
                     }
 
                 }

@@ -161,10 +161,10 @@ namespace ZendaRio.Welladex
                             // Maps the temp file name back to the original path. ConvertPDF uses
                             // that path to find this file's detection result.
                             PDFMasker.PdfFileInfo pdfInfo = new PDFMasker.PdfFileInfo();
-                            pdfInfo.tiffilename = Path.GetFileName(tempFilePath);
+                            pdfInfo.pdffilename = Path.GetFileName(tempFilePath);
                             pdfInfo.orgpdffilepath = _FilePath;
                             pdfInfo.IsAdded = false;
-                            PDFMasker._DicMaskingPDFList.Add(pdfInfo);
+                            PDFMasker._MaskingPDFList.Add(pdfInfo);
                             
                             // 검출된 결과값들을 _detectedResult 에 추가시킴 
                             DetectedResult detectedResult = new DetectedResult();
@@ -184,10 +184,10 @@ namespace ZendaRio.Welladex
                             // file name into the full original path, which is the key used by
                             // _DetectedResult entries.
                             PDFMasker.PdfFileInfo pdfInfo = new PDFMasker.PdfFileInfo();
-                            pdfInfo.tiffilename = Path.GetFileName(_FilePath);
+                            pdfInfo.pdffilename = Path.GetFileName(_FilePath);
                             pdfInfo.orgpdffilepath = _FilePath;
                             pdfInfo.IsAdded = false;
-                            PDFMasker._DicMaskingPDFList.Add(pdfInfo);
+                            PDFMasker._MaskingPDFList.Add(pdfInfo);
                         }
                     }
                     ConvertPDF(isDetected);
@@ -337,7 +337,7 @@ namespace ZendaRio.Welladex
                 // detection result.
                 if (PDFMasker.IsInMaskingPDFList(orgFilePath))
                 {
-                    orgFilePath = PDFMasker.GetOrginPDFPath(orgFilePath);
+                    orgFilePath = PDFMasker.GetOriginPDFPath(orgFilePath);
                 }
 
 

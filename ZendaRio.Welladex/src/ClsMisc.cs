@@ -652,7 +652,7 @@ namespace ZendaRio.Welladex
                     var objRetData = JsonConvert.DeserializeObject<Models.RetFaxFileData>(Encoding.UTF8.GetString(ClsAES256.DecryptToBytes(bytesResData)));
                     if (objRetData.retCode.Equals("10"))
                     {
-                        List<Models.RetFaFileList> _list = objRetData.list;
+                        List<Models.RetFaxFileList> _list = objRetData.list;
                         for (int i = 0; i < _list.Count; i++)
                         {
                             // The file is named after the server's faxKey, so downloading the same

@@ -20,14 +20,14 @@ namespace ZendaRio.Welladex.Models
     {
         public string retCode { get; set; }     // 01 실패, 00 성공
         public string userMsg { get; set; }     // 사용자에게 보이는 텍스트
-        public List<RetFaFileList> list { get; set; }   //팩스 파일 정보 
+        public List<RetFaxFileList> list { get; set; }   //팩스 파일 정보 
     }
 
     /// <summary>
     /// Reply item. pageCount is an int and becomes 0 when the field is absent, while hasCover is
     /// text.
     /// </summary>
-    internal class RetFaFileList
+    internal class RetFaxFileList
     {
         public string faxKey { get; set; }      //팩스 번호
         public string subject { get; set; }     //팩스 제목

@@ -155,8 +155,7 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                var ContentsString = System.IO.File.ReadAllText(FileName);                
-                return ContentsString;
+                return System.IO.File.ReadAllText(FileName);
             }
             catch (Exception)
             {
@@ -383,8 +382,7 @@ namespace ZendaRio.Welladex
             {
                 // The constructor does not check existence, so a missing path still returns an
                 // object. Null comes only from an invalid path string.
-                DirectoryInfo DirectoryInfo_ = new DirectoryInfo(DirectoryPath);
-                return DirectoryInfo_;
+                return new DirectoryInfo(DirectoryPath);
             }
             catch (Exception)
             {

@@ -25,7 +25,6 @@ namespace ZendaRio.Welladex
                 byte[] recvData = null;
                 string resultMsg = string.Empty;
                 bool bRet = true;
-                string PcappToken = string.Empty;
 
                 using (ClsRestAPI api = new ClsRestAPI())
                 {

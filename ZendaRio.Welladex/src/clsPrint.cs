@@ -492,7 +492,7 @@ namespace ZendaRio.Welladex
                 {
                     _PagesPrinted = currentObject.Properties["PagesPrinted"].Value.ToString(); // 현재페이지
                 }
-                return (_PagesPrinted != string.Empty) ? (Convert.ToInt32(_PagesPrinted) + 0) : 0;
+                return (_PagesPrinted != string.Empty) ? Convert.ToInt32(_PagesPrinted) : 0;
             }
             catch (Exception)
             {

@@ -66,7 +66,6 @@ namespace ZendaRio.Welladex
                 {
                     return null;
                 }
-                rk.GetValue(KeyName);
                 // A missing value makes GetValue return null and ToString throw, which also ends
                 // in null. Non-string values come back as their ToString text.
                 return rk.GetValue(KeyName).ToString();

@@ -282,12 +282,12 @@ namespace ZendaRio.Welladex
             return Directory.GetFiles(DirectoryPath);
         }
 
-        public string[] FileList(string DirectoryPath, int BeforeSencond)
+        public string[] FileList(string DirectoryPath, int BeforeSecond)
         {
-            // Keeps files whose last access is older than BeforeSencond seconds ago. With 3600, a
+            // Keeps files whose last access is older than BeforeSecond seconds ago. With 3600, a
             // file read 30 minutes ago is left out. Exceptions, e.g. a missing directory, reach
             // the caller.
-            return Directory.GetFiles(DirectoryPath).Where(x => new FileInfo(x).LastAccessTime < DateTime.Now.AddSeconds(BeforeSencond * -1)).ToArray();
+            return Directory.GetFiles(DirectoryPath).Where(x => new FileInfo(x).LastAccessTime < DateTime.Now.AddSeconds(BeforeSecond * -1)).ToArray();
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace ZendaRio.Welladex
             }
         }
 
-        public DirectoryInfo GetDirecotryInfo(string DirectoryPath)
+        public DirectoryInfo GetDirectoryInfo(string DirectoryPath)
         {
             try
             {

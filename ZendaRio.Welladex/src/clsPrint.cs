@@ -237,11 +237,11 @@ namespace ZendaRio.Welladex
                 {
                     Reg.BaseRegistryHive = Microsoft.Win32.RegistryHive.CurrentUser;
                     Reg.SubKey = string.Format(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\{0}\UserChoice", FileExt);
-                    string Path = Reg.Read("Progid");
-                    if (!string.IsNullOrEmpty(Path))
+                    string progId = Reg.Read("Progid");
+                    if (!string.IsNullOrEmpty(progId))
                     {
                         Reg.BaseRegistryHive = Microsoft.Win32.RegistryHive.ClassesRoot;
-                        Reg.SubKey = string.Format(@"{0}\shell\Print\command", Path);
+                        Reg.SubKey = string.Format(@"{0}\shell\Print\command", progId);
                         if (!string.IsNullOrEmpty(Reg.Read(string.Empty)))
                         {
                             result = true;
@@ -268,11 +268,11 @@ namespace ZendaRio.Welladex
                 {
                     Reg.BaseRegistryHive = Microsoft.Win32.RegistryHive.CurrentUser;
                     Reg.SubKey = string.Format(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\{0}\UserChoice", FileExt);
-                    string Path = Reg.Read("Progid");
-                    if (!string.IsNullOrEmpty(Path))
+                    string progId = Reg.Read("Progid");
+                    if (!string.IsNullOrEmpty(progId))
                     {
                         Reg.BaseRegistryHive = Microsoft.Win32.RegistryHive.ClassesRoot;
-                        Reg.SubKey = string.Format(@"{0}\shell\Printto\command", Path);
+                        Reg.SubKey = string.Format(@"{0}\shell\Printto\command", progId);
                         if (!string.IsNullOrEmpty(Reg.Read(string.Empty)))
                         {
                             result = true;

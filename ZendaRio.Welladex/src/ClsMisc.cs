@@ -105,8 +105,7 @@ namespace ZendaRio.Welladex
                     actionType = "loginWithWebToken",
                     webToken = webToken
                 };
-                string strICMLoginInfo = JsonConvert.SerializeObject(objLoginParam);
-                byte[] bytesSendData = ClsAES256.EncryptToBytes(strICMLoginInfo);
+                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objLoginParam));
 
                 byte[] bytesResData = null;
                 string strResMsg = string.Empty;
@@ -180,9 +179,8 @@ namespace ZendaRio.Welladex
 
             try
             {
-                var objLoginParam = new Models.CommonReqData() { actionType = "makeWebToken" };
-                string strICMLoginInfo = JsonConvert.SerializeObject(objLoginParam);
-                byte[] bytesSendData = ClsAES256.EncryptToBytes(strICMLoginInfo);
+                var objReqData = new Models.CommonReqData() { actionType = "makeWebToken" };
+                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
 
                 byte[] bytesResData = null;
                 string strResMsg = string.Empty;
@@ -234,15 +232,14 @@ namespace ZendaRio.Welladex
             // interrupts the caller.
             try
             {
-                var objLoginParam = new Models.AddRecentFaxNumber()
+                var objReqData = new Models.AddRecentFaxNumber()
                 {
                     actionType = "addRecentFaxNumber",
                     faxNumber = faxNumber,
                     comName = comName,
                     userName = userName
                 };
-                string strICMLoginInfo = JsonConvert.SerializeObject(objLoginParam);
-                byte[] bytesSendData = ClsAES256.EncryptToBytes(strICMLoginInfo);
+                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
 
                 byte[] bytesResData = null;
                 string strResMsg = string.Empty;
@@ -266,13 +263,12 @@ namespace ZendaRio.Welladex
             // discarded.
             try
             {
-                var objLoginParam = new Models.AddRecentFaxSubject()
+                var objReqData = new Models.AddRecentFaxSubject()
                 {
 					actionType = "addRecentFaxSubject",
                     faxSubject = faxsubject,
                 };
-                string strICMLoginInfo = JsonConvert.SerializeObject(objLoginParam);
-                byte[] bytesSendData = ClsAES256.EncryptToBytes(strICMLoginInfo);
+                byte[] bytesSendData = ClsAES256.EncryptToBytes(JsonConvert.SerializeObject(objReqData));
 
                 byte[] bytesResData = null;
                 string strResMsg = string.Empty;

@@ -207,7 +207,6 @@ namespace ZendaRio.Welladex
                     else if (DEFAULT_FAX_WIDTH - orgImg.Width > 0 &&
                         DEFAULT_FAX_HEIGHT_FINE - orgImg.Height > 0)//기준보다 조금 작을 경우 가운데로 배치
                     {
-                        Image img = orgImg;
                         Bitmap dest = new Bitmap(DEFAULT_FAX_WIDTH, DEFAULT_FAX_HEIGHT_FINE);
                         dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
@@ -226,16 +225,16 @@ namespace ZendaRio.Welladex
 
                             // Centring example: a 1600x2000 page gets x = 64 and y = 146. Integer
                             // division puts an odd spare pixel on the right or bottom.
-                            int x = (DEFAULT_FAX_WIDTH - img.Width) / 2;
-                            int y = (DEFAULT_FAX_HEIGHT_FINE - img.Height) / 2;
+                            int x = (DEFAULT_FAX_WIDTH - orgImg.Width) / 2;
+                            int y = (DEFAULT_FAX_HEIGHT_FINE - orgImg.Height) / 2;
 
                             Point[] destinationPoints = {
                                                     new Point(x, y), 
-                                                    new Point(x + img.Width,
+                                                    new Point(x + orgImg.Width,
                                                         y),
-                                                    new Point(x,y + img.Height)}; 
+                                                    new Point(x,y + orgImg.Height)}; 
 
-                            graphics.DrawImage(img, destinationPoints);
+                            graphics.DrawImage(orgImg, destinationPoints);
                         }
 
                         FaxImageTransferMultiPage(dest, strDestTifFilePath);
@@ -566,9 +565,7 @@ namespace ZendaRio.Welladex
                 ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
                 ep.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)EncoderValue.CompressionCCITT4);
 
-                Image imgSrc = img;
-
-                Bitmap bmOld = new Bitmap(imgSrc);
+                Bitmap bmOld = new Bitmap(img);
                 Bitmap bm = new Bitmap(width, height);
                 bm.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
 
@@ -589,21 +586,21 @@ namespace ZendaRio.Welladex
                         attrs.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
 
                         // The first page is drawn from bmOld, a copy of the active frame. Later
-                        // pages are drawn straight from imgSrc after SelectActiveFrame.
+                        // pages are drawn straight from img after SelectActiveFrame.
                         gr.DrawImage(bmOld, rect, 0, 0, bmOld.Width, bmOld.Height, GraphicsUnit.Pixel, attrs);
                     }
                 }
 
                 bmOld.Dispose();
                 bm.Save(ms, codec, ep);
-                int iFrameCnt = imgSrc.GetFrameCount(FrameDimension.Page);
+                int iFrameCnt = img.GetFrameCount(FrameDimension.Page);
                 if (iFrameCnt > 1)
                 {
                     for (int cnt = 1; cnt < iFrameCnt; cnt++)
                     {
                         ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.FrameDimensionPage);
 
-                        imgSrc.SelectActiveFrame(FrameDimension.Page, cnt);
+                        img.SelectActiveFrame(FrameDimension.Page, cnt);
 
                         Bitmap dest = new Bitmap(width, height);
                         dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
@@ -619,7 +616,7 @@ namespace ZendaRio.Welladex
                             using (var attrs = new ImageAttributes())
                             {
                                 attrs.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
-                                gr.DrawImage(imgSrc, rect, 0, 0, imgSrc.Width, imgSrc.Height, GraphicsUnit.Pixel, attrs);
+                                gr.DrawImage(img, rect, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, attrs);
                             }
                         }
                         dest.SetResolution(DEFAULT_FAX_DPI_X, DEFAULT_FAX_DPI_Y_FINE);
@@ -631,7 +628,7 @@ namespace ZendaRio.Welladex
                 ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.Flush);
                 bm.SaveAdd(ep);
                 bm.Dispose();
-                imgSrc.Dispose();
+                img.Dispose();
 
                 Bitmap bm2 = new Bitmap(new MemoryStream(ms.ToArray()));
                 ms.Close();

@@ -115,15 +115,15 @@ namespace ZendaRio.Welladex
             WEBFAX_ALARM_TYPE = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_TYPE", "0");
             // A flag is true only when the stored text is exactly "1". Values such as "true",
             // "yes" or "2" all read as false, as does a missing key.
-            WEBFAX_ALARM_SEND_OK = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_SEND_OK", "0").ToString() == "1" ? true :  false;
-            WEBFAX_ALARM_SEND_FAIL = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_SEND_FAIL", "0").ToString() == "1" ? true : false;
-            WEBFAX_ALARM_RECV_OK  = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_RECV_OK", "0").ToString() == "1" ? true : false;
-            WEBFAX_ALARM_BROADCAST = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_BROADCAST", "0").ToString() == "1" ? true : false;
-            WEBFAX_ALARM_APPROVAL_REQUEST = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_APPROVAL_REQUEST", "0").ToString() == "1" ? true : false;
+            WEBFAX_ALARM_SEND_OK = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_SEND_OK", "0") == "1";
+            WEBFAX_ALARM_SEND_FAIL = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_SEND_FAIL", "0") == "1";
+            WEBFAX_ALARM_RECV_OK  = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_RECV_OK", "0") == "1";
+            WEBFAX_ALARM_BROADCAST = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_BROADCAST", "0") == "1";
+            WEBFAX_ALARM_APPROVAL_REQUEST = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_APPROVAL_REQUEST", "0") == "1";
             WEBFAX_ALARM_HIDETERM = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_HIDETERM", "0");
-            WEBFAX_USER_AUTOLOGIN = ReadConfig("ACCOUNT", "WEBFAX", "USER_AUTOLOGIN", "0").ToString() == "1" ? true : false;
-            WEBFAX_AUTO_START = ReadConfig("ACCOUNT", "WEBFAX", "AUTO_START", "0").ToString() == "1" ? true : false;
-            WEBFAX_USER_CHECK = ReadConfig("ACCOUNT", "WEBFAX", "USER_CHECK", "0").ToString() == "1" ? true : false;
+            WEBFAX_USER_AUTOLOGIN = ReadConfig("ACCOUNT", "WEBFAX", "USER_AUTOLOGIN", "0") == "1";
+            WEBFAX_AUTO_START = ReadConfig("ACCOUNT", "WEBFAX", "AUTO_START", "0") == "1";
+            WEBFAX_USER_CHECK = ReadConfig("ACCOUNT", "WEBFAX", "USER_CHECK", "0") == "1";
             // The default is kept as the string "60000" rather than a number. A missing or empty
             // key therefore looks the same to callers as an explicit "60000" in the file.
             WEBFAX_ALARM_TERM = ReadConfig("ACCOUNT", "WEBFAX", "ALARM_TERM", "60000");
@@ -132,7 +132,7 @@ namespace ZendaRio.Welladex
             WEBFAX_PROXY_SERVER = ReadConfig("ACCOUNT", "WEBFAX", "PROXY_SERVER", String.Empty);
             WEBFAX_PROXY_TYPE = ReadConfig("ACCOUNT", "WEBFAX", "PROXY_TYPE", "0");
             WEBFAX_PROXY_ID = ReadConfig("ACCOUNT", "WEBFAX", "PROXY_ID", String.Empty);
-            WEBFAX_USER_CHECK = ReadConfig("ACCOUNT", "WEBFAX", "USER_CHECK", "0").ToString() == "1" ? true : false;
+            WEBFAX_USER_CHECK = ReadConfig("ACCOUNT", "WEBFAX", "USER_CHECK", "0") == "1";
             WEBFAX_USEPOST = ReadConfig("ACCOUNT", "WEBFAX", "USEPOST", "0");
             WEBFAX_USER_ID = ReadConfig("ACCOUNT", "WEBFAX", "USER_ID", String.Empty);
             WEBFAX_USER_PW = ReadConfig("ACCOUNT", "WEBFAX", "USER_PW", String.Empty);

@@ -10,7 +10,7 @@ namespace ZendaRio.Welladex
         /// <summary>
         /// Returns true only with a valid session; every failure is shown in a modal dialog.
         /// </summary>
-        public bool ExcuteLogin(string strID, string strPW)
+        public bool ExecuteLogin(string strID, string strPW)
         {
             try
             {

@@ -192,7 +192,7 @@ namespace ZendaRio.Welladex
                 // The session flag is cleared before each attempt.
                 AccountConfig.SESSION_ISVALID = false;
 
-                if (_handler.ExcuteLogin(txtBox_ID.Text, txtBox_PW.Text))
+                if (_handler.ExecuteLogin(txtBox_ID.Text, txtBox_PW.Text))
                 {
                     /// 로그인 성공시 O
                     AccountConfig.WEBFAX_USER_CHECK = toggle_SaveID.Checked;                    

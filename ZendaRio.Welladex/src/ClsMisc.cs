@@ -508,10 +508,10 @@ namespace ZendaRio.Welladex
         /// <returns>오피스 프로그램이 실행중인지 유무</returns>
         public static bool IsRunOfficeProgram()
         {
-            // Get the current process
-            System.Diagnostics.Process[] localByName = System.Diagnostics.Process.GetProcesses();
+            // Every running process
+            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
 
-            foreach (System.Diagnostics.Process p in localByName)
+            foreach (System.Diagnostics.Process p in processes)
             {
                 // ProcessName carries no ".exe", so the bare names are compared.
                 if (p.ProcessName == "WINWORD" || p.ProcessName == "EXCEL" || p.ProcessName == "POWERPNT")
@@ -549,8 +549,8 @@ namespace ZendaRio.Welladex
                             sBufApp = Path.GetFileNameWithoutExtension(new FileInfo(sBufApp.Split('"')[1]).FullName);
                         }
 
-                        System.Diagnostics.Process[] arrJobs = System.Diagnostics.Process.GetProcesses();
-                        foreach (System.Diagnostics.Process p in arrJobs)
+                        System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
+                        foreach (System.Diagnostics.Process p in processes)
                         {
                             // Every running process with this name is killed, not only the first
                             // one found.

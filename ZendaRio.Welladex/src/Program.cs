@@ -167,9 +167,9 @@ namespace ZendaRio.Welladex
         {
             try
             {
-                bool CreateMutex = false;
-                _Mutex = new Mutex(true, _ServiceName, out CreateMutex);
-                if (CreateMutex)
+                bool createdNew = false;
+                _Mutex = new Mutex(true, _ServiceName, out createdNew);
+                if (createdNew)
                     return false;
 
                 // 다중실행 불가

@@ -349,7 +349,7 @@ namespace ZendaRio.Welladex
         public static string AddDash(string faxNumber)
         {
             string retStr = string.Empty;
-            string getStr = faxNumber;
+            string orgFaxNumber = faxNumber;
 
             string pattern1 = @"^(02)\d{7,8}";
             string pattern2 = @"^(0(31|32|33|41|42|43|44|51|52|53|54|55|61|62|63|64))\d{7,8}";
@@ -409,7 +409,7 @@ namespace ZendaRio.Welladex
             // A number that matches no rule, or matches a rule at a length it does not handle,
             // comes back exactly as passed in, including any dashes.
             if (string.IsNullOrEmpty(retStr))
-                retStr = getStr;
+                retStr = orgFaxNumber;
 
             return retStr;
         }

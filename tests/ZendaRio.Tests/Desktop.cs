@@ -57,7 +57,7 @@ namespace ZendaRio.Tests
         public static Window WaitFor(string pattern, int width = 0, int seconds = 30)
         {
             Window found = null;
-            Func<Window> find = () => Find(pattern).FirstOrDefault(w => width == 0 || w.Width == width);
+            Func<Window> find = () => Find(pattern).FirstOrDefault(w => (width == 0 || w.Width == width) && Visible(w));
             Suite.WaitFor(() => (found = find()) != null, seconds);
             Thread.Sleep(1000);
             return find() ?? found;
